@@ -1,0 +1,10 @@
+namespace Manager.Database.Autotests
+{
+    /// <summary>
+    /// Adds nothing to the base header; it only gives autotest templates their own type.
+    /// </summary>
+    public class ATTemplateHeader : Manager.Database.GUIDataHelper.Header
+    {
+        public ATTemplateHeader() : base() { }
+    }
+}

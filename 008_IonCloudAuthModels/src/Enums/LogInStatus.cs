@@ -1,0 +1,21 @@
+namespace Ion.Cloud.Auth.Models.Enums
+{
+   /// <summary>
+   /// The values mirror HTTP status codes, and the errors are negated.
+   /// </summary>
+   public enum LogInStatus
+   {
+      /// <summary>
+      /// Everything is ok
+      /// </summary>
+      Ok = 200,
+      /// <summary>
+      /// The token is invalid
+      /// </summary>
+      TokenError = -401,
+      /// <summary>
+      /// A general error
+      /// </summary>
+      GeneralError = -500 
+   }
+}
