@@ -1,0 +1,6 @@
+namespace Ion.Tools.Common;
+
+public interface ISelectableViewModel<TModel> : IViewModel<TModel>
+{
+    bool IsSelected { get; set; }
+}
