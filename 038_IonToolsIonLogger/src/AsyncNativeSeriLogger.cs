@@ -16,11 +16,6 @@ namespace Ion.Tools.IonLogger
     public class AsyncNativeSeriLogger : IonSeriLoggerBase, IDisposable
     {
         #region Fields
-        /// <summary>
-        /// Set only by the IonLoggerConfig constructor. It stays null on the LoggerConfiguration
-        /// path, so the level line is skipped there.
-        /// </summary>
-        readonly IonLoggerConfig _loggerConfig;
         private bool _disposedValue;
         #endregion
 
@@ -99,8 +94,8 @@ namespace Ion.Tools.IonLogger
             // The new logger becomes the global Serilog.Log.Logger and replaces any earlier one.
             Serilog.Log.Logger = Logger;
 
-            // Reads this instance's _loggerConfig, not the base class's NativeLoggerConfig that
-            // the other loggers check.
+            // _loggerConfig stays null on the LoggerConfiguration path, so the level line is
+            // skipped there.
             if (_loggerConfig is object)
             {
                 Logger.Information("Async-Native Logger started with level: {level}", _loggerConfig.MinimumLevel);

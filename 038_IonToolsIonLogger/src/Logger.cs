@@ -143,13 +143,13 @@ namespace Ion.Tools.IonLogger
             // methods and FlushAndClose act on whatever is global at call time.
             Serilog.Log.Logger = LoggerInstance;
 
-            // NativeLoggerConfig may be null. In that case only the folder line is written.
-            if (NativeLoggerConfig is object)
+            // _loggerConfig may be null. In that case only the folder line is written.
+            if (_loggerConfig is object)
             {
-                this.Information("Elsalix Async Logger started with level: {level}", NativeLoggerConfig.MinimumLevel);
+                this.Information("Elsalix Async Logger started with level: {level}", _loggerConfig.MinimumLevel);
             }
 
-            // _seriLogFolder comes from the base class and is logged even when NativeLoggerConfig
+            // _seriLogFolder comes from the base class and is logged even when _loggerConfig
             // is null.
             this.Information("Async Logger initiated in folder: {folder}", _seriLogFolder);
 
@@ -209,7 +209,7 @@ namespace Ion.Tools.IonLogger
         public IonLoggerConfig GetLoggerConfig()
         {
             // May return null, for example when no IonLoggerConfig has been set in the base class.
-            return NativeLoggerConfig;
+            return _loggerConfig;
         }
         /// <summary>
         /// FlushAndClose()

@@ -98,10 +98,10 @@ namespace Ion.Tools.IonLogger
             // global one.
             Serilog.Log.Logger = Logger;
 
-            // The level line is skipped when the base class holds no NativeLoggerConfig.
-            if (NativeLoggerConfig is object)
+            // The level line is skipped when the base class holds no _loggerConfig.
+            if (_loggerConfig is object)
             {
-                Logger.Information("Synchronous Logger started with level: {level}", NativeLoggerConfig.MinimumLevel);
+                Logger.Information("Synchronous Logger started with level: {level}", _loggerConfig.MinimumLevel);
             }
             Logger.Information("Synchronous Logger initiated in folder: {folder}", _seriLogFolder);
 

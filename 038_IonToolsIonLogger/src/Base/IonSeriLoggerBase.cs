@@ -13,6 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Serilog.Events;
+using Serilog.Exceptions;
 
 namespace Ion.Tools.IonLogger.Base
 {
@@ -139,14 +140,14 @@ namespace Ion.Tools.IonLogger.Base
 
             if (selfLog is not null)
             {
-                // Any sink value other than Console or TxtFile enables nothing, and the WriteLine
+                // Any sink value other than Console or File enables nothing, and the WriteLine
                 // below is then dropped.
                 if (selfLog.Sink == SelfLogTarget.SelLogSink.Console)
                 {
                     SelfLog.Enable(Console.Error);
 
                 }
-                else if (selfLog.Sink == SelfLogTarget.SelLogSink.TxtFile)
+                else if (selfLog.Sink == SelfLogTarget.SelLogSink.File)
                 {
                     SelfLog.Enable(WriteToSelfLogFile);
                 }

@@ -170,8 +170,6 @@ public class IonLoggerConfig
             ionLoggerConfig.AddTarget(CreateSelfTarget(minLevel));
         }
 
-        // Seq and SelfLog both use the Complex kind, so AddTarget's duplicate check lets only the
-        // first one of them in; SelfLog is added first and wins when both are configured.
         if (config.Targets.Seq != null)
         {
             SeqLogTarget seq;

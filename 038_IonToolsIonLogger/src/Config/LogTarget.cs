@@ -9,8 +9,8 @@ namespace Ion.Tools.IonLogger.Config;
 public class LogTarget
 {
     /// <summary>
-    /// Complex marks targets that carry extra settings (Seq, self-log) and are looked up by type
-    /// rather than by kind.
+    /// The kind of output; Seq and self-log targets carry their extra settings in their own
+    /// subclasses.
     /// </summary>
     public LogTargets Target { get; set; }
 
@@ -93,12 +93,12 @@ public class SeqLogTarget : LogTarget
     /// <summary>
     /// No API key is set; it remains null.
     /// </summary>
-    public SeqLogTarget(string httpUrl, EventLevel level) : base(LogTargets.Complex, level)
+    public SeqLogTarget(string httpUrl, EventLevel level) : base(LogTargets.Seq, level)
     {
         HttpAddress = httpUrl;
     }
 
-    public SeqLogTarget(string httpUrl, string apiKey, EventLevel level) : base(LogTargets.Complex, level)
+    public SeqLogTarget(string httpUrl, string apiKey, EventLevel level) : base(LogTargets.Seq, level)
     {
         HttpAddress = httpUrl;
         ApiKey = apiKey;
@@ -122,7 +122,7 @@ public class SelfLogTarget : LogTarget
     /// </summary>
     public SelLogSink Sink { get; set; } = SelLogSink.Console;
 
-    public SelfLogTarget(EventLevel level) : base(LogTargets.Complex, level)
+    public SelfLogTarget(EventLevel level) : base(LogTargets.SelfLog, level)
     {
     }
 

@@ -18,6 +18,7 @@ namespace Ion.Tools.IonLogger.Config
         /// <summary>
         /// Json, Console and Devug output
         /// </summary>
-        Complex
+        Complex,
+        ElasticSearch
     }
 }
