@@ -25,9 +25,9 @@ namespace Ion.Tools.CustomerSupport
 			if (configuration != null)
 			{
 				// Skips binding when the collection already has a service of type
-				// IOptions<CustomerSupportFileService>; without configuration the default endpoint
+				// IOptions<CustomerSupportOptions>; without configuration the default endpoint
 				// in the options class is used.
-				if (services.All(s => s.ServiceType != typeof(IOptions<CustomerSupportFileService>)))
+				if (services.All(s => s.ServiceType != typeof(IOptions<CustomerSupportOptions>)))
 				{
 					services.Configure<CustomerSupportOptions>(configuration.GetSection("CustomerSupport"));
 				}

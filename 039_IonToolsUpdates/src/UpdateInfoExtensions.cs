@@ -45,9 +45,7 @@ namespace Ion.Tools.Updates
         {
             if (string.IsNullOrWhiteSpace(updateInfo.DownloadedReleaseNotesPath) || !File.Exists(updateInfo.DownloadedReleaseNotesPath))
             {
-                // The operation metadata names the package check even though this checks the
-                // release notes.
-                return Result.Fail(new Error.FileNotFound().WithMetadata("operation", nameof(UpdateInfoExtensions.CheckDownloadedPackageIntegrity)));
+                return Result.Fail(new Error.FileNotFound().WithMetadata("operation", nameof(UpdateInfoExtensions.CheckDownloadedReleaseNotesIntegrity)));
             }
 
             return CheckPackageIntegrity(updateInfo.DownloadedReleaseNotesPath, updateInfo.ReleaseNotesHash);

@@ -8,7 +8,7 @@ namespace Ion.Cloud.Auth.Models.Enums
       /// <summary>
       /// Everything is ok
       /// </summary>
-      Ok = 200,
+      OK = 200,
       /// <summary>
       /// The token is invalid
       /// </summary>
@@ -16,6 +16,6 @@ namespace Ion.Cloud.Auth.Models.Enums
       /// <summary>
       /// A general error
       /// </summary>
-      GeneralError = -500 
+      INTERNAL_SERVER_ERROR = -500 
    }
 }
