@@ -136,7 +136,7 @@ namespace Ion.Sdk.Delta
             {
                 var worker = ((Ici.Communication.Standard.MI3309.Mi3309InstrumentChannel)this.Channel).UploadDeltaAutoTestGroup(at);
                 worker.Progress += (_, a) => this._progressUpdateEvent?.Invoke((long)a.Percentage, 100);
-                worker.ExecuteAsync();
+                worker.ExecuteAsync().GetAwaiter().GetResult();
 
                 this._progressUpdateEvent?.Invoke(100, 100);
                 this._actionStateEvent?.Invoke(BackendAction.UploadAutoTestBinary, BackendActionState.Completed);

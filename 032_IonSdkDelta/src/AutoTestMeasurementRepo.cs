@@ -14,7 +14,7 @@ namespace Ion.Sdk.Delta
         {
             var result = new List<AutoTestMeasurement>();
 
-            XDocument doc = InternalXmlLoader.LoadXmlFileFromInternalResources("dbx.xml");
+            var doc = InternalXmlLoader.LoadXmlFileFromInternalResources("dbx.xml");
 
             foreach (var measurement in doc.Elements("measurement"))
             {
@@ -37,7 +37,7 @@ namespace Ion.Sdk.Delta
                         {
                             meas.Parameters.Add(AutoTestMeasParameter.CreateNew(paramId,
                                 parameter.Attribute("name")?.Value,
-                                Convert.ToInt32(parameter.Attribute("valueType").Value),
+                                Convert.ToInt32(parameter.Attribute("dataDisplayId")?.Value),
                                 !parameter.Attribute("regStringFormat").IsObjNullOrEmpty() && Convert.ToBoolean(parameter.Attribute("regStringFormat")?.Value),
                                 GetValues(parameter, parameter.Attribute("name")?.Value)));
                         }
@@ -45,7 +45,7 @@ namespace Ion.Sdk.Delta
                         {   //It was always limit for now, but might change later
                             meas.Limits.Add(AutoTestMeasLimit.CreateNew(paramId,
                                 parameter.Attribute("name")?.Value,
-                                Convert.ToInt32(parameter.Attribute("valueType").Value),
+                                Convert.ToInt32(parameter.Attribute("dataDisplayId")?.Value),
                                 !parameter.Attribute("regStringFormat").IsObjNullOrEmpty() && Convert.ToBoolean(parameter.Attribute("regStringFormat")?.Value),
                                 GetValues(parameter, parameter.Attribute("name")?.Value)));
                         }

@@ -79,7 +79,7 @@ namespace Ion.Sdk.Delta
         internal string CalculateCrc()
         {
             StringBuilder inputStr = new StringBuilder();
-            inputStr.AppendLine($"{Name}{Version}");
+            inputStr.Append($"{Name}{Version}\r\n");
 
             foreach (var entries in GrEntries)
             {
@@ -91,12 +91,12 @@ namespace Ion.Sdk.Delta
                     //Calc entries ~ one line represents one "state" of configuration
                     foreach (var parameter in entry.Parameters)
                     {
-                        inputStr.AppendLine($"{entries.Name}{entry.FunctionId}{entry.SubFunctionId}{parameter.Index}{parameter.ValueIndex}{parameter.Value}");
+                        inputStr.Append($"{entries.Name}{entry.FunctionId}{entry.SubFunctionId}{parameter.Index}{parameter.ValueIndex}{parameter.Value}\r\n");
                     }
 
                     foreach (var limit in entry.Limits)
                     {
-                        inputStr.AppendLine($"{entries.Name}{entry.FunctionId}{entry.SubFunctionId}{limit.Index}{limit.ValueIndex}{limit.Value}");
+                        inputStr.Append($"{entries.Name}{entry.FunctionId}{entry.SubFunctionId}{limit.Index}{limit.ValueIndex}{limit.Value}\r\n");
                     }
                 }
             }

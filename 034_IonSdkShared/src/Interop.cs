@@ -19,6 +19,7 @@ namespace Ion.Sdk.Shared
         private static Boolean pendingSetup = true;
 
         private static readonly Logger logger;
+        private static GenerateUniqueIdCallback uniqueIdCallback;
         private static readonly ICrossPlatformLibrary selectedApi;
         internal static ICrossPlatformLibrary Api => selectedApi;
 
@@ -32,7 +33,8 @@ namespace Ion.Sdk.Shared
                 logger.ForContextMember(typeof(Interop), nameof(Interop))
                       .Debug("Setting up cross platform library...");
 
-                Api.CrossPlatform_Init(() => SdkGuid.Create(38, false));
+                uniqueIdCallback = () => SdkGuid.Create(38, false);
+                Api.CrossPlatform_Init(uniqueIdCallback);
 
                 pendingSetup = false;
             }

@@ -83,7 +83,7 @@ namespace Ion.Sdk.Delta.Parser
                 // Parse each Measurement within the AutoTest
                 foreach (var loopMeas in loopAt)
                 {
-                    var measString = $"{loopMeas.FunctionId};{loopMeas.SubFunctionId}";
+                    var measString = $"#;{loopMeas.FunctionId};{loopMeas.SubFunctionId};";
 
                     foreach (var loopParam in loopMeas.GetAllLimitsAndParameters())
                     {

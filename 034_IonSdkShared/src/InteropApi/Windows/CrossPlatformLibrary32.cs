@@ -1,6 +1,6 @@
 namespace Ion.Sdk.Shared.InteropApi.Windows
 {
-	using Ion.Tools.Interop;
+	using Ion.Sdk.InteropHelpers;
 	using System;
 	using System.Runtime.InteropServices;
 

@@ -1,6 +1,6 @@
 namespace Ion.Sdk.Shared.InteropApi.Windows {
 using System.Runtime.InteropServices;
-using Ion.Tools.Interop;
+using Ion.Sdk.InteropHelpers;
 
 internal class CrossPlatformLibrary64
     : ICrossPlatformLibrary
