@@ -204,12 +204,13 @@ namespace Ion.PvDb.Core.DbContext
             var result = new List<PvModule>();
             foreach (DataRow row in dt.Rows)
             {
-                var module = new PvModule(row["GuId"].ToString())
+                var module = new PvModule(row["ShortName"].ToString())
                 {
                     Supplier = { Value = row["Supplier"].ToString() },
                     ShortName = { Value = row["ShortName"].ToString() },
                     ModuleType = { Value = row["ModuleType"].ToString() }
                 };
+                module.SetGuId(row["GuId"].ToString());
                 result.Add(module);
             }
 

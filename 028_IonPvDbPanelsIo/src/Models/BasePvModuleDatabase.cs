@@ -3,7 +3,7 @@ using System.Data;
 using Ion.PvDb.Core.Logic;
 using Ion.PvDb.Core.Models;
 using Ion.PvDb.Core.OverLoads;
-using Ion.PvDb.PanelsIo.Sql;
+using Ion.PvDb.Core.DbContext;
 
 namespace Ion.PvDb.PanelsIo.Models;
 
@@ -114,7 +114,7 @@ internal abstract class BasePvModuleDatabase : IPvModuleDatabase
 			return;
 		}
 
-		using (var DB = new SqlLitePhyInterface(_fileNamePath, _password, isReadOnly: false))
+		using (var DB = new SqlLitePhyInterface(_fileNamePath, _password, isDbReadOnly: false))
 		{
 #region Add data for the master
 
@@ -168,6 +168,11 @@ internal abstract class BasePvModuleDatabase : IPvModuleDatabase
 			if (item.MaxSystemVoltageEu.Value != null)
 			{
 				values.Add("MaxSystemVoltageEu", item.MaxSystemVoltageEu.Value.Value.ToStringWithPrecision(12));
+			}
+
+			if (item.BifacialityFactor.Value != null)
+			{
+				values.Add("BifacialityFactor", item.BifacialityFactor.Value.Value.ToStringWithPrecision(12));
 			}
 #endregion
 			if (!DB.Insert(PvModulesTableName, values))
@@ -233,7 +238,7 @@ internal abstract class BasePvModuleDatabase : IPvModuleDatabase
 			return false;
 		}
 
-		using var DB = new SqlLitePhyInterface(_fileNamePath, _password, isReadOnly: false);
+		using var DB = new SqlLitePhyInterface(_fileNamePath, _password, isDbReadOnly: false);
 		// Returns the result of the delete, so a GuId with no row gives the delete's failure value
 		// rather than an exception.
 		return DB.Delete(PvModulesTableName, $"GuId='" + item.GuId?.Replace("'", "''") + "'");
@@ -248,7 +253,7 @@ internal abstract class BasePvModuleDatabase : IPvModuleDatabase
 	{
 		get
 		{
-			using var DB = new SqlLitePhyInterface(_fileNamePath, _password, isReadOnly: IsReadOnly);
+			using var DB = new SqlLitePhyInterface(_fileNamePath, _password, isDbReadOnly: IsReadOnly);
 			// The index is zero-based while Id starts at 1, so index 0 reads Id 1; this matches
 			// only while ids stay contiguous, and removing a row leaves a gap.
 			var table = DB.GetDataTable($"SELECT * FROM {PvModulesTableName} WHERE Id={index + 1}");
@@ -260,13 +265,13 @@ internal abstract class BasePvModuleDatabase : IPvModuleDatabase
 		{
 			if (IsReadOnly) throw new ReadOnlyException();
 
-			using (var DB = new SqlLitePhyInterface(_fileNamePath, _password, isReadOnly: false))
+			using (var DB = new SqlLitePhyInterface(_fileNamePath, _password, isDbReadOnly: false))
 			{
 #region Add data for the master
 
-				// Unlike Add, every optional column is listed and set to "NULL" when empty, so the
+				// Unlike Add, every optional column is listed and set to SQL NULL when empty, so the
 				// update clears values that were removed.
-				var values = new Dictionary<string, string>
+				var values = new Dictionary<string, object>
 				{
 					{"GuId", value.GuId},
 					{"ShortName", value.ModuleShortName},
@@ -280,13 +285,13 @@ internal abstract class BasePvModuleDatabase : IPvModuleDatabase
 					{"CurrentCoefficient", value.CurrentCoefficient.Value?.ToStringWithPrecision(12)!},
 					{"VoltageCoefficient", value.VoltageCoefficient.Value?.ToStringWithPrecision(12)!},
 					{"CellType", value.CellType.Value!},
-					{"Noct", value.Noct.Value == null ? "NULL" : value.Noct.Value.Value.ToStringWithPrecision(12)},
-					{"PowerCoefficient", value.PowerCoefficient.Value == null ? "NULL" : value.PowerCoefficient.Value.Value.ToStringWithPrecision(12)},
-					{"SerialResistance", value.SerialResistance.Value == null ? "NULL" : value.SerialResistance.Value.Value.ToStringWithPrecision(12)},
-					{"PosPowerTolerance", value.PosPowerTolerance.Value == null ? "NULL" : value.PosPowerTolerance.Value.Value.ToStringWithPrecision(12)},
-					{"NegPowerTolerance", value.NegPowerTolerance.Value == null ? "NULL" : value.NegPowerTolerance.Value.Value.ToStringWithPrecision(12)},
-					{"NumberOfCells",value.NumberOfCells.Value == null ? "NULL" : value.NumberOfCells.Value.Value.ToString()},
-					{"MaxSystemVoltageEu", value.MaxSystemVoltageEu.Value == null ? "NULL" : value.MaxSystemVoltageEu.Value.Value.ToStringWithPrecision(12)}
+					{"Noct", value.Noct.Value == null ? null : value.Noct.Value.Value.ToStringWithPrecision(12)},
+					{"PowerCoefficient", value.PowerCoefficient.Value == null ? null : value.PowerCoefficient.Value.Value.ToStringWithPrecision(12)},
+					{"SerialResistance", value.SerialResistance.Value == null ? null : value.SerialResistance.Value.Value.ToStringWithPrecision(12)},
+					{"PosPowerTolerance", value.PosPowerTolerance.Value == null ? null : value.PosPowerTolerance.Value.Value.ToStringWithPrecision(12)},
+					{"NegPowerTolerance", value.NegPowerTolerance.Value == null ? null : value.NegPowerTolerance.Value.Value.ToStringWithPrecision(12)},
+					{"NumberOfCells",value.NumberOfCells.Value == null ? null : value.NumberOfCells.Value.Value.ToString()},
+					{"MaxSystemVoltageEu", value.MaxSystemVoltageEu.Value == null ? null : value.MaxSystemVoltageEu.Value.Value.ToStringWithPrecision(12)}
 				};
 
 
@@ -312,11 +317,11 @@ internal abstract class BasePvModuleDatabase : IPvModuleDatabase
 			return;
 		}
 
-		using (var DB = new SqlLitePhyInterface(_fileNamePath, _password, isReadOnly: false))
+		using (var DB = new SqlLitePhyInterface(_fileNamePath, _password, isDbReadOnly: false))
 		{
 #region Add data for the master
 
-			var values = new Dictionary<string, string>
+			var values = new Dictionary<string, object>
 			{
 				{"ShortName", item.ModuleShortName},
 			};
@@ -371,7 +376,7 @@ internal abstract class BasePvModuleDatabase : IPvModuleDatabase
 			// The previous table is disposed before reloading so that repeated resets do not keep
 			// old tables alive.
 			_dataTable?.Dispose();
-			using (var DB = new SqlLitePhyInterface(_database._fileNamePath, _database._password, isReadOnly: _database.IsReadOnly))
+			using (var DB = new SqlLitePhyInterface(_database._fileNamePath, _database._password, isDbReadOnly: _database.IsReadOnly))
 			{
 				_dataTable = DB.GetDataTable($"SELECT * FROM {PvModulesTableName}");
 			}

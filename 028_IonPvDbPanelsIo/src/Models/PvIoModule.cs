@@ -30,6 +30,8 @@ public class PvIoModule : PvModule
 		CellType.Value = pvModule.CellType.Value;
 		NumberOfCells.Value = pvModule.NumberOfCells.Value;
 		MaxSystemVoltageEu.Value = pvModule.MaxSystemVoltageEu.Value;
+		BifacialityFactor.Value = pvModule.BifacialityFactor.Value;
+		ModelId.Value = pvModule.ModelId.Value;
 	}
 	#endregion
 

@@ -50,7 +50,7 @@ public static class AppMeta
     {
         try
         {
-            var exePath = Environment.ProcessPath;
+            var exePath = Process.GetCurrentProcess().MainModule?.FileName;
 
             // ProcessPath can be null, so the file is checked first; any exception also ends as
             // null so FileVersion falls back to Version.

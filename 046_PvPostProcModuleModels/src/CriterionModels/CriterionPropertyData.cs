@@ -1,5 +1,3 @@
-using Ion.PvDb.Core.Entities;
-using PvDbModels;
 using System;
 
 namespace PvPostProcModule.Models.CriterionModels

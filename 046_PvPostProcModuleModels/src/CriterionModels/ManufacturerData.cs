@@ -1,5 +1,3 @@
-using Ion.PvDb.Core.Entities;
-using PvDbModels;
 using System;
 using System.CodeDom;
 

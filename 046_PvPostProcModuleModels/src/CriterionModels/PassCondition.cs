@@ -1,5 +1,3 @@
-using PvDbModels;
-
 namespace PvPostProcModule.Models.CriterionModels
 {
     public class PassCondition : BaseNotifyPropertyChanged

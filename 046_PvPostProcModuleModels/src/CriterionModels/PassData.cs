@@ -1,4 +1,3 @@
-using PvDbModels;
 using System;
 
 namespace PvPostProcModule.Models.CriterionModels

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using MathNet.Numerics.Interpolation;
+using PvPostProcModule.Models.PadfxDataModels.IuCurveModels;
 
 namespace PvPostProcModule.Services.MathSupport;
 
@@ -10,6 +11,15 @@ public class Interpolation
     {
         Linear,
         Cubic
+    }
+
+    /// <summary>
+    /// Which list of a MeasDataList is modelled over its voltages: the currents (IU) or the powers (PU).
+    /// </summary>
+    public enum InterpolationPair
+    {
+        IU,
+        PU
     }
 
     public static IInterpolation CreateInterpolationModel(List<(double xValue, double yValue,double valueType)> dataList, InterpolationType type = InterpolationType.Linear)
@@ -84,6 +94,41 @@ public class Interpolation
             double xValue = minX + i * intervalSize;
             double yValue = interpolation.Interpolate(xValue);
             points.Add((xValue, yValue));
+        }
+
+        return points;
+    }
+
+    /// <summary>
+    /// Same as the pair overload, for the voltages and the currents or powers of a MeasDataList.
+    /// </summary>
+    public static IInterpolation CreateInterpolationModel(MeasDataList dataList, InterpolationPair pair, InterpolationType type = InterpolationType.Linear)
+    {
+        List<double> yValue = pair == InterpolationPair.IU ? dataList.IList : dataList.PList;
+
+        return CreateInterpolationModel(dataList.UList.Zip(yValue, (x, y) => (x, y)).ToList(), type);
+    }
+
+    /// <summary>
+    /// Same sampling as above into a MeasDataList: with isIListIncluded the model gives currents and
+    /// the powers are U·I, otherwise it gives the powers and IList stays empty.
+    /// </summary>
+    public static MeasDataList CalculateInterpolatedPoints(double minX, double maxX, IInterpolation interpolation, bool isIListIncluded)
+    {
+        MeasDataList points = new MeasDataList();
+
+        foreach (var (xValue, yValue, valueType) in CalculateInterpolatedPoints(minX, maxX, interpolation))
+        {
+            points.UList.Add(xValue);
+            if (isIListIncluded)
+            {
+                points.IList.Add(yValue);
+                points.PList.Add(valueType);
+            }
+            else
+            {
+                points.PList.Add(yValue);
+            }
         }
 
         return points;

@@ -51,7 +51,7 @@ namespace PvPostProcModule.Services.ServiceCriterion
 
             // Ff is only assigned when nominal power, Isc and Voc are all present. Otherwise it
             // keeps its default.
-            if (_pvModule?.NominalPower != null && _pvModule?.Isc != null && _pvModule?.Voc != null) criterionData.Ff = (double)(_pvModule.NominalPower.Value / (_pvModule.Voc.Value * _pvModule.Isc.Value));
+            if (_pvModule?.NominalPower.Value != null && _pvModule?.Isc.Value != null && _pvModule?.Voc.Value != null) criterionData.Ff = (double)(_pvModule.NominalPower.Value / (_pvModule.Voc.Value * _pvModule.Isc.Value));
             criterionData.FfManufacturer = 100 * (criterionData.Ff);
             // This uses the per-element calculated values, so it compares with FfManufacturer on
             // the same single-module basis.
@@ -114,7 +114,7 @@ namespace PvPostProcModule.Services.ServiceCriterion
                 case SelectedProperty.Isc:
                     // Isc is taken from whichever end of the curve has the larger current, so the
                     // curve may be stored in either direction.
-                    return measDataList.IList[0] > measDataList.IList[^1] ? measDataList.IList.First() : measDataList.IList.Last();
+                    return measDataList.IList[0] > measDataList.IList[measDataList.IList.Count - 1] ? measDataList.IList.First() : measDataList.IList.Last();
                 
                 case SelectedProperty.Umpp:
                     // IndexOf returns the first of several equal maxima, and Impp below uses the
