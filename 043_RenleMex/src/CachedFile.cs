@@ -29,8 +29,8 @@ namespace RenleMex
         internal CachedFile From(
             IonFile file)
         {
-            Fullname = Path.Combine(file.FolderPath, file.Name);
-            FolderHash = Utils.ComputeHash(file.FolderPath);
+            Fullname = (file.FolderPath.Trim('/') + "/" + file.Name).TrimStart('/');
+            FolderHash = Utils.ComputeHash(file.FolderPath.TrimStart('/'));
             Filename = file.Name;
             ProjectKey = file.ProjectKey;
             Version = file.Version;

@@ -16,7 +16,7 @@ namespace RenleMex
             this ICachedFile cachedFile,
             IonFile cloudFile) =>
             string.CompareOrdinal(cachedFile.ProjectKey ?? string.Empty, cloudFile.ProjectKey ?? string.Empty) == 0 &&
-            string.CompareOrdinal(cachedFile.Fullname, Path.Combine(cloudFile.FolderPath, cloudFile.Name)) == 0;
+            string.CompareOrdinal(cachedFile.Fullname, (cloudFile.FolderPath.Trim('/') + "/" + cloudFile.Name).TrimStart('/')) == 0;
 
         #endregion
     }

@@ -1,6 +1,7 @@
 namespace RenleMex
 {
     using Events;
+    using Ion.Tools.Results;
     using Microsoft.Extensions.Options;
     using System;
     using System.Collections.Concurrent;

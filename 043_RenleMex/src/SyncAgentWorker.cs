@@ -9,7 +9,6 @@ using Ion.Cloud.Service;
 using Ion.Cloud.Service.Models;
 using Ion.Cloud.Service.Models.Delegates;
 using Ion.Tools.Results;
-using Ion.Tools.Results.Messages;
 using Microsoft.Extensions.Logging;
 using RenleMex.Events;
 using static Ion.Tools.Results.Error;
@@ -25,6 +24,12 @@ namespace RenleMex
         private readonly object syncObject;
 
         private WorkerState state;
+
+        public SyncAgentWorker(ILogger<SyncAgentWorker> logger)
+        {
+            this.logger = logger;
+            syncObject = new object();
+        }
 
         public int MaxConcurrentUploads { get; set; }
 
@@ -206,7 +211,7 @@ namespace RenleMex
 
                     // A conflict gets its own status and no error event. All other failures leave
                     // the file pending.
-                    if (result.HasError(error => error.MessageType == Message.PredefinedType.Conflict))
+                    if (result.HasError(error => error.MessageType == Ion.Tools.Results.Message.PredefinedType.Conflict))
                     {
                         Event.Publish(new FileStatusChanged(cacheOperations, file, FileStatus.VersionConflict));
                     }
@@ -282,7 +287,7 @@ namespace RenleMex
 
                 if (result.IsFailed)
                 {
-                    if (result.HasError(error => error.MessageType == Message.PredefinedType.Conflict))
+                    if (result.HasError(error => error.MessageType == Ion.Tools.Results.Message.PredefinedType.Conflict))
                     {
                         Event.Publish(new FileStatusChanged(cacheOperations, file, FileStatus.VersionConflict));
                     }
