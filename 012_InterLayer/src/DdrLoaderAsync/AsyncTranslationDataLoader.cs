@@ -27,9 +27,7 @@ namespace InterLayer.DdrLoaderAsync
             // nothing and ends in the null return.
             if (typeof(T) == typeof(StructureParameterInfo))
             {
-                // The cache is read with the translation-side type, while the store below uses the
-                // model type T. A change to either type argument has to be checked against how
-                // asyncDataHolder keys its entries, or cached entries may never be found.
+                // The cache is read and stored under the translation-side type.
                 TranslationModel translationModel =
                     await asyncDataHolder.GetTranslationModels<ParameterParametersInfo>(id, langId);
 
@@ -43,7 +41,7 @@ namespace InterLayer.DdrLoaderAsync
                         langId);
                 // Whatever the service returned is stored, so the next request for the same id and
                 // language can be answered from the cache.
-                asyncDataHolder.StoreTranslationModel<StructureParameterInfo>(data);
+                asyncDataHolder.StoreTranslationModel<ParameterParametersInfo>(data);
                 return data;
             }
             else if (typeof(T) == typeof(StructureObjectInfo))
@@ -56,7 +54,7 @@ namespace InterLayer.DdrLoaderAsync
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationServiceForModel<StructureObjectInfo, ObjectStructureObjectsInfo>().GetText(id,
                         langId);
-                asyncDataHolder.StoreTranslationModel<StructureObjectInfo>(data);
+                asyncDataHolder.StoreTranslationModel<ObjectStructureObjectsInfo>(data);
                 return data;
             }
             else if (typeof(T) == typeof(MeasurementInfo))
@@ -68,7 +66,7 @@ namespace InterLayer.DdrLoaderAsync
 
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationServiceForModel<MeasurementInfo, ObjectMeasurementsInfo>().GetText(id, langId);
-                asyncDataHolder.StoreTranslationModel<MeasurementInfo>(data);
+                asyncDataHolder.StoreTranslationModel<ObjectMeasurementsInfo>(data);
                 return data;
             }
             else if (typeof(T) == typeof(MeasurementResultLimitInfo))
@@ -81,7 +79,7 @@ namespace InterLayer.DdrLoaderAsync
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationServiceForModel<MeasurementResultLimitInfo, ParameterMeasurementLimitInfo>().GetText(
                         id, langId);
-                asyncDataHolder.StoreTranslationModel<MeasurementResultLimitInfo>(data);
+                asyncDataHolder.StoreTranslationModel<ParameterMeasurementLimitInfo>(data);
                 return data;
             }
             else if (typeof(T) == typeof(MeasurementParameterInfo))
@@ -94,7 +92,7 @@ namespace InterLayer.DdrLoaderAsync
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationServiceForModel<MeasurementParameterInfo, ParameterMeasurementParameterInfo>()
                     .GetText(id, langId);
-                asyncDataHolder.StoreTranslationModel<MeasurementParameterInfo>(data);
+                asyncDataHolder.StoreTranslationModel<ParameterMeasurementParameterInfo>(data);
                 return data;
             }
             else if (typeof(T) == typeof(MeasurementResultInfo))
@@ -107,7 +105,7 @@ namespace InterLayer.DdrLoaderAsync
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationServiceForModel<MeasurementResultInfo, ObjectMeasurementResultInfo>().GetText(id,
                         langId);
-                asyncDataHolder.StoreTranslationModel<MeasurementResultInfo>(data);
+                asyncDataHolder.StoreTranslationModel<ObjectMeasurementResultInfo>(data);
                 return data;
             }
             else if (typeof(T) == typeof(MeasurementInspectionInfo))
@@ -119,7 +117,7 @@ namespace InterLayer.DdrLoaderAsync
 
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationServiceForModel<MeasurementInspectionInfo, InspectionsInfo>().GetText(id, langId);
-                asyncDataHolder.StoreTranslationModel<MeasurementInspectionInfo>(data);
+                asyncDataHolder.StoreTranslationModel<InspectionsInfo>(data);
                 return data;
             }
             else if (typeof(T) == typeof(ProfileParameterInfo))
@@ -132,7 +130,7 @@ namespace InterLayer.DdrLoaderAsync
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationServiceForModel<ProfileParameterInfo, ParameterProfileParametersInfo>().GetText(id,
                         langId);
-                asyncDataHolder.StoreTranslationModel<ProfileParameterInfo>(data);
+                asyncDataHolder.StoreTranslationModel<ParameterProfileParametersInfo>(data);
                 return data;
             }
             else if (typeof(T) == typeof(OptionalParameterInfo))
@@ -145,7 +143,7 @@ namespace InterLayer.DdrLoaderAsync
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationServiceForModel<OptionalParameterInfo, ParameterOptionalParametersInfo>().GetText(
                         id, langId);
-                asyncDataHolder.StoreTranslationModel<OptionalParameterInfo>(data);
+                asyncDataHolder.StoreTranslationModel<ParameterOptionalParametersInfo>(data);
                 return data;
             }
 
@@ -163,7 +161,7 @@ namespace InterLayer.DdrLoaderAsync
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationServiceForModel<Ion.Sdk.Ddr.Models.CommonModels.LanguageInfo,
                         Ion.Sdk.Ddr.Models.LanguageTranslationModels.LanguageInfo>().GetText(id, langId);
-                asyncDataHolder.StoreTranslationModel<Ion.Sdk.Ddr.Models.CommonModels.LanguageInfo>(data);
+                asyncDataHolder.StoreTranslationModel<Ion.Sdk.Ddr.Models.LanguageTranslationModels.LanguageInfo>(data);
                 return data;
             }
             else if (typeof(T) == typeof(RegionInfo))
@@ -175,7 +173,7 @@ namespace InterLayer.DdrLoaderAsync
 
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationServiceForModel<RegionInfo, DataRegionsInfo>().GetText(id, langId);
-                asyncDataHolder.StoreTranslationModel<RegionInfo>(data);
+                asyncDataHolder.StoreTranslationModel<DataRegionsInfo>(data);
                 return data;
             }
             else if (typeof(T) == typeof(Ion.Sdk.Ddr.Models.CommonModels.AreaGroupInfo))
@@ -188,7 +186,7 @@ namespace InterLayer.DdrLoaderAsync
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationServiceForModel<Ion.Sdk.Ddr.Models.CommonModels.AreaGroupInfo,
                         Ion.Sdk.Ddr.Models.LanguageTranslationModels.AreaGroupInfo>().GetText(id, langId);
-                asyncDataHolder.StoreTranslationModel<Ion.Sdk.Ddr.Models.CommonModels.AreaGroupInfo>(data);
+                asyncDataHolder.StoreTranslationModel<Ion.Sdk.Ddr.Models.LanguageTranslationModels.AreaGroupInfo>(data);
                 return data;
             }
 
@@ -222,7 +220,7 @@ namespace InterLayer.DdrLoaderAsync
                     .GetAttributeText(id, parentId, langId);
                 // Stored under parentId so that a later lookup with the same parent, id and
                 // language finds this result instead of calling the service again.
-                asyncDataHolder.StoreTranslationModelAttribute<StructureParameterValueInfo>(parentId, data);
+                asyncDataHolder.StoreTranslationModelAttribute<AttributeValueParametersInfo>(parentId, data);
                 return data;
             }
             else if (typeof(T) == typeof(ProfileParameterValueInfo))
@@ -236,7 +234,7 @@ namespace InterLayer.DdrLoaderAsync
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationValueServiceForModel<ProfileParameterValueInfo, AttributeValueProfileParametersInfo>
                     ().GetAttributeText(id, parentId, langId);
-                asyncDataHolder.StoreTranslationModelAttribute<ProfileParameterValueInfo>(parentId, data);
+                asyncDataHolder.StoreTranslationModelAttribute<AttributeValueProfileParametersInfo>(parentId, data);
                 return data;
             }
             else if (typeof(T) == typeof(OptionalParameterValueInfo))
@@ -250,7 +248,7 @@ namespace InterLayer.DdrLoaderAsync
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationValueServiceForModel<OptionalParameterValueInfo,
                         AttributeValueOptionalParametersInfo>().GetAttributeText(id, parentId, langId);
-                asyncDataHolder.StoreTranslationModelAttribute<OptionalParameterValueInfo>(parentId, data);
+                asyncDataHolder.StoreTranslationModelAttribute<AttributeValueOptionalParametersInfo>(parentId, data);
                 return data;
             }
             else if (typeof(T) == typeof(MeasurementParameterValueInfo))
@@ -264,7 +262,7 @@ namespace InterLayer.DdrLoaderAsync
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationValueServiceForModel<MeasurementParameterValueInfo,
                         AttributeValueMeasurementParameterInfo>().GetAttributeText(id, parentId, langId);
-                asyncDataHolder.StoreTranslationModelAttribute<MeasurementParameterValueInfo>(parentId, data);
+                asyncDataHolder.StoreTranslationModelAttribute<AttributeValueMeasurementParameterInfo>(parentId, data);
                 return data;
             }
             else if (typeof(T) == typeof(MeasurementResultValueInfo))
@@ -278,7 +276,7 @@ namespace InterLayer.DdrLoaderAsync
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationValueServiceForModel<MeasurementResultValueInfo,
                         AttributeValueMeasurementResultInfo>().GetAttributeText(id, parentId, langId);
-                asyncDataHolder.StoreTranslationModelAttribute<MeasurementResultValueInfo>(parentId, data);
+                asyncDataHolder.StoreTranslationModelAttribute<AttributeValueMeasurementResultInfo>(parentId, data);
                 return data;
             }
             else if (typeof(T) == typeof(MeasurementResultLimitValueInfo))
@@ -292,7 +290,7 @@ namespace InterLayer.DdrLoaderAsync
                 var data = await InterLayerDataInstance.Instance
                     .GetTranslationValueServiceForModel<MeasurementResultLimitValueInfo,
                         AttributeValueMeasurementLimitInfo>().GetAttributeText(id, parentId, langId);
-                asyncDataHolder.StoreTranslationModelAttribute<MeasurementResultLimitValueInfo>(parentId, data);
+                asyncDataHolder.StoreTranslationModelAttribute<AttributeValueMeasurementLimitInfo>(parentId, data);
                 return data;
             }
             else if (typeof(T) == typeof(RegionInfo))

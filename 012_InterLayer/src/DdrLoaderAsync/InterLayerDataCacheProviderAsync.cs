@@ -123,7 +123,7 @@ namespace InterLayer.DdrLoaderAsync
 
         if (searchRes.IsNull())
         {
-          var searchModel = await InterLayerDataInstance.Instance.GetServiceForModel<T>().GetModelFromName(name);
+          var searchModel = await InterLayerDataInstance.Instance.GetServiceForModel<T>().GetModelByName(name);
           if (!searchModel.IsNull())
           {
             // A model found by name is stored through the id store. It is then looked up by name
@@ -220,7 +220,7 @@ namespace InterLayer.DdrLoaderAsync
 
         if (searchRes.IsNull())
         {
-          var model = await InterLayerDataInstance.Instance.GetServiceForGuidModel<T>().GetModel(guId);
+          var model = await InterLayerDataInstance.Instance.GetServiceForGuidModel<T>().GetGuidModel(guId);
 
           if (model != null)
           {
@@ -291,8 +291,8 @@ namespace InterLayer.DdrLoaderAsync
     {
       var stopWatch = _asyncDataHolder.StartDiagnostic();
 
-      // It uses the same all-cached check as the id-based GetAllModels.
-      if (_asyncDataHolder.AreAllModelsCached<T>())
+      // Only a complete guid set cached by an earlier call is served from the cache.
+      if (_asyncDataHolder.AreAllGuIdModelsCached<T>())
       {
         var tRes = (await _asyncDataHolder.GetAllGuIdModels<T>()).Select(item => (T)(object)item).ToList();
         _asyncDataHolder.EndGuidDiagnostic<T>(stopWatch);

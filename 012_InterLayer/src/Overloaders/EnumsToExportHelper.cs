@@ -2,6 +2,7 @@ using System.Linq;
 using System.Text;
 using InterLayer.Common;
 using InterLayer.LanguageSupport;
+using UnitsAndPrefixes = InterLayer.Common.UnitsAndPrefixes;
 
 namespace InterLayer.Overloaders
 {

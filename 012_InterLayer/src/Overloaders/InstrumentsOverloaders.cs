@@ -71,7 +71,7 @@ namespace InterLayer.Overloaders
 
          // Inspections get the caller's original lead string and caption flag, not the
          // profile-prefixed settings used above.
-         sb.Append(InspectionsToTextStructureExporterHelper.ToTextStructure(instrumentProfile.ActiveInspections, settings.IncludeCaption, settings.LeadStr));
+         sb.Append(BaseInspectionsToTextStructureExporterHelper.ToTextStructure(instrumentProfile.ActiveInspections, settings.IncludeCaption, settings.LeadStr));
 
          return sb.ToString();
       }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Ion.Sdk.Ddr.Web.Layout;
+using Ion.Sdk.Ddr.Models.MeasurementModels;
 
 namespace Ion.Sdk.Ddr
 {

@@ -5,7 +5,7 @@ using Ion.Sdk.Ddr.Models;
 using Ion.Sdk.Ddr.Models.CommonModels;
 using InterLayer.Common;
 using InterLayer.DdrLoaderAsync.Interfaces;
-using InterLayer.DdrLoader.Extensions;
+using InterLayer.DdrLoaderAsync.Extensions;
 using Task = System.Threading.Tasks.Task;
 using InterLayer.AreaGroups;
 

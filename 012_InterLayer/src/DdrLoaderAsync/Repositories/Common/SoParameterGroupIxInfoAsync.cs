@@ -64,8 +64,7 @@ namespace InterLayer.DdrLoaderAsync.Repositories.Common
         }
 
         /// <summary>
-        /// Matches on the group GUID, not the "so-param" GuId built by ConvertToModel, and returns
-        /// only the first parameter of that group.
+        /// Matches on the "so-param" GuId ConvertToModel builds.
         /// </summary>
         public Task<SoGenericGroupParametersPosIdx> GetModel(string guId)
         {
@@ -73,7 +72,7 @@ namespace InterLayer.DdrLoaderAsync.Repositories.Common
             {
                 foreach (DataBaseBaseObjectParameter dataBaseBaseObjectParameter in structureObject.Parameters)
                 {
-                    if (dataBaseBaseObjectParameter.ParameterBaseObjectsGroupGuId == guId)
+                    if (string.Format("{0}-{1}", structureObject.Id, dataBaseBaseObjectParameter.Parameter.Id) == guId)
                     {
                         return Task.FromResult(ConvertToModel(structureObject, dataBaseBaseObjectParameter));
                     }
@@ -90,9 +89,7 @@ namespace InterLayer.DdrLoaderAsync.Repositories.Common
             {
                 foreach (DataBaseBaseObjectParameter dataBaseBaseObjectParameter in structureObject.Parameters)
                 {
-                    // Several parameters can share one group GUID, so the count check may fire
-                    // before every requested GUID is seen.
-                    if (guIds.Contains(dataBaseBaseObjectParameter.ParameterBaseObjectsGroupGuId))
+                    if (guIds.Contains(string.Format("{0}-{1}", structureObject.Id, dataBaseBaseObjectParameter.Parameter.Id)))
                     {
                         items.Add(ConvertToModel(structureObject, dataBaseBaseObjectParameter));
                     }

@@ -1,7 +1,7 @@
 using InterLayer.DdrLoaderAsync.Extensions;
 using InterLayer.DdrLoaderAsync.Interfaces;
 using InterLayer.Fuses;
-using InterLayer.IntLayer;
+using IntLayer = InterLayer.InterLayer;
 using Ion.Sdk.Ddr.Models.FuseModels;
 using System.Collections.Generic;
 using System.Globalization;
@@ -40,7 +40,7 @@ namespace InterLayer.DdrLoaderAsync.Repositories.Fuse
         {
             List<FuseInfo> children = new List<FuseInfo>();
 
-            foreach (InterLayer.Fuses.FuseType fuseType in IntLayer.IntLayer.FuseTypes)
+            foreach (global::InterLayer.Fuses.FuseType fuseType in IntLayer.IntLayer.FuseTypes)
             {
                 // A parent whose fuse list is null falls through and is treated as not found,
                 // giving an empty list.
@@ -57,7 +57,7 @@ namespace InterLayer.DdrLoaderAsync.Repositories.Fuse
             return Task.FromResult(children);
         }
 
-        private FuseInfo ConvertToModel(InterLayer.Fuses.FuseType fuseType, InterLayer.Fuses.Fuse fuse)
+        private FuseInfo ConvertToModel(global::InterLayer.Fuses.FuseType fuseType, global::InterLayer.Fuses.Fuse fuse)
         {
             FuseInfo infoModel = new FuseInfo();
             infoModel.Id = fuse.Id;

@@ -1,6 +1,6 @@
 using InterLayer.DdrLoaderAsync.Extensions;
 using InterLayer.DdrLoaderAsync.Interfaces;
-using InterLayer.IntLayer;
+using IntLayer = InterLayer.InterLayer;
 using InterLayer.Instruments;
 using Ion.Sdk.Ddr.Models.InstrumentModels;
 using System.Collections.Generic;
@@ -20,7 +20,7 @@ namespace InterLayer.DdrLoaderAsync.Repositories.Instrument
             // The list is filled on a pool thread after Start, so the caller must await the task
             // before using it.
             Task result = new Task(() => {
-                foreach (InterLayer.Instruments.Instrument instrument in IntLayer.IntLayer.Instruments)
+                foreach (global::InterLayer.Instruments.Instrument instrument in IntLayer.IntLayer.Instruments)
                 {
                     items.Add(ConvertToModel(instrument));
                 }
@@ -58,7 +58,7 @@ namespace InterLayer.DdrLoaderAsync.Repositories.Instrument
         {
 
             List<InstrumentInfo> models = new List<InstrumentInfo>();
-            foreach (InterLayer.Instruments.Instrument instrument in IntLayer.IntLayer.Instruments)
+            foreach (global::InterLayer.Instruments.Instrument instrument in IntLayer.IntLayer.Instruments)
             {
                 if (ids.Contains(instrument.Id))
                 {
@@ -81,7 +81,7 @@ namespace InterLayer.DdrLoaderAsync.Repositories.Instrument
         public Task<List<InstrumentInfo>> GetModelsFromNames(List<string> names)
         {
             List<InstrumentInfo> models = new List<InstrumentInfo>();
-            foreach (InterLayer.Instruments.Instrument instrument in IntLayer.IntLayer.Instruments)
+            foreach (global::InterLayer.Instruments.Instrument instrument in IntLayer.IntLayer.Instruments)
             {
                 // Name matching is exact and case-sensitive, because List.Contains uses default
                 // string equality.

@@ -1,6 +1,6 @@
 using InterLayer.DdrLoaderAsync.Extensions;
 using InterLayer.DdrLoaderAsync.Interfaces;
-using InterLayer.IntLayer;
+using IntLayer = InterLayer.InterLayer;
 using Ion.Sdk.Ddr.Models.InstrumentModels;
 using System.Collections.Generic;
 using System.Threading.Tasks;

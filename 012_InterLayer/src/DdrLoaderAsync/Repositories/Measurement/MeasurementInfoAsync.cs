@@ -171,16 +171,13 @@ namespace InterLayer.DdrLoaderAsync.Repositories.Measurement
                 model.SubResultInfoIds.Add(subResult.Id);
             }
 
-            // The graph and formula loops sit inside this parameter loop. A measurement with no
-            // parameters therefore gets no graph or formula ids, and the Contains checks keep
-            // graph ids from repeating across parameters.
             foreach (var parameter in measurement.Parameters)
 
             {
                 model.ParameterInfoIds.Add(parameter.Id);
                 foreach (var dataParameterValue in parameter.Values)
                 {
-                    if (dataParameterValue.DataParameterChildType == Common.CommonSimpleNodes.ParameterChildType.MeasurementParameter)
+                    if (dataParameterValue.DataParameterChildType == global::InterLayer.Common.CommonSimpleNodes.ParameterChildType.MeasurementParameter)
                     {
                         if (dataParameterValue.DataParameterChild is global::InterLayer.Measurements.DataSets.Parameter.MeasurementParameter childParameter)
                         {
@@ -193,6 +190,7 @@ namespace InterLayer.DdrLoaderAsync.Repositories.Measurement
                         }
                     }
                 }
+            }
 
                 foreach (var graph in measurement.MeasurementGraphs)
                 {
@@ -204,14 +202,12 @@ namespace InterLayer.DdrLoaderAsync.Repositories.Measurement
 
                 foreach (var formula in measurement.Formulas)
                 {
-                    // Only formulas flagged RunInProduction are listed. This loop has no Contains
-                    // guard, so its ids repeat once per parameter.
+                    // Only formulas flagged RunInProduction are listed.
                     if (formula.RunInProduction)
                     {
                         model.FormulaInfoIds.Add(formula.Id);
                     }
                 }
-            }
 
             return model;
         }

@@ -117,9 +117,9 @@ namespace InterLayer.DdrLoaderAsync.Repositories.Measurement
             {
                 Id = inspection.Id,
                 Name = inspection.Name,
-                MeasurementInspectionTypeId = inspection.ParameterValueDataType.Id,
-                DataTypeId = (int)inspection.InspectionType,
-                IsVisible = inspection.IsObsolete,
+                MeasurementInspectionTypeId = (int)inspection.InspectionType,
+                DataTypeId = inspection.ParameterValueDataType.Id,
+                IsVisible = !inspection.IsObsolete,
                 IsObsolete = inspection.IsObsolete
             };
             model.RegionInfoList.AddRange(inspection.InRegions.ConvertToSimpleRegions());

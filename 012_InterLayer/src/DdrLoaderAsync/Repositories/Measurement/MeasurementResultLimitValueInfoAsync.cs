@@ -1,7 +1,7 @@
 using InterLayer.Common.CommonSimpleNodes;
 using InterLayer.DdrLoaderAsync.Extensions;
 using InterLayer.DdrLoaderAsync.Interfaces;
-using InterLayer.IntLayer;
+using IntLayer = InterLayer.InterLayer;
 using InterLayer.Measurements.DataSets.Limits;
 using Ion.Sdk.Ddr.Models.Base;
 using Ion.Sdk.Ddr.Models.MeasurementModels;

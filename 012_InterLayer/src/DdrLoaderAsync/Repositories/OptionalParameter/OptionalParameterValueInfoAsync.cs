@@ -55,7 +55,7 @@ namespace InterLayer.DdrLoaderAsync.Repositories.OptionalParameter
         /// The parent parameter is passed in because IsDefaultValue and ParentId come from it, not
         /// from the value node.
         /// </summary>
-        private OptionalParameterValueInfo ConvertToModel(Common.CommonSimpleNodes.SimpleNode parameterValue, ExtendedParameter parameter)
+        private OptionalParameterValueInfo ConvertToModel(global::InterLayer.Common.CommonSimpleNodes.SimpleNode parameterValue, ExtendedParameter parameter)
         {
             OptionalParameterValueInfo model = new OptionalParameterValueInfo
             {

@@ -1,8 +1,8 @@
 namespace InterLayer.DdrLoaderAsync.Repositories.Profile
 {
-    using Common.CommonSimpleNodes;
+    using global::InterLayer.Common.CommonSimpleNodes;
     using DBParameters.DataSets.ProfileParameters;
-    using DdrLoader.Extensions;
+    using DdrLoaderAsync.Extensions;
     using Ion.Sdk.Ddr.Models.ProfileModels;
     using Interfaces;
     using System.Collections.Generic;

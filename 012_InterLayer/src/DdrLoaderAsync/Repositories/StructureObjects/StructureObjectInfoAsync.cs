@@ -1,5 +1,5 @@
-using InterLayer.DBParameters.DataSets.StructureObjects;
-using InterLayer.DdrLoader.Extensions;
+using global::InterLayer.DBParameters.DataSets.StructureObjects;
+using InterLayer.DdrLoaderAsync.Extensions;
 using InterLayer.DdrLoaderAsync.Interfaces;
 using System;
 using System.Collections.Generic;
@@ -170,7 +170,7 @@ namespace InterLayer.DdrLoaderAsync.Repositories.StructureObjects
 
             // Shared across all top-level parameters, so a sub-parameter reached from several
             // parameters is listed only once.
-            var foundParameters = new List<InterLayer.DBParameters.DataSets.StructureParameters.StructureParameter>();
+            var foundParameters = new List<global::InterLayer.DBParameters.DataSets.StructureParameters.StructureParameter>();
 
             foreach (var item in obj.Parameters)
             {
@@ -195,15 +195,15 @@ namespace InterLayer.DdrLoaderAsync.Repositories.StructureObjects
         /// starting parameter itself is added only if reached again through a child. Contains makes
         /// each check linear in the list size.
         /// </summary>
-        public static void FindStructureObjectSubParameters(InterLayer.DBParameters.DataSets.StructureParameters.StructureParameter first,
-                                                            List<InterLayer.DBParameters.DataSets.StructureParameters.StructureParameter> list)
+        public static void FindStructureObjectSubParameters(global::InterLayer.DBParameters.DataSets.StructureParameters.StructureParameter first,
+                                                            List<global::InterLayer.DBParameters.DataSets.StructureParameters.StructureParameter> list)
         {
             foreach (var item in first.Values)
             {
-                if (item.DataParameterChildType == InterLayer.Common.CommonSimpleNodes.ParameterChildType.DataBaseParameter)
+                if (item.DataParameterChildType == global::InterLayer.Common.CommonSimpleNodes.ParameterChildType.DataBaseParameter)
                 {
                     // Children of another type yield null here and are ignored.
-                    var child = item.DataParameterChild as InterLayer.DBParameters.DataSets.StructureParameters.StructureParameter;
+                    var child = item.DataParameterChild as global::InterLayer.DBParameters.DataSets.StructureParameters.StructureParameter;
 
                     if (child != null && !list.Contains(child))
                     {

@@ -1,7 +1,6 @@
 namespace InterLayer.DdrLoaderAsync.Repositories.StructureObjects
 {
-    using BaseClasses.ProfileOperations;
-    using Common.CommonSimpleNodes;
+    using global::InterLayer.Common.CommonSimpleNodes;
     using DBParameters.DataSets.StructureParameters;
     using Extensions;
     using Ion.Sdk.Ddr.Models.CommonModels;

@@ -1,6 +1,6 @@
 namespace InterLayer.DdrLoaderAsync.Repositories.StructureObjects
 {
-    using Common.CommonSimpleNodes;
+    using global::InterLayer.Common.CommonSimpleNodes;
     using DBParameters.DataSets.StructureParameters;
     using Extensions;
     using Ion.Sdk.Ddr.Models.StructureObjectsModels;

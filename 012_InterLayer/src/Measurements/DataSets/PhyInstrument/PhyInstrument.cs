@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using InterLayer.Common.Errors;
 using InterLayer.Common.Interfaces;
 using InterLayer.Core;

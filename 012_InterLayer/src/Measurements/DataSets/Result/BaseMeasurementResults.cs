@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 using System.IO;
 using System.Drawing;
-using System.Windows.Forms;
 using InterLayer.AppConfiguration.BusinessLogic;
 using InterLayer.AppConfiguration.DataBaseAppConfig;
 using InterLayer.Core;
@@ -17,7 +16,6 @@ using System.Data;
 using InterLayer.BaseClasses;
 using InterLayer.BaseClasses.Regions;
 using InterLayer.Core.EntityExceptions;
-using InterLayer.Functions.Extensions;
 
 namespace InterLayer.Measurements.DataSets.Result
 {
@@ -198,7 +196,7 @@ namespace InterLayer.Measurements.DataSets.Result
         public override bool SaveTranslatedLanguage(Language language)
         {
             // The language folder is created on demand so the Save below has somewhere to write.
-            string filePath = $@"{AppConfigInstance.XmlAppConfig.BaseStructuresFolder}\LanguageSupport\{language.LanguagePackFolder}\";
+            string filePath = LanguagePackFolder(language);
             var dirInfo = new DirectoryInfo(filePath);
 
             if (!dirInfo.Exists)
@@ -243,7 +241,7 @@ namespace InterLayer.Measurements.DataSets.Result
             // save to xml
             try
             {
-                var saveFileName = $@"{filePath}\{language.LanguageCodeForFiles + "_MeasurementsResults"}.xml";
+                var saveFileName = Path.Combine(filePath, language.LanguageCodeForFiles + "_MeasurementsResults.xml");
                 resultElement.Save(saveFileName);
             }
             catch (Exception)
@@ -261,7 +259,7 @@ namespace InterLayer.Measurements.DataSets.Result
             //check file structure 
 
             //check if folder exists
-            string filePath = $@"{AppConfigInstance.XmlAppConfig.BaseStructuresFolder}\LanguageSupport\{language.LanguagePackFolder}\";
+            string filePath = LanguagePackFolder(language);
             // A missing folder or file returns false, and nothing already loaded is changed.
             if (!(new DirectoryInfo(filePath)).Exists)
             {
@@ -269,7 +267,7 @@ namespace InterLayer.Measurements.DataSets.Result
             }
 
             // check if file exists
-            var fileInfo = new FileInfo(filePath + "\\" + language.LanguageCodeForFiles + "_MeasurementsResults.xml");
+            var fileInfo = new FileInfo(Path.Combine(filePath, language.LanguageCodeForFiles + "_MeasurementsResults.xml"));
 
             if (!fileInfo.Exists)
             {

@@ -11,7 +11,7 @@ using SmartHelpers;
 
 namespace InterLayer.Measurements.DataSets.Result
 {
-    using InterLayer.BaseClasses;
+    using global::InterLayer.BaseClasses;
     using SqlLitePhyInterface;
 
     /// <summary>
