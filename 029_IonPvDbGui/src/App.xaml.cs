@@ -62,7 +62,7 @@ namespace Ion.PvDbGui
                 {
                     log.Error("Arguments out of range:" + argFull);
                     log.Information("PvDbExplorer Closing");
-                    HelperClass.ShowCustomMessageBox(Translation.MessasgeBox_NotEnoughInputs, Enums.CustomMessageBoxType.OkError);
+                    HelperClass.ShowCustomMessageBox(Translation.MessasgeBox_NotEnoughInputs, Enums.CustomMessageBoxType.Ok);
                     Environment.Exit(-3);
                 }
                 // Fewer than four arguments has already exited, so this only catches more than
@@ -71,7 +71,7 @@ namespace Ion.PvDbGui
                 {
                     log.Error("Arguments out of range:" + argFull);
                     log.Information("PvDbExplorer Closing");
-                    HelperClass.ShowCustomMessageBox(Translation.TooMuchInputs, Enums.CustomMessageBoxType.OkError);
+                    HelperClass.ShowCustomMessageBox(Translation.TooMuchInputs, Enums.CustomMessageBoxType.Ok);
                     Environment.Exit(-4);
                 }
 
@@ -100,18 +100,18 @@ namespace Ion.PvDbGui
                 if (e.Args.Length == 5)
                 {
                     var pipeData = rootScope.Resolve<IPipeData>();
-                    coreSettings.SetProgramMode(Enums.LaunchMode.Pipe);
+                    coreSettings.SetProgramMode(Enums.LaunchMode.PipeMode);
                     pipeData.SetPipeNumber(e.Args[4]);
                 }
                 else
-                    coreSettings.SetProgramMode(Enums.LaunchMode.Standard);
+                    coreSettings.SetProgramMode(Enums.LaunchMode.Standalone);
 
 
                 var pTest = dbSettings.GetPublicDbInfo()?.FileName;
                 if (pTest == null)
                 {
                     log.Error("Public database path parsing error: {argFull}", argFull);
-                    HelperClass.ShowCustomMessageBox(Translation.MessageBox_PublicDbParsingError, Enums.CustomMessageBoxType.OkError);
+                    HelperClass.ShowCustomMessageBox(Translation.MessageBox_PublicDbParsingError, Enums.CustomMessageBoxType.Ok);
                     Environment.Exit(-5);
                 }
 
@@ -119,13 +119,13 @@ namespace Ion.PvDbGui
                 if (!filePdb.Exists)
                 {
                     log.Error("Public database on path {pth} does not exist!", filePdb.FullName);
-                    HelperClass.ShowCustomMessageBox(Translation.MessageBox_PublicDbDoesntExists + " " + filePdb.FullName, Enums.CustomMessageBoxType.OkError);
+                    HelperClass.ShowCustomMessageBox(Translation.MessageBox_PublicDbDoesntExists + " " + filePdb.FullName, Enums.CustomMessageBoxType.Ok);
                     Environment.Exit(-2);
                 }
 
                 // The agent starts only in pipe mode, after both database checks pass and before
                 // the view is shown.
-                if (coreSettings.GetProgramMode() == Enums.LaunchMode.Pipe)
+                if (coreSettings.GetProgramMode() == Enums.LaunchMode.PipeMode)
                 {
                     var agent = rootScope.Resolve<Agent>();
                     ((IStartable)agent).Start();
@@ -139,7 +139,7 @@ namespace Ion.PvDbGui
                 log.Error($"PvDbExplorer Closing with message: {ex}");
 
                 HelperClass.ShowCustomMessageBox(
-                    Translation.MessageBox_ErrorWhenOpeningPvDatabaseExplorer, Enums.CustomMessageBoxType.OkError);
+                    Translation.MessageBox_ErrorWhenOpeningPvDatabaseExplorer, Enums.CustomMessageBoxType.Ok);
 
                 Environment.Exit(-1);
             }

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 
@@ -63,9 +66,49 @@ public class Command : ICommandRx, IDisposable
         return new Command(execute, canExecute);
     }
 
+    /// <summary>
+    /// Reads the commands of a text message, one a line, each "verb" or "verb?name=value&amp;name=value".
+    /// Values are returned as sent: a sender escapes them (Uri.EscapeDataString) and the receiver unescapes.
+    /// </summary>
+    public static IEnumerable<(string Verb, NameValueCollection Arguments)> Parse(string text)
+    {
+        foreach (var line in (text ?? string.Empty).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+        {
+            var separator = line.IndexOf('?');
+            var verb = (separator < 0 ? line : line.Substring(0, separator)).Trim();
+            if (verb.Length == 0)
+            {
+                continue;
+            }
+
+            var arguments = new NameValueCollection();
+            if (separator >= 0)
+            {
+                foreach (var pair in line.Substring(separator + 1).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    var equals = pair.IndexOf('=');
+                    arguments.Add(equals < 0 ? pair : pair.Substring(0, equals), equals < 0 ? string.Empty : pair.Substring(equals + 1));
+                }
+            }
+
+            yield return (verb, arguments);
+        }
+    }
+
+    /// <summary>
+    /// Writes one command line as <see cref="Parse"/> reads it; each value is escaped with Uri.EscapeDataString.
+    /// </summary>
+    public static string Format(string verb, NameValueCollection arguments)
+    {
+        var pairs = arguments.AllKeys.SelectMany(key => arguments.GetValues(key).Select(value => $"{key}={Uri.EscapeDataString(value)}"));
+        return arguments.Count == 0 ? verb : $"{verb}?{string.Join("&", pairs)}";
+    }
+
     public virtual bool CanExecute(object parameter) => canExecute?.Invoke(parameter) ?? true;
 
-    public async void Execute(object parameter)
+    void ICommand.Execute(object parameter) => Execute(parameter);
+
+    public async Task Execute(object parameter)
     {
         try
         {

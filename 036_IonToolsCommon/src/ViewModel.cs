@@ -10,6 +10,7 @@ namespace Ion.Tools.Common;
 /// </summary>
 public class ViewModel<TModel> : IViewModel<TModel>, IDisposable
 {
+    private readonly Dictionary<string, object> values = new Dictionary<string, object>();
     private TModel model;
 
     public ViewModel()
@@ -26,8 +27,21 @@ public class ViewModel<TModel> : IViewModel<TModel>, IDisposable
     public virtual TModel Model
     {
         get => model;
-        set => Set(ref model, value);
+        set
+        {
+            if (IsReadonly)
+            {
+                throw new InvalidOperationException("The model of a read-only view model cannot be replaced.");
+            }
+
+            Set(ref model, value);
+        }
     }
+
+    /// <summary>
+    /// Once set, the model can no longer be replaced.
+    /// </summary>
+    public bool IsReadonly { get; protected set; }
 
     public TModel Value => Model;
 
@@ -58,6 +72,29 @@ public class ViewModel<TModel> : IViewModel<TModel>, IDisposable
     }
 
     protected bool Set<T>(ref T field, T value, string propertyName) => Set(ref field, value, null, propertyName);
+
+    /// <summary>
+    /// Reads a value kept by property name, or the default when none was set.
+    /// </summary>
+    protected T Get<T>([CallerMemberName] string propertyName = null, T defaultValue = default)
+    {
+        return values.TryGetValue(propertyName, out var value) ? (T)value : defaultValue;
+    }
+
+    /// <summary>
+    /// Keeps the value by property name and raises PropertyChanged when it differs.
+    /// </summary>
+    protected bool Set<T>(T value, [CallerMemberName] string propertyName = null)
+    {
+        if (values.TryGetValue(propertyName, out var current) && EqualityComparer<T>.Default.Equals((T)current, value))
+        {
+            return false;
+        }
+
+        values[propertyName] = value;
+        OnPropertyChanged(propertyName);
+        return true;
+    }
 
     protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
     {

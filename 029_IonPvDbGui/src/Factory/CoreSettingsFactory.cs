@@ -1,6 +1,7 @@
 using Ion.PvDbGui.Core.Models;
 using Ion.PvDbGui.Core.Models.Interfaces;
 using Ion.PvDbGui.Core.Mvvc.Enums;
+using PvPostProcModule.Models.Core;
 
 namespace Ion.PvDbGui.Factory;
 

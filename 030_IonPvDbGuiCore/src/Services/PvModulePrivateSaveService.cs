@@ -2,7 +2,6 @@ using Ion.PvDbGui.Core.DbLogic;
 using Ion.PvDbGui.Core.Interfaces;
 using Ion.PvDbGui.Core.Mvvc.Models;
 using Ion.PvDb.PanelsIo.Models;
-using Ion.Tools.WPF.Mvvc;
 
 
 namespace Ion.PvDbGui.Core.Services;

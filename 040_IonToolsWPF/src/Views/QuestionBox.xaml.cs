@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using Ion.Tools.WPF.UI;
 
 #pragma warning disable CS1591
 namespace Ion.Tools.WPF.Views;

@@ -2,7 +2,7 @@ using McMaster.Extensions.CommandLineUtils;
 using System;
 using Ion.Tools.IonLogger;
 using PvPostProcModule.Interfaces.ArgParser;
-using PvPostProcModule.Models.ImportDataModels;
+using PvPostProcModule.Models.Core;
 
 namespace PvPostProcModule.ArgParser;
 
@@ -40,27 +40,27 @@ public class ArgParser : IArgParser
             {
                 // Only the file, databases, password, explorer path and culture are marked
                 // required; the four curve and panel ids may be null.
-                var inputFile = cfgLoad.Option("-f|--file", "Padfx File", CommandOptionType.SingleValue)
+                var inputFile = cfgLoad.Option<string>("-f|--file", "Padfx File", CommandOptionType.SingleValue)
                     .IsRequired();
-                var structureObjectIuCurveId = cfgLoad.Option("-sIUCurve|--structureIUCurveId", "Structure Object IUCurve Id in file",
+                var structureObjectIuCurveId = cfgLoad.Option<string>("-sIUCurve|--structureIUCurveId", "Structure Object IUCurve Id in file",
                     CommandOptionType.SingleValue);
-                var measIuCurveId = cfgLoad.Option("-mIUCurve|--measIUCurveId", "Measurement IUCurve Id in file",
+                var measIuCurveId = cfgLoad.Option<string>("-mIUCurve|--measIUCurveId", "Measurement IUCurve Id in file",
                     CommandOptionType.SingleValue);
-                var structureObjectPanelId = cfgLoad.Option("-sPanel|--structurePanelId", "Structure Object Panel Id in file",
+                var structureObjectPanelId = cfgLoad.Option<string>("-sPanel|--structurePanelId", "Structure Object Panel Id in file",
                     CommandOptionType.SingleValue);
-                var measPanelId = cfgLoad.Option("-mPanel|--measPanelId", "Measurement Panel Id in file",
+                var measPanelId = cfgLoad.Option<string>("-mPanel|--measPanelId", "Measurement Panel Id in file",
                     CommandOptionType.SingleValue);
-                var pDb = cfgLoad.Option("-pDb|--publicDb", "Public database", CommandOptionType.SingleValue)
+                var pDb = cfgLoad.Option<string>("-pDb|--publicDb", "Public database", CommandOptionType.SingleValue)
                     .IsRequired();
-                var pDbPass = cfgLoad.Option("-pDbPass|--publicDbPassword", "Public database password", CommandOptionType.SingleValue)
+                var pDbPass = cfgLoad.Option<string>("-pDbPass|--publicDbPassword", "Public database password", CommandOptionType.SingleValue)
                     .IsRequired();
-                var oDb = cfgLoad.Option("-oDb|--privateDb", "Private Database", CommandOptionType.SingleValue)
+                var oDb = cfgLoad.Option<string>("-oDb|--privateDb", "Private Database", CommandOptionType.SingleValue)
                     .IsRequired();
 
-                var pvDbExplorerPath = cfgLoad.Option("-pvDbExp|--pvDbExplorerPath", "Path to PvDbExplorer",
+                var pvDbExplorerPath = cfgLoad.Option<string>("-pvDbExp|--pvDbExplorerPath", "Path to PvDbExplorer",
                     CommandOptionType.SingleValue).IsRequired();
 
-                var cName = cfgLoad.Option("-cName|--cultureName", "Current culture name", CommandOptionType.SingleValue).IsRequired();
+                var cName = cfgLoad.Option<string>("-cName|--cultureName", "Current culture name", CommandOptionType.SingleValue).IsRequired();
                 
                 // Runs only when parsing succeeds, so entryData is set only for a complete, valid
                 // command line.

@@ -11,5 +11,7 @@ namespace Ion.Tools.Results.Helpers
         }
 
         public string PropertyName { get; }
+
+        public string ErrorMessage => Message;
     }
 }

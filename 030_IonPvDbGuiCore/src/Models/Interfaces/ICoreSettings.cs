@@ -1,4 +1,5 @@
 using Ion.PvDbGui.Core.Mvvc.Enums;
+using PvPostProcModule.Models.Core;
 
 namespace Ion.PvDbGui.Core.Models.Interfaces;
 

@@ -252,7 +252,7 @@ namespace Ion.PvDbGui.Core.Mvvc.ViewModels
             {
                 var customMessageBox = HelperClass.ShowCustomMessageBox(Translation.MessageBox_DeleteRecordQuestion, CustomMessageBoxType.YesNo);
 
-                if (customMessageBox.ButtonSelected != CustomMessageBoxType.Yes)
+                if (customMessageBox.ButtonSelected != ButtonSelected.Yes)
                     return;
 
                 if (PvIoModulePrivateDictionary != null && PvIoModulePrivateDictionary.ContainsKey(SelectedModule.PvIoModule.SupplierName))
@@ -297,7 +297,7 @@ namespace Ion.PvDbGui.Core.Mvvc.ViewModels
 
                 var customMessageBox = HelperClass.ShowCustomMessageBox(Translation.MessageBox_DeleteAllRecordQuestion, CustomMessageBoxType.YesNo);
 
-                if (customMessageBox.ButtonSelected != CustomMessageBoxType.Yes)
+                if (customMessageBox.ButtonSelected != ButtonSelected.Yes)
                     return;
 
                 // Checked modules take precedence. The single selected module is deleted only when

@@ -2,7 +2,6 @@ using System.Globalization;
 using System.Threading;
 using System.Windows;
 using Ion.Tools.IonLogger;
-using Ion.Tools.WPF.CommandBase;
 using Ion.PvDbGui.Core.Models;
 using Ion.PvDbGui.Core.Models.Interfaces;
 using Ion.PvDbGui.Core.Mvvc.ViewModels.Base;

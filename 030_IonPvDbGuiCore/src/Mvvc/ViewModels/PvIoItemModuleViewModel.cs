@@ -7,7 +7,7 @@ using Ion.PvDbGui.Core.Mvvc.Overloads;
 using Ion.PvDbGui.Core.Mvvc.ViewModels.Base;
 using Ion.PvDbGui.Core.Translations;
 using Ion.Tools.Common;
-using Ion.Tools.Result;
+using Ion.Tools.Results;
 using Ion.Tools.WPF.Events;
 using System;
 using System.Globalization;

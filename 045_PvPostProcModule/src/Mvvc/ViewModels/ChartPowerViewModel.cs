@@ -7,7 +7,7 @@ using PvPostProcModule.Models.PowerModels;
 using PvPostProcModule.Mvvc.Helper;
 using PvPostProcModule.Mvvc.Models;
 using PvPostProcModule.Mvvc.Validation;
-using PvPostProcModule.Mvvc.ViewModels.Base;
+using Ion.PvDbGui.Core.Mvvc.ViewModels.Base;
 using PvPostProcModule.Services.ServicePower;
 using PvPostProcModule.Translations;
 
@@ -147,7 +147,7 @@ public class ChartPowerViewModel : ValidationViewModelBase
 
             // Values above the axis maximum put the slider at that maximum, scaled by the prefix
             // factor, instead of leaving it where it was.
-            if (!IsWithinBoundaries(tempNumber, PvPostProcModule.Models.Enums.Enums.AllowedValues.NonNegative, true,
+            if (!IsWithinBoundaries(tempNumber, PvPostProcModule.Mvvc.Enums.AllowedValues.NonNegative, true,
                     PlotManager.XAxis.Maximum))
             {
                 SliderInteraction.SliderValue = PlotManager.XAxis.Maximum * PowerData.ChartPowerData.VoltagePrefix.Factor;
@@ -189,7 +189,7 @@ public class ChartPowerViewModel : ValidationViewModelBase
             else
             {
                 // Calculate the list of P and u values
-                ServicePower.CalculationChartPower.Calculate(powerData);
+                Services.ServicePower.CalculationChartPower.Calculate(powerData);
             }
 
             // Visible data sets, points
@@ -317,7 +317,7 @@ public class ChartPowerViewModel : ValidationViewModelBase
         return false;
     }
     
-    private bool IsWithinBoundaries(double prop, PvPostProcModule.Models.Enums.Enums.AllowedValues allowValues,
+    private bool IsWithinBoundaries(double prop, PvPostProcModule.Mvvc.Enums.AllowedValues allowValues,
         bool allowZero, double? maxLimit = null, [CallerMemberName] string? callerName = null)
     {
         var result = Validation.Validation.GetValueErrors(prop, allowValues, allowZero, Validation.Validation.GeneralTolerance);

@@ -15,7 +15,7 @@ using static PvPostProcModule.Mvvc.Enums.Enums;
 using PvPostProcModule.Mvvc.Helper;
 using PvPostProcModule.Mvvc.Models;
 using PvPostProcModule.Mvvc.Validation;
-using PvPostProcModule.Mvvc.ViewModels.Base;
+using Ion.PvDbGui.Core.Mvvc.ViewModels.Base;
 using PvPostProcModule.Translations;
 using Serilog;
 #endregion
@@ -155,7 +155,7 @@ public class ChartStcViewModel : ValidationViewModelBase, IDisposable
                 // Invariant culture, so '.' is the decimal separator whatever the locale.
                 var doubleValue = Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
                 // Values above the axis maximum set the slider to that maximum instead.
-                if (!IsWithinBoundaries(doubleValue, AllowedValues.NotSmallerZero, true, PlotManager.XAxis.Maximum))
+                if (!IsWithinBoundaries(doubleValue, Enums.AllowedValues.NotSmallerZero, true, PlotManager.XAxis.Maximum))
                 {
                     SliderInteraction.SliderValue = PlotManager.XAxis.Maximum * StcData.ChartStc.VoltagePrefix.Factor;
                     RaisePropertyChanged();
@@ -186,7 +186,7 @@ public class ChartStcViewModel : ValidationViewModelBase, IDisposable
             if (StcData.IuCurveData.MeasurementData.MeasDataList.IList.Count == 0)
                 dataNotEmpty = false;
             else
-                ServiceStc.CalculationChartStc.Calculate(StcData);
+                Services.ServiceStc.CalculationChartStc.Calculate(StcData);
 
             StcChartDisplayManagerModel.InitializeChartElements(dataNotEmpty);
 
@@ -237,7 +237,7 @@ public class ChartStcViewModel : ValidationViewModelBase, IDisposable
     /// Otherwise only the first general error is added.
     /// </summary>
     private bool IsWithinBoundaries(double prop,
-        AllowedValues allowValues,
+        Enums.AllowedValues allowValues,
         bool allowZero,
         double? maxLimit = null,
         [CallerMemberName] string? callerName = default)

@@ -1,7 +1,7 @@
 using PvPostProcModule.Interfaces.Criterion;
 using PvPostProcModule.Models.CriterionModels;
 using PvPostProcModule.Models.StcModels;
-using PvPostProcModule.Mvvc.ViewModels.Base;
+using Ion.PvDbGui.Core.Mvvc.ViewModels.Base;
 
 namespace PvPostProcModule.Mvvc.ViewModels;
 

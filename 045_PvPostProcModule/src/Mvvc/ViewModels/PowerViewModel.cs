@@ -2,7 +2,7 @@ using Ion.Tools.IonLogger;
 using PvPostProcModule.Models.Enums;
 using PvPostProcModule.Models.PowerModels;
 using PvPostProcModule.Mvvc.Helper;
-using PvPostProcModule.Mvvc.ViewModels.Base;
+using Ion.PvDbGui.Core.Mvvc.ViewModels.Base;
 using PvPostProcModule.Services.ServicePower;
 using PvPostProcModule.Translations;
 
@@ -24,7 +24,7 @@ public class PowerViewModel : ViewModelBase
             PowerData = powerData;
             
             // Calculate the power Pmax and power values Pnom1000, Pnom800, Pnom200, Pnom250
-            ServicePower.CalculationPower.Calculate(PowerData);
+            Services.ServicePower.CalculationPower.Calculate(PowerData);
             
         }
         catch (Exception e)

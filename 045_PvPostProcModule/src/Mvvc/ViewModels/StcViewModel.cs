@@ -7,14 +7,14 @@ using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using PvPostProcModule.Mvvc.Helper;
-using PvPostProcModule.Mvvc.ViewModels.Base;
+using Ion.PvDbGui.Core.Mvvc.ViewModels.Base;
 
-using PvPostProcModule.Mvvc.Commands;
+using Ion.PvDbGui.Core.Commands;
 
 using Ion.Tools.Results.Helpers;
 using PvPostProcModule.Translations;
 using Array = System.Array;
-using PvPostProcModule.Mvvc.Overloads;
+using Ion.PvDbGui.Core.Mvvc.Overloads;
 using System.Reflection.Metadata;
 using PvPostProcModule.Mvvc.Validation;
 using PvPostProcModule.Services.ServiceStc;
@@ -23,7 +23,7 @@ using System.Runtime.CompilerServices;
 
 namespace PvPostProcModule.Mvvc.ViewModels
 {
-    using Enums = PvPostProcModule.Models.Enums.Enums;
+    using Enums = PvPostProcModule.Mvvc.Enums;
 
     public class StcViewModel : ValidationViewModelBase
     {

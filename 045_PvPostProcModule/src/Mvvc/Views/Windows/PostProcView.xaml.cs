@@ -5,7 +5,7 @@ using System.Windows.Threading;
 using Ion.Tools.WPF.Events;
 using Ion.Tools.WPF.Views;
 using PvPostProcModule.Mvvc.ViewModels;
-using Ion.Tools.WPF.ViewContainer;
+using static Ion.Tools.WPF.ViewContainer;
 using System.Reactive.Linq;
 
 namespace PvPostProcModule.Mvvc.Views.Windows;

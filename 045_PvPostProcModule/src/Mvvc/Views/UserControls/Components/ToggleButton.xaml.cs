@@ -47,8 +47,8 @@ public partial class ToggleButton : UserControl
             Dot.Margin = _leftSide;
         }
 
-        // The new state is sent only when DataContext is a ShellViewModel.
-        if (DataContext is ShellViewModel viewModel) viewModel.ToggleButtonChangeCommand.Execute(IsToggled);
+        // The new state is sent only when DataContext is a PvPostProcViewModel.
+        if (DataContext is PvPostProcViewModel viewModel) viewModel.ToggleButtonChangeCommand.Execute(IsToggled);
     }
 
     private void Back_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
@@ -66,6 +66,6 @@ public partial class ToggleButton : UserControl
             Dot.Margin = _leftSide;
         }
 
-        if (DataContext is ShellViewModel viewModel) viewModel.ToggleButtonChangeCommand.Execute(IsToggled);
+        if (DataContext is PvPostProcViewModel viewModel) viewModel.ToggleButtonChangeCommand.Execute(IsToggled);
     }
 }

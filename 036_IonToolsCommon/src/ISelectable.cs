@@ -1,0 +1,8 @@
+using System.ComponentModel;
+
+namespace Ion.Tools.Common;
+
+public interface ISelectable : INotifyPropertyChanged
+{
+    bool IsSelected { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Ion.Tools.Common;
+
+public static class ValueContainerExtensions
+{
+    public static TValue Get<TValue>(this IValueContainer<TValue> container) => container.Value;
+}
