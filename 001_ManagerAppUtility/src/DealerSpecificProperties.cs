@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using PhyInterface.StructureTranslator.Models;
-using Manager.AppUtility.ApplicationSettings;
+using static Manager.AppUtility.ApplicationSettings;
 using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
 

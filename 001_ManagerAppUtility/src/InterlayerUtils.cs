@@ -11,13 +11,8 @@ using Manager.Util.IO;
 using DevExpress.Utils.Drawing.Helpers;
 using ResourceDealer.Properties;
 using Manager.Util;
-using InterLayer.DBParameters.DataSets.LimitParameters;
 using InterLayer.DBParameters.DataSets.StructureParameters;
-using InterLayer.EventProcedures;
 using InterLayer.Instruments;
-using InterLayer.TableCalculations;
-using InterLayer.DBInstallation;
-using InterLayer.DBSettings.DataSets;
 using PhyInterface.MEOTwoCodeLibrary;
 using PhyInterface.StructureTranslator.Models.Measurements;
 using PhyInterface.StructureTranslator.Models.Measurements.Structures;
@@ -25,11 +20,9 @@ using PhyInterface.StructureTranslator.Models.ObjectItems;
 using PhyInterface.StructureTranslator.Models.ScriptRunLogs;
 using PhyInterface.StructureTranslator.Models.Structures;
 using InterLayer.Core;
-using InterLayer.Instruments.InternalMemoryModels;
 using System.Collections.Concurrent;
 using PhyInterface.MEOTwoCodeLibrary.A1390;
 using InterLayer.LanguageSupport;
-using InterLayer.Instruments.InstrumentsProfilesInfo;
 using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
 
@@ -232,7 +225,7 @@ namespace Manager.AppUtility
             return new TypedBindingList<SimpleNode>(source, new List<string>(1) { "Caption" }, "InterLayer.Common.CommonSimpleNodes.SimpleNode");
         }
 
-        public static InterLayer.BaseClasses.Regions.DataRegions GetSupportedRegions()
+        public static InterLayer.BaseClasses.Regions.DataBaseRegions GetSupportedRegions()
         {
             return InterLayer.InterLayer.IntLayer.DbRegions;
         }

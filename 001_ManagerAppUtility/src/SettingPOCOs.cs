@@ -1,5 +1,3 @@
-using InterLayer.BaseClasses.Regions.RegionComponents;
-using InterLayer.DBParameters.DataSets.LimitParameters;
 using InterLayer.InterLayer;
 using System;
 using System.Collections.Generic;

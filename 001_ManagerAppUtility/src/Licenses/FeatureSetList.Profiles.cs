@@ -1,7 +1,5 @@
 #region Using Directives
 using AppUtility.Licenses;
-using AppUtility.Properties;
-using Ion.Tools.Lic;
 using PhyInterface.StructureTranslator.Models;
 using System;
 using System.Collections.Generic;

@@ -1,0 +1,9 @@
+namespace AppUtility.Licenses
+{
+    /// <summary>
+    /// Imported statically by the edition builders; they use none of its members yet.
+    /// </summary>
+    public static class FeatureProfile
+    {
+    }
+}

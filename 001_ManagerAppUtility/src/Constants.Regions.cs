@@ -1,0 +1,39 @@
+using System;
+using InterLayer.BaseClasses.Regions;
+using InterLayer.LanguageSupport;
+
+namespace Manager.AppUtility
+{
+    public static partial class Constants
+    {
+        private static SimpleRegion currentRegion;
+
+        /// <summary>
+        /// Raised with the new region as sender whenever the current scope (region) is set.
+        /// </summary>
+        public static event EventHandler CurrentChildRegionChanged;
+
+        /// <summary>
+        /// The scope the program works in.
+        /// </summary>
+        public static SimpleRegion CurrentRegion
+        {
+            get => currentRegion;
+            set
+            {
+                currentRegion = value;
+                CurrentChildRegionChanged?.Invoke(value, EventArgs.Empty);
+            }
+        }
+
+        public static void SetCurrentRegion(SimpleRegion region)
+        {
+            CurrentRegion = region;
+        }
+
+        /// <summary>
+        /// The definitions' language the program shows its data in.
+        /// </summary>
+        public static Language CurrentLanguage { get; set; }
+    }
+}

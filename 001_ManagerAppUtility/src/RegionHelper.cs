@@ -1,0 +1,26 @@
+using System.Linq;
+using InterLayer.BaseClasses.Regions;
+
+namespace Manager.AppUtility
+{
+    public static class RegionHelper
+    {
+        /// <summary>
+        /// The region's number as region scopes and masks list it: master region id plus the id of its child region
+        /// (e.g. 4000 with child 3 gives 4003); the master id alone when the child is not in the definitions.
+        /// </summary>
+        public static int GetRegionValue(this SimpleRegion region)
+        {
+            DataBaseRegion child = region.GetFirstChildDbRegion();
+            return child == null ? region.Id : region.Id + child.Id;
+        }
+
+        /// <summary>
+        /// Whether one of the regions belongs to the master region.
+        /// </summary>
+        public static bool ContainsMasterRegion(this SimpleRegions regions, int masterRegionId)
+        {
+            return regions != null && regions.Any(x => x.Id == masterRegionId);
+        }
+    }
+}

@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using InterLayer.BaseClasses.Regions;
+using Manager.AppUtility;
+using Manager.Util;
+
+namespace Manager
+{
+    /// <summary>
+    /// The main window: a ribbon with the buttons the dealer switches name, the current scope in the status bar.
+    /// A button is shown when its dealer switch allows it and the screen or command it opens is in the program.
+    /// </summary>
+    public partial class MainForm : RibbonForm
+    {
+        private readonly DealerSpecificPropertiesBase dealerSpecificProperties = DealerSpecificPropertiesBase.Current;
+
+        /// <summary>
+        /// What each button opens. Buttons whose screen is not in the program yet have none.
+        /// </summary>
+        private readonly Dictionary<BarItem, Action> commands;
+
+        public MainForm()
+        {
+            InitializeComponent();
+            Text = ApplicationInfoBase.Current.AppName;
+            IconOptions.Icon = dealerSpecificProperties.DealerIcon;
+
+            commands = new Dictionary<BarItem, Action>
+            {
+                { bbiSettings, ShowSettings },
+                { bbiExit, Close }
+            };
+
+            foreach (KeyValuePair<BarItem, Action> command in commands)
+            {
+                command.Key.ItemClick += (sender, e) => command.Value();
+            }
+
+            ApplyDealerSwitches();
+            ShowScope();
+
+            Constants.CurrentChildRegionChanged += Constants_CurrentChildRegionChanged;
+            MLogger.StatusMessage += MLogger_StatusMessage;
+            FormClosed += MainForm_FormClosed;
+            Disposed += MainForm_Disposed;
+        }
+
+        /// <summary>
+        /// Shows or hides the buttons and groups by the dealer's switches (and the current region).
+        /// </summary>
+        private void ApplyDealerSwitches()
+        {
+            SetVisibility(bbiMeasurementsOrganizer, dealerSpecificProperties.MainForm_bbiMeasurementsOrganizerVisibility);
+            SetVisibility(btnScheduler, dealerSpecificProperties.MainForm_btnSchedulerVisibility);
+            SetVisibility(iImport, dealerSpecificProperties.MainForm_iImportVisibility);
+            SetVisibility(btnImportStructure, dealerSpecificProperties.MainForm_btnImportStructureVisibility);
+            SetVisibility(btnImportFromEUL, dealerSpecificProperties.MainForm_btnImportFromEULVisibility);
+            SetVisibility(btnConnect, dealerSpecificProperties.MainForm_btnConnectVisibility(Constants.CurrentRegion));
+            SetVisibility(btnPVdbExplorer, dealerSpecificProperties.MainForm_groupPVdbExplorerVisibility);
+            SetVisibility(bbiSettings, dealerSpecificProperties.MainForm_groupSettingVisible);
+            SetVisibility(bbiExit, true);
+
+            barScopeStaticName.Visibility = dealerSpecificProperties.MainForm_barScopeStaticNameVisibility ? BarItemVisibility.Always : BarItemVisibility.Never;
+            barItemUpdateAvailable.ItemAppearance.Normal.ForeColor = dealerSpecificProperties.MainForm_barItemUpdateAvailableColor;
+
+            groupSetting.Visible = dealerSpecificProperties.MainForm_groupSettingVisible;
+            // A group with no button to show is hidden with them.
+            foreach (RibbonPageGroup group in new[] { groupInstrument, groupData, groupPVdbExplorer, groupSetting })
+            {
+                group.Visible = group.Visible && group.ItemLinks.Any(item => item.Visibility == BarItemVisibility.Always);
+            }
+        }
+
+        private void SetVisibility(BarItem item, bool dealerAllows)
+        {
+            item.Visibility = dealerAllows && commands.ContainsKey(item) ? BarItemVisibility.Always : BarItemVisibility.Never;
+        }
+
+        private void ShowScope()
+        {
+            DataBaseRegion childRegion = Constants.CurrentRegion?.GetFirstChildDbRegion();
+            barScopeStaticName.Caption = "Scope: " + (childRegion == null ? "-" : childRegion.Parrent?.Caption + " - " + childRegion.Caption);
+        }
+
+        private void ShowSettings()
+        {
+            using (SettingsForm settingsForm = new SettingsForm(ApplicationSettings.ApplicationSettingsPoco))
+            {
+                settingsForm.ShowDialog(this);
+            }
+        }
+
+        private void Constants_CurrentChildRegionChanged(object sender, EventArgs e)
+        {
+            ShowScope();
+            SetVisibility(btnConnect, dealerSpecificProperties.MainForm_btnConnectVisibility(Constants.CurrentRegion));
+        }
+
+        private void MLogger_StatusMessage(string message)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<string>(MLogger_StatusMessage), message);
+                return;
+            }
+
+            barStaticStatus.Caption = message;
+        }
+
+        private void MainForm_Disposed(object sender, EventArgs e)
+        {
+            Constants.CurrentChildRegionChanged -= Constants_CurrentChildRegionChanged;
+            MLogger.StatusMessage -= MLogger_StatusMessage;
+        }
+
+        private void MainForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+        {
+            ApplicationSettings.Serialize();
+            MLogger.WriteTrace("Main window closed, settings saved");
+        }
+    }
+}

@@ -1,0 +1,153 @@
+// Stand-in for DevExpress.XtraEditors (DevExpress WinForms): forms, labels, text boxes, buttons and list boxes
+// as plain WinForms controls with the DevExpress member names the code uses.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    public class XtraForm : Form
+    {
+        public XtraForm()
+        {
+            IconOptions = new IconOptions(this);
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public IconOptions IconOptions { get; }
+    }
+
+    public class XtraUserControl : UserControl
+    {
+    }
+
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseTextOptions { get; set; }
+        public bool UseBackColor { get; set; }
+        public bool UseForeColor { get; set; }
+    }
+
+    public class AppearanceObject
+    {
+        private readonly Control owner;
+
+        public AppearanceObject(Control owner)
+        {
+            this.owner = owner;
+        }
+
+        public Font Font
+        {
+            get => owner.Font;
+            set => owner.Font = value;
+        }
+
+        public Color ForeColor
+        {
+            get => owner.ForeColor;
+            set => owner.ForeColor = value;
+        }
+
+        public Color BackColor
+        {
+            get => owner.BackColor;
+            set => owner.BackColor = value;
+        }
+
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+    }
+
+    public class LabelControl : Label
+    {
+        public LabelControl()
+        {
+            AutoSize = true;
+            Appearance = new AppearanceObject(this);
+        }
+
+        public bool AllowHtmlString { get; set; }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public AppearanceObject Appearance { get; }
+
+        /// <summary>
+        /// The size the label needs to show its whole text.
+        /// </summary>
+        public Size CalcBestSize()
+        {
+            return GetPreferredSize(Size.Empty);
+        }
+    }
+
+    public class ChangingEventArgs : CancelEventArgs
+    {
+        public ChangingEventArgs(object oldValue, object newValue)
+        {
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
+
+        public object OldValue { get; }
+        public object NewValue { get; set; }
+    }
+
+    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
+
+    public class TextEditProperties
+    {
+        private readonly TextBox owner;
+
+        public TextEditProperties(TextBox owner)
+        {
+            this.owner = owner;
+        }
+
+        public int MaxLength
+        {
+            get => owner.MaxLength;
+            set => owner.MaxLength = value;
+        }
+    }
+
+    public class TextEdit : TextBox
+    {
+        public TextEdit()
+        {
+            Properties = new TextEditProperties(this);
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public TextEditProperties Properties { get; }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public object EditValue
+        {
+            get => Text;
+            set => Text = value?.ToString() ?? string.Empty;
+        }
+    }
+
+    public class SimpleButton : Button
+    {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public ImageOptions ImageOptions { get; } = new ImageOptions();
+    }
+
+    public class ListBoxControl : ListBox
+    {
+        public ListBoxControl()
+        {
+            // Own binding context, so a data source binds (and its items can be selected) before the
+            // list is placed on a form.
+            BindingContext = new BindingContext();
+        }
+    }
+
+    public class PanelControl : Panel
+    {
+    }
+}

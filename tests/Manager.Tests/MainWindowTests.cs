@@ -1,0 +1,103 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Manager.AppUtility;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.Options;
+using Xunit;
+
+namespace Manager.Tests
+{
+    /// <summary>
+    /// The start as Program.Main runs it (definitions, dealer, saved scope) and the main window it opens.
+    /// </summary>
+    public class MainWindowTests
+    {
+        static MainWindowTests()
+        {
+            TestApplication.Setup();
+        }
+
+        private class DealerWithoutSettings : DealerSpecificProperties
+        {
+            public DealerWithoutSettings() : base(Options.Create(new DealerSpecificCloudOptions()))
+            {
+            }
+
+            public override bool MainForm_groupSettingVisible => false;
+
+            public override bool MainForm_barScopeStaticNameVisibility => false;
+        }
+
+        private static void StartAs(DealerSpecificProperties dealer)
+        {
+            DealerSpecificPropertiesBase.Current = dealer;
+            IConfiguration configuration = Program.LoadConfiguration(System.AppDomain.CurrentDomain.BaseDirectory);
+            Start.LoadDefinitions(configuration);
+            Start.LoadSettings();
+        }
+
+        private static bool Shown(Form form, string name) => form.Controls.Find(name, true).Single().Visible;
+
+        [Fact]
+        public void Main_window_shows_what_the_dealer_allows_and_the_scope_and_saves_on_close()
+        {
+            StartAs(new DealerSpecificProperties(Options.Create(new DealerSpecificCloudOptions())));
+            string scope = null;
+            bool settings = false, scheduler = true, organizer = true, exit = false;
+            UiThread.Run(() =>
+            {
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    settings = Shown(form, "bbiSettings");
+                    exit = Shown(form, "bbiExit");
+                    // Allowed by this dealer, but its screen is not in the program yet.
+                    scheduler = Shown(form, "btnScheduler");
+                    // Not allowed by this dealer.
+                    organizer = Shown(form, "bbiMeasurementsOrganizer");
+                    scope = form.Controls.Find("barScopeStaticName", true).Single().Text;
+                    ApplicationSettings.ApplicationSettingsPoco.LastUsedComPort = "COM9";
+                    form.Close();
+                }
+
+                return 0;
+            });
+
+            Assert.True(settings);
+            Assert.True(exit);
+            Assert.False(scheduler);
+            Assert.False(organizer);
+            Assert.Equal("Scope: Photovoltaics - General", scope);
+            Assert.Equal(7000, Constants.CurrentRegion.Id);
+            Assert.Equal("COM9", XElement.Load(ApplicationSettings.SerializationFilePath).Element("LastUsedComPort").Value);
+        }
+
+        [Fact]
+        public void Dealer_switches_hide_the_settings_group_and_the_scope()
+        {
+            StartAs(new DealerWithoutSettings());
+            bool settings = true, scopeShown = true, exit = false;
+            UiThread.Run(() =>
+            {
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    settings = Shown(form, "bbiSettings");
+                    exit = Shown(form, "bbiExit");
+                    scopeShown = Shown(form, "barScopeStaticName");
+                    form.Close();
+                }
+
+                return 0;
+            });
+
+            Assert.False(settings);
+            Assert.False(exit);
+            Assert.False(scopeShown);
+        }
+    }
+}
