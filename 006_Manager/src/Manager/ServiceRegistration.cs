@@ -11,6 +11,8 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Serilog;
 using Ion.Cloud.Auth.Models.Contracts;
+using Ion.Cloud.Service;
+using RenleMex;
 
 namespace Manager
 {
@@ -37,6 +39,11 @@ namespace Manager
             services.AddCustomerSupport(configuration);
             services.AddUpdateServices(configuration);
             services.Configure<DealerSpecificCloudOptions>(configuration.GetSection(DealerSpecificCloudOptions.SectionName));
+
+            // The cloud API endpoint is the dealer's, read when the service is first needed (after the start set the dealer).
+            services.AddSingleton<ICloudService>(provider => new CloudService(DealerSpecificPropertiesBase.Current.CloudApiEndpoint,
+                provider.GetRequiredService<IAuthService>(), provider.GetRequiredService<IIonLogger>()));
+            services.AddSmartSync(configuration);
 
             return services.BuildServiceProvider();
         }
