@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Xml.Linq;
 using InterLayer.Core;
+using Ion.PvDb.Core.DbContext;
 using SqlLitePhyInterface;
 
 namespace InterLayer.ParameterMappings
