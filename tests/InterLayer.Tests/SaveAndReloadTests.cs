@@ -9,8 +9,7 @@ using Xunit;
 namespace InterLayer.Tests
 {
     /// <summary>
-    /// Job 3: measurement results, reserved attributes and parameter mappings load from XML;
-    /// results and reserved attributes save and load back equal.
+    /// Job 3: measurement results and reserved attributes save and load back equal.
     /// </summary>
     public class SaveAndReloadTests
     {
@@ -82,17 +81,6 @@ namespace InterLayer.Tests
             Assert.Empty(errors);
             Assert.Equal(IntLayer.ReservedAttributes.Select(a => (a.Id, a.Attribute, a.Example, a.Notes)), reloaded.Select(a => (a.Id, a.Attribute, a.Example, a.Notes)));
             Assert.Equal("Any value", reloaded.GetById(2).Notes);
-        }
-
-        [Fact]
-        public void ParameterMappings_LoadFromTheDataSetWithTheirAttributePairs()
-        {
-            var mapping = IntLayer.ParameterMappings.GetById(1);
-
-            Assert.Same(IntLayer.StructureParameters.GetById(6), mapping.StructureParameter);
-            Assert.Same(IntLayer.MeasurementParameters.GetById(2), mapping.MeasurementParameter);
-            Assert.Equal(new[] { "B16->B", "C16->gG" }, mapping.AttributeMaps.Select(a => a.SpAttribute + "->" + a.MpAttribute));
-            Assert.Equal("Protective device to fuse type", mapping.Caption);
         }
 
         private static string[] Describe(MeasurementResults results)

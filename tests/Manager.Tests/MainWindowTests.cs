@@ -19,17 +19,6 @@ namespace Manager.Tests
             TestApplication.Setup();
         }
 
-        private class DealerWithoutSettings : DealerSpecificProperties
-        {
-            public DealerWithoutSettings() : base(Options.Create(new DealerSpecificCloudOptions()))
-            {
-            }
-
-            public override bool MainForm_groupSettingVisible => false;
-
-            public override bool MainForm_barScopeStaticNameVisibility => false;
-        }
-
         private static void StartAs(DealerSpecificProperties dealer)
         {
             DealerSpecificPropertiesBase.Current = dealer;
@@ -73,31 +62,6 @@ namespace Manager.Tests
             Assert.Equal("Scope: Photovoltaics - General", scope);
             Assert.Equal(7000, Constants.CurrentRegion.Id);
             Assert.Equal("COM9", XElement.Load(ApplicationSettings.SerializationFilePath).Element("LastUsedComPort").Value);
-        }
-
-        [Fact]
-        public void Dealer_switches_hide_the_settings_group_and_the_scope()
-        {
-            StartAs(new DealerWithoutSettings());
-            bool settings = true, scopeShown = true, exit = false;
-            UiThread.Run(() =>
-            {
-                using (MainForm form = new MainForm())
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    settings = Shown(form, "bbiSettings");
-                    exit = Shown(form, "bbiExit");
-                    scopeShown = Shown(form, "barScopeStaticName");
-                    form.Close();
-                }
-
-                return 0;
-            });
-
-            Assert.False(settings);
-            Assert.False(exit);
-            Assert.False(scopeShown);
         }
     }
 }

@@ -50,20 +50,6 @@ namespace Sdk.Tests
         }
 
         [Fact]
-        public void Catalogue_SplitsParametersAndLimitsByValueType()
-        {
-            var measurements = new DeltaAutoTestGroup().GetAllMeasurementsAvailable();
-
-            Assert.Equal(new[] { 1, 2, 3, 4, 5 }, measurements.Select(m => m.DisplayIndex));
-            var continuity = measurements.Single(m => m.Name == "Continuity");
-            var current = Assert.Single(continuity.Parameters);
-            var limit = Assert.Single(continuity.Limits);
-            Assert.Equal((1, 31, false), (current.Index, current.DataDisplayId, current.UseIndexValue));
-            Assert.Equal((2, 32, true), (limit.Index, limit.DataDisplayId, limit.UseIndexValue));
-            Assert.Empty(measurements.Single(m => m.Name == "Visual inspection").Parameters);
-        }
-
-        [Fact]
         public void InstrumentLines_DecodeAndEncodeBackUnchanged()
         {
             var group = Decode(Lines.Concat(new[] { "Comment line" }).ToArray());

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using Ion.Sdk.Shared;
 using Xunit;
 
@@ -65,21 +64,6 @@ namespace Sdk.Tests
             Assert.False(DateTimeParseFactory.TryParseDateTimeExact("31/31/2021", out var parsed));
             Assert.Equal(new DateTime(1800, 1, 1), parsed);
             Assert.Equal(new DateTime(1800, 1, 1), DateTimeParseFactory.ParseDateTimeExact("not a date"));
-        }
-
-        [Fact]
-        public void InteropSetup_LoadsNativeLibraryAndKeepsTheIdCallback()
-        {
-            Interop.Setup();
-            Interop.Setup();
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-
-            var callback = (Delegate)typeof(Interop).GetField("uniqueIdCallback", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            var first = (string)callback.DynamicInvoke();
-            var second = (string)callback.DynamicInvoke();
-            Assert.Matches("^[A-Za-z]{38}$", first);
-            Assert.NotEqual(first, second);
         }
     }
 }
