@@ -1,9 +1,4 @@
-using Ion.Storing;
-using Ion.Tools.Actions;
-using Ion.Tools.Persists;
-using Ion.Tools.Persists.Stores;
 using Manager.AppUtility;
-using Manager.Base;
 using Manager.Util;
 using System;
 using System.Collections.Generic;

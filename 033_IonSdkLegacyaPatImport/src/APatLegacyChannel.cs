@@ -1,5 +1,4 @@
 using Ion.Sdk.Ici.Channel;
-using Ion.Sdk.Ici.Channel.Padfx;
 using Ion.Sdk.Idi;
 using System;
 using System.IO;
@@ -29,9 +28,8 @@ namespace Ion.Sdk.Legacy.aPatImport
 		}
 
 		/// <summary>
-		/// Legacy channels do not support downloading workspace.
+		/// Reads the workspace from the <c>.padfx</c> file.
 		/// </summary>
-		/// <returns>NotImplementedException always.</returns>
-		public Task<Workspace> DownloadWorkspace() => throw new NotImplementedException();
+		public Task<Workspace> DownloadWorkspace() => Padfx.ReadAsync(_padfxFile.FullName);
 	}
 }

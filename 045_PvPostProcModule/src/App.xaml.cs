@@ -3,6 +3,9 @@ using System.Windows;
 using Autofac;
 using Autofac.Features.AttributeFilters;
 using Autofac.Features.ResolveAnything;
+using InterLayer.DdrLoaderAsync;
+using InterLayer.InterLayer;
+using Ion.Sdk.Ddr;
 using Ion.Tools.Common;
 using Ion.Tools.IonLogger;
 using Ion.Tools.IonLogger.Config;
@@ -52,6 +55,11 @@ public partial class App : Application
             Container.Resolve<IConfiguration>().ApplyConfiguration(entryData);
             Thread.CurrentThread.CurrentCulture = new CultureInfo(entryData.CultureName);
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(entryData.CultureName);
+
+            // The SDK resolves the unit prefixes of the file's values from the data definitions shipped beside the program.
+            AppConfigInstance.XmlAppConfig.BaseStructuresFolder = System.IO.Path.Combine(AppContext.BaseDirectory, "InterLayerData", "Definitions");
+            IntLayer.LoadFromXml();
+            DataProviderAsync.Default = InterLayerDataCacheProviderAsync.Instance;
 
             var padfx = await Container.Resolve<IPadfxLoader>().LoadAsync(entryData);
             if (padfx.IsFailed)

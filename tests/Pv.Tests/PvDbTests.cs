@@ -10,6 +10,9 @@ using Xunit;
 
 namespace Pv.Tests
 {
+    // 012 (referenced for the data definitions) declares a global namespace SqlLitePhyInterface.
+    using SqlLitePhyInterface = Ion.PvDb.Core.DbContext.SqlLitePhyInterface;
+
     public class GuIdTests
     {
         [Fact]

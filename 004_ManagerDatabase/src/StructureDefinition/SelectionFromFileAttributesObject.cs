@@ -1,5 +1,4 @@
 using Manager.AppUtility;
-using Manager.AppUtility.ApplicationSettings;
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Interfaces;
@@ -246,7 +245,7 @@ namespace Manager.Database.StructureDefinition
                                             int parsedID;
                                             if (Int32.TryParse(idText, out parsedID))
                                             {
-                                                globalParameter = ApplicationSettingsPoco.GlobalParameterColl.FirstOrDefault(x => x.Type == GlobalParameterType.Global && x.Id == parsedID);
+                                                globalParameter = ApplicationSettings.ApplicationSettingsPoco.GlobalParameterColl.FirstOrDefault(x => x.Type == GlobalParameterType.MeasurementParameter && x.Id == parsedID);
                                                 if (globalParameter != null) { break; }
                                             }
                                         }
@@ -347,7 +346,7 @@ namespace Manager.Database.StructureDefinition
                                 // the current option names and keeps the option matching that
                                 // parameter's value. The table is then taken from the last
                                 // parameter reached.
-                                while (childNode != null && childNode.DataParameterChildsId != null && childNode.DataParameterChildType == InterLayer.Common.CommonSimpleNodes.ParameterChildType.Parameter
+                                while (childNode != null && childNode.DataParameterChildsId != null && childNode.DataParameterChildType == InterLayer.Common.CommonSimpleNodes.ParameterChildType.DataBaseParameter
                                     && childNode.KeyStringName!="Custom")
                                 {
                                     i2 = selectedObject.GetPropertyParameter(childNode.DataParameterChildsId.Value);
@@ -448,7 +447,7 @@ namespace Manager.Database.StructureDefinition
                                                 // so it must be written exactly as that number
                                                 // prints. Only parameters active in the current
                                                 // region are considered.
-                                                var globalParameter = ApplicationSettingsPoco.GlobalParameterColl.FirstOrDefault(x => x.InRegions != null && x.InRegions.ContainsRegion(Constants.CurrentRegion) && x.Type == GlobalParameterType.Global && x.Id.ToString() == parameterId);
+                                                var globalParameter = ApplicationSettings.ApplicationSettingsPoco.GlobalParameterColl.FirstOrDefault(x => x.InRegions != null && x.InRegions.ContainsRegion(Constants.CurrentRegion) && x.Type == GlobalParameterType.MeasurementParameter && x.Id.ToString() == parameterId);
                                                 if (globalParameter != null)
                                                 {
                                                     Double parsedValue;
@@ -469,7 +468,7 @@ namespace Manager.Database.StructureDefinition
                                         // GSPId takes a single id, not a "|" list. Text that
                                         // doesn't parse skips the entry.
                                         if (!Int32.TryParse(s6[1], out parsedID2)) { break; }
-                                        var globalStructureParameter = ApplicationSettingsPoco.GlobalParameterColl.FirstOrDefault(x => x.Type == GlobalParameterType.GlobalStructureParameter && x.Id == parsedID2);
+                                        var globalStructureParameter = ApplicationSettings.ApplicationSettingsPoco.GlobalParameterColl.FirstOrDefault(x => x.Type == GlobalParameterType.StructureParameter && x.Id == parsedID2);
                                         Double parsedGSPValue;
                                         if (globalStructureParameter != null && Double.TryParse(globalStructureParameter.Value.ToString(), NumberStyles.Number, NumberFormatInfo.InvariantInfo, out parsedGSPValue))
                                         {

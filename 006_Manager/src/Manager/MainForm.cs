@@ -30,6 +30,7 @@ namespace Manager
 
             commands = new Dictionary<BarItem, Action>
             {
+                { bbiMeasurementsOrganizer, () => OpenProject(null) },
                 { bbiSettings, ShowSettings },
                 { bbiExit, Close }
             };
@@ -83,6 +84,21 @@ namespace Manager
         {
             DataBaseRegion childRegion = Constants.CurrentRegion?.GetFirstChildDbRegion();
             barScopeStaticName.Caption = "Scope: " + (childRegion == null ? "-" : childRegion.Parrent?.Caption + " - " + childRegion.Caption);
+        }
+
+        /// <summary>
+        /// Opens the project window, with the file when one is named.
+        /// </summary>
+        public void OpenProject(string fileName)
+        {
+            ProjectForm projectForm = new ProjectForm();
+            if (fileName != null && !projectForm.OpenFile(fileName))
+            {
+                projectForm.Dispose();
+                return;
+            }
+
+            projectForm.Show(this);
         }
 
         private void ShowSettings()

@@ -70,6 +70,11 @@ namespace Manager
 
                     MainForm mainForm = new MainForm();
                     mainForm.Shown += (sender, e) => SplashScreenManager.CloseForm(false);
+                    if (inputArguments.FileName != null)
+                    {
+                        mainForm.Shown += (sender, e) => mainForm.OpenProject(inputArguments.FileName);
+                    }
+
                     Application.Run(mainForm);
                     logger.Information("{AppName} closed", ApplicationInfoBase.Current.AppName);
                 }

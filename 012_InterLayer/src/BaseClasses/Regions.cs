@@ -71,6 +71,15 @@ namespace InterLayer.BaseClasses.Regions
             return regions;
         }
 
+        /// <summary>
+        /// True when one of the regions is the region's master region and shares a child region
+        /// (mask bit) with it.
+        /// </summary>
+        public bool ContainsRegion(SimpleRegion region)
+        {
+            return region != null && this.Any(a => a.Id == region.Id && (a.ChildMaskValue & region.ChildMaskValue) != 0);
+        }
+
         public XElement ToXml()
         {
             return new XElement("InRegions", this.Select(a => new XElement("Region", new XAttribute("Id", a.Id), new XAttribute("ChildMask", a.ChildMaskValue))));

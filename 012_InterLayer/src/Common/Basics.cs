@@ -52,13 +52,14 @@ namespace InterLayer.Common.CommonSimpleNodes
     using global::InterLayer.LanguageSupport;
 
     /// <summary>
-    /// What kind of parameter a value opens (DataParameterChild).
+    /// What kind of parameter (or fuse table) a value opens (DataParameterChild).
     /// </summary>
     public enum ParameterChildType
     {
         None = 0,
         DataBaseParameter = 1,
-        MeasurementParameter = 2
+        MeasurementParameter = 2,
+        FuseType = 3
     }
 
     /// <summary>
@@ -104,6 +105,8 @@ namespace InterLayer.Common.CommonSimpleNodes
                         return IntLayer.StructureParameters.GetById(DataParameterChildsId.Value);
                     case ParameterChildType.MeasurementParameter:
                         return IntLayer.MeasurementParameters.GetById(DataParameterChildsId.Value);
+                    case ParameterChildType.FuseType:
+                        return IntLayer.FuseTypes.GetById(DataParameterChildsId.Value);
                     default:
                         return null;
                 }
@@ -324,6 +327,14 @@ namespace InterLayer.BaseClasses.Formulas
         {
             return FormulaFile != null && FormulaFile.Exists ? File.ReadAllText(FormulaFile.FullName) : null;
         }
+    }
+
+    /// <summary>
+    /// The formulas of one parameter, result or limit.
+    /// </summary>
+    [Serializable]
+    public class BaseObjectFormulas : List<DataDisplayFormula>
+    {
     }
 
     [Serializable]

@@ -241,6 +241,10 @@ namespace InterLayer.Fuses
     [Serializable]
     public class Fuse : CoreEntity<Fuse>
     {
+        public Fuse(int id, string name) : base(id, name)
+        {
+        }
+
         public Fuse(XElement element) : base(element)
         {
             RatedCurrent = XmlValues.Double(element, "RatedCurrent");
@@ -328,6 +332,19 @@ namespace InterLayer.DBParameters.DataSets.StructureObjects
     }
 
     /// <summary>
+    /// What kind of equipment a structure object stands for (EquipmentType attribute).
+    /// </summary>
+    public enum EquipmentType
+    {
+        Appliance,
+        Установка,
+        Оборудование,
+        Технология,
+        Цех,
+        Стенд
+    }
+
+    /// <summary>
     /// A kind of node of the installation structure (project, object, distribution board,
     /// circuit ...) with its parameters and the kinds it may be placed under.
     /// </summary>
@@ -340,6 +357,8 @@ namespace InterLayer.DBParameters.DataSets.StructureObjects
         {
             var naming = XmlValues.NullableInt(element, "NamingParameter");
             ObjectNamingParameter = naming == null ? null : IntLayer.StructureParameters.GetById(naming.Value);
+            var equipmentType = (string)element.Attribute("EquipmentType");
+            EquipmentType = equipmentType == null ? (EquipmentType?)null : (EquipmentType)Enum.Parse(typeof(EquipmentType), equipmentType);
             var parameters = element.Element("Parameters");
             if (parameters != null)
             {
@@ -358,6 +377,11 @@ namespace InterLayer.DBParameters.DataSets.StructureObjects
         }
 
         public StructureParameter ObjectNamingParameter { get; set; }
+
+        /// <summary>
+        /// Null for a structure object that stands for no equipment.
+        /// </summary>
+        public EquipmentType? EquipmentType { get; set; }
 
         public List<StructureObjectParent> Parents { get; } = new List<StructureObjectParent>();
 
@@ -461,6 +485,16 @@ namespace InterLayer.Instruments
         }
 
         public List<InstrumentProfile> Profiles { get; } = new List<InstrumentProfile>();
+
+        /// <summary>
+        /// The key of one instrument (by serial) that a project's measurements were made with.
+        /// </summary>
+        public string GuId { get; set; }
+
+        /// <summary>
+        /// The serial number of that instrument; none for a virtual instrument (data made on the PC).
+        /// </summary>
+        public string Serial { get; set; }
     }
 
     [Serializable]

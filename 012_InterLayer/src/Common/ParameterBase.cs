@@ -121,9 +121,9 @@ namespace InterLayer.Parameters
 
         public SimpleNodes Values { get; } = new SimpleNodes();
 
-        public List<SimpleNode> DefaultValues { get; } = new List<SimpleNode>();
+        public SimpleNodes DefaultValues { get; } = new SimpleNodes();
 
-        public List<DataDisplayFormula> Formulas { get; } = new List<DataDisplayFormula>();
+        public BaseObjectFormulas Formulas { get; } = new BaseObjectFormulas();
 
         public int? ParameterPointerId { get; set; }
 

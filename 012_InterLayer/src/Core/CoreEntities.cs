@@ -37,6 +37,15 @@ namespace InterLayer.Core
             return this.FirstOrDefault(a => a.Id == id);
         }
 
+        /// <summary>
+        /// The items valid in the region (those with no regions are valid everywhere); with
+        /// onlyInRegion false, all items.
+        /// </summary>
+        public List<TItem> GetByRegion(SimpleRegion region, bool onlyInRegion)
+        {
+            return this.Where(a => !onlyInRegion || a.InRegions.Count == 0 || a.InRegions.ContainsRegion(region)).ToList();
+        }
+
         public TItem GetByName(string name, bool ignoreCase = false)
         {
             var comparison = ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;

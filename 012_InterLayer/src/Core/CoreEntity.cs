@@ -7,7 +7,6 @@ using System.Xml.Linq;
 using InterLayer.BaseClasses.GenericGroups;
 using InterLayer.BaseClasses.Regions;
 using InterLayer.Common.Errors;
-using InterLayer.Common.Interfaces;
 using InterLayer.LanguageSupport;
 
 namespace InterLayer.Core
@@ -17,7 +16,7 @@ namespace InterLayer.Core
     /// per language, the regions it is valid in, and its group in the owning list.
     /// </summary>
     [Serializable]
-    public abstract class CoreEntity<T> : ICoreEntity where T : CoreEntity<T>
+    public abstract class CoreEntity<T> : BaseCoreEntity where T : CoreEntity<T>
     {
         private readonly Dictionary<int, string> _captions = new Dictionary<int, string>();
         private readonly Dictionary<int, string> _descriptions = new Dictionary<int, string>();
@@ -70,10 +69,6 @@ namespace InterLayer.Core
             IsObsolete = DbValues.Bool(row, "IsObsolete");
             InRegions = SimpleRegions.Parse(DbValues.String(row, "Regions"));
         }
-
-        public int Id { get; set; }
-
-        public string Name { get; set; }
 
         public string KeyStringName { get; set; }
 

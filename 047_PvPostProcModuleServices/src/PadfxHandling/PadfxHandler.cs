@@ -43,7 +43,7 @@ public class PadfxHandler : IPadfxHandler
         if (!fInfo.Exists)
             return Result.Ok(result);
 
-        var workspace = await Channel.Padfx.ReadAsync(fInfo.FullName);
+        var workspace = await Ion.Sdk.Ici.Channel.Padfx.ReadAsync(fInfo.FullName);
         try
         {
             var structureObjects = await workspace.StructureObjects.FlattenAsync();
@@ -181,7 +181,7 @@ public class PadfxHandler : IPadfxHandler
 
         // Parameter 1 is expected to read "<date> <time>"; text without a space makes the Time
         // lookup throw.
-        var dateTime = parameters.Find(p => p.BaseId == 1)?.Value.GetText()?.Split(" ")!;
+        var dateTime = parameters.Find(p => p.BaseId == 1)?.Value.GetText()?.Split([' '])!;
         if (dateTime == null)
             return info;
         info.Date = dateTime[0];
@@ -306,10 +306,10 @@ public class PadfxHandler : IPadfxHandler
             var iRaw = comp[1].GetText();
 
             if (!string.IsNullOrEmpty(uRaw))
-                uAxisValues = uRaw.Split(" ", StringSplitOptions.RemoveEmptyEntries);
+                uAxisValues = uRaw.Split([' '], StringSplitOptions.RemoveEmptyEntries);
 
             if (!string.IsNullOrEmpty(iRaw))
-                iAxisValues = iRaw.Split(" ", StringSplitOptions.RemoveEmptyEntries);
+                iAxisValues = iRaw.Split([' '], StringSplitOptions.RemoveEmptyEntries);
 
 
             // The unit's first letter scales the number, so "350 mV" becomes 0.35 and "2 kA"
@@ -447,7 +447,7 @@ public class PadfxHandler : IPadfxHandler
         //  "12,5"  -> 12.5
         //  "12.5"  -> 12.5
         //  "12 A"  -> 12
-        var firstToken = raw.Split(' ', StringSplitOptions.RemoveEmptyEntries)[0]
+        var firstToken = raw.Split([' '], StringSplitOptions.RemoveEmptyEntries)[0]
             .Replace(',', '.'); // unify decimal part
 
         // Use NumberStyles.Any to accept scientific notation and signs

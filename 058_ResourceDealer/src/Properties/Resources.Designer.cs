@@ -106,5 +106,365 @@ namespace ResourceDealer.Properties {
                 return ResourceManager.GetString("Auto", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Single test.
+        /// </summary>
+        public static string Singletest {
+            get {
+                return ResourceManager.GetString("Singletest", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Loop begin.
+        /// </summary>
+        public static string LoopBegin {
+            get {
+                return ResourceManager.GetString("LoopBegin", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Loop end.
+        /// </summary>
+        public static string LoopEnd {
+            get {
+                return ResourceManager.GetString("LoopEnd", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Pause.
+        /// </summary>
+        public static string Pause {
+            get {
+                return ResourceManager.GetString("Pause", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Drive output.
+        /// </summary>
+        public static string DriveOutput {
+            get {
+                return ResourceManager.GetString("DriveOutput", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Wait input.
+        /// </summary>
+        public static string WaitInputMode {
+            get {
+                return ResourceManager.GetString("WaitInputMode", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lamps pass/fail mode.
+        /// </summary>
+        public static string LampsPassFailMode {
+            get {
+                return ResourceManager.GetString("LampsPassFailMode", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lamps HV mode.
+        /// </summary>
+        public static string LampsHVMode {
+            get {
+                return ResourceManager.GetString("LampsHVMode", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Buzzer mode.
+        /// </summary>
+        public static string BuzzerMode {
+            get {
+                return ResourceManager.GetString("BuzzerMode", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to External OK key mode.
+        /// </summary>
+        public static string ExternalOKKeyMode {
+            get {
+                return ResourceManager.GetString("ExternalOKKeyMode", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Operation after end of test.
+        /// </summary>
+        public static string OperationAfterEndTest {
+            get {
+                return ResourceManager.GetString("OperationAfterEndTest", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to No notification mode.
+        /// </summary>
+        public static string NoNotificationMode {
+            get {
+                return ResourceManager.GetString("NoNotificationMode", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Result screen.
+        /// </summary>
+        public static string ResultScreen {
+            get {
+                return ResourceManager.GetString("ResultScreen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Appliance info.
+        /// </summary>
+        public static string ApplianceInfo {
+            get {
+                return ResourceManager.GetString("ApplianceInfo", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Flow protocol.
+        /// </summary>
+        public static string FlowProtocol {
+            get {
+                return ResourceManager.GetString("FlowProtocol", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Inspection expert mode.
+        /// </summary>
+        public static string InspectionExpertmode {
+            get {
+                return ResourceManager.GetString("InspectionExpertmode", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Duration.
+        /// </summary>
+        public static string Duration {
+            get {
+                return ResourceManager.GetString("Duration", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Off (infinite).
+        /// </summary>
+        public static string OffInfinity {
+            get {
+                return ResourceManager.GetString("OffInfinity", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Text.
+        /// </summary>
+        public static string Text {
+            get {
+                return ResourceManager.GetString("Text", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Show warning icon.
+        /// </summary>
+        public static string ShowWarningIcon {
+            get {
+                return ResourceManager.GetString("ShowWarningIcon", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Image path.
+        /// </summary>
+        public static string ImagePath {
+            get {
+                return ResourceManager.GetString("ImagePath", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Output pins.
+        /// </summary>
+        public static string OutputPins {
+            get {
+                return ResourceManager.GetString("OutputPins", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to State.
+        /// </summary>
+        public static string State {
+            get {
+                return ResourceManager.GetString("State", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Input pins.
+        /// </summary>
+        public static string InputPins {
+            get {
+                return ResourceManager.GetString("InputPins", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Operation after test: pass.
+        /// </summary>
+        public static string OperationAETPass {
+            get {
+                return ResourceManager.GetString("OperationAETPass", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Operation after test: fail.
+        /// </summary>
+        public static string OperationAETFail {
+            get {
+                return ResourceManager.GetString("OperationAETFail", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Operation after test: no status.
+        /// </summary>
+        public static string OperationAETNoStatus {
+            get {
+                return ResourceManager.GetString("OperationAETNoStatus", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Loop iterations.
+        /// </summary>
+        public static string LoopIterations {
+            get {
+                return ResourceManager.GetString("LoopIterations", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Pause type.
+        /// </summary>
+        public static string PauseType {
+            get {
+                return ResourceManager.GetString("PauseType", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Auto save.
+        /// </summary>
+        public static string AutoSave {
+            get {
+                return ResourceManager.GetString("AutoSave", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Send.
+        /// </summary>
+        public static string Send {
+            get {
+                return ResourceManager.GetString("Send", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Communication settings.
+        /// </summary>
+        public static string CommunicationSettings {
+            get {
+                return ResourceManager.GetString("CommunicationSettings", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Repeat setting.
+        /// </summary>
+        public static string RepeatSetting {
+            get {
+                return ResourceManager.GetString("RepeatSetting", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Appliance type.
+        /// </summary>
+        public static string ApplianceType {
+            get {
+                return ResourceManager.GetString("ApplianceType", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Flow settings.
+        /// </summary>
+        public static string FlowSettings {
+            get {
+                return ResourceManager.GetString("FlowSettings", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Default appliance ID.
+        /// </summary>
+        public static string DefaultApplianceID {
+            get {
+                return ResourceManager.GetString("DefaultApplianceID", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Appliance name.
+        /// </summary>
+        public static string ApplianceName {
+            get {
+                return ResourceManager.GetString("ApplianceName", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Retest period.
+        /// </summary>
+        public static string RetestPeriod {
+            get {
+                return ResourceManager.GetString("RetestPeriod", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Print/Save.
+        /// </summary>
+        public static string PrintSave {
+            get {
+                return ResourceManager.GetString("PrintSave", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to New document.
+        /// </summary>
+        public static string NewDocument {
+            get {
+                return ResourceManager.GetString("NewDocument", resourceCulture);
+            }
+        }
     }
 }

@@ -38,3 +38,13 @@ namespace PhyInterface.MEOTwoCodeLibrary.A1390
 {
     internal static class NamespaceMarker { }
 }
+
+namespace PhyInterface.SelectionList.Default
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace PhyInterface.MeasurementModules.Default.M29_iso_genius
+{
+    internal static class NamespaceMarker { }
+}

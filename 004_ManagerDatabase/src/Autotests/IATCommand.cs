@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+namespace Manager.Database.Autotests
+{
+    /// <summary>
+    /// A command of an autotest step, or its definition in the AutotestDataDisplay catalogue.
+    /// </summary>
+    public interface IATCommand
+    {
+        int Id { get; }
+        string Name { get; }
+        string Caption { get; }
+        bool AllowDrag { get; }
+        bool VisibleInDefinitions { get; }
+        CommandParameters Parameters { get; }
+
+        /// <summary>
+        /// The command list of the step this command belongs to.
+        /// </summary>
+        ATCommands Commands { get; }
+
+        IEnumerable<object> GetDetails();
+        IATCommand DeepCopy();
+    }
+}

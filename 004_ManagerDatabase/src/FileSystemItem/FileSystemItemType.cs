@@ -1,0 +1,9 @@
+namespace Manager.Database.FileSystemItem
+{
+    public enum FileSystemItemType
+    {
+        Project,
+        Folder,
+        File
+    }
+}

@@ -1,0 +1,10 @@
+namespace Manager.Database.Interfaces
+{
+    /// <summary>
+    /// The data object behind a tree node (a measurement or an inspection) as lists and reports use it.
+    /// </summary>
+    public interface IBaseObject
+    {
+        ITreeViewData TreeVieeDataInfo { get; }
+    }
+}

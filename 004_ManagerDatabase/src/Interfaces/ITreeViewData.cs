@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Xml.Linq;
+using InterLayer.Common.Statuses;
+
+namespace Manager.Database.Interfaces
+{
+    /// <summary>
+    /// One node of a project's tree: a structure object, measurement, inspection or autotest, kept with its XML element.
+    /// </summary>
+    public interface ITreeViewData
+    {
+        string Id { get; set; }
+
+        string OriginalId { get; set; }
+
+        int ObjectID { get; set; }
+
+        string ParentID { get; set; }
+
+        string Name { get; set; }
+
+        string Comment { get; set; }
+
+        GeneralStatus? Status { get; set; }
+
+        XElement Element { get; set; }
+
+        ITreeViewData ObjectOwner { get; set; }
+
+        List<string> Attachments { get; }
+
+        bool HavingInstrumentData { get; }
+
+        Instruments GetInstrumentInfo();
+
+        UserData GetUserData();
+
+        XElement ToXML();
+
+        void Update(ITreeViewData data);
+    }
+}

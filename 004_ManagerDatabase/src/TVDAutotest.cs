@@ -1,0 +1,51 @@
+using System.Xml.Linq;
+using Manager.Database.GUIDataHelper;
+using Manager.Database.Interfaces;
+using Manager.Util;
+
+namespace Manager.Database
+{
+    /// <summary>
+    /// An autotest run on a structure object: its children are the measurements and inspections it made.
+    /// </summary>
+    public class TVDAutotest : TreeViewData
+    {
+        public override int ObjectOrder => 2;
+
+        public override string ObjectPresenter => "A" + ObjectID;
+
+        public override void CreateEmptyXMLElement()
+        {
+            Element = new XElement(MStructure.Autotest.StringValue);
+        }
+
+        public override void CreateXMLElement()
+        {
+            Element = TreeViewDataMask.CreateXMLAutotest(this);
+        }
+
+        public override void Update(ITreeViewData data)
+        {
+            IsLoading = true;
+            Element = new XElement(data.Element);
+            Name = data.Name;
+            Id = data.Id;
+            OriginalId = data.OriginalId;
+            ObjectID = data.ObjectID;
+            ParentID = data.ParentID;
+            Comment = data.Comment;
+            Status = data.Status;
+            IsLoading = false;
+        }
+
+        public override UserData GetUserData()
+        {
+            return null;
+        }
+
+        public override Instruments GetInstrumentInfo()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System.Xml.Linq;
+using Manager.Database.GUIDataHelper;
+using Manager.Database.Interfaces;
+using Manager.Util;
+
+namespace Manager.Database
+{
+    /// <summary>
+    /// An inspection node: its element is an InspectionTest element.
+    /// </summary>
+    public class TVDInspection : TreeViewData
+    {
+        public int BaseId { get; set; }
+
+        public override int ObjectOrder => 4;
+
+        public override string ObjectPresenter => "I" + ObjectID;
+
+        public override void CreateEmptyXMLElement()
+        {
+            Element = new XElement(MStructure.InspectionTest.StringValue);
+            Element.SetElementValue(MStructure.IT_BaseTests.StringValue, "");
+        }
+
+        public override void CreateXMLElement()
+        {
+            Element = TreeViewDataMask.CreateXMLInspection(this);
+        }
+
+        public override void Update(ITreeViewData data)
+        {
+            IsLoading = true;
+            Element = new XElement(data.Element);
+            Name = data.Name;
+            Id = data.Id;
+            OriginalId = data.OriginalId;
+            ObjectID = data.ObjectID;
+            ParentID = data.ParentID;
+            Comment = data.Comment;
+            Status = data.Status;
+            IsLoading = false;
+        }
+
+        public override UserData GetUserData()
+        {
+            return null;
+        }
+
+        public override Instruments GetInstrumentInfo()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.XtraBars.Ribbon;
+using InterLayer.InterLayer;
+using Manager.AppUtility;
+using Manager.Database;
+using Manager.Database.GUIDataHelper;
+using Manager.Database.Interfaces;
+using Manager.Database.Parser;
+using Manager.Util;
+using Manager.WindowsComponents;
+
+namespace Manager
+{
+    /// <summary>
+    /// The project window: one project file's tree (structure objects, autotests, measurements, inspections) with the
+    /// values of the selected node; open, save and save as.
+    /// </summary>
+    public partial class ProjectForm : RibbonForm
+    {
+        private const string FileFilter = "Project files (*" + Constants.ZIP_FILE_EXTENSION + ")|*" + Constants.ZIP_FILE_EXTENSION;
+
+        public ProjectForm()
+        {
+            InitializeComponent();
+            bbiOpen.ItemClick += (sender, e) => OpenWithDialog();
+            bbiSave.ItemClick += (sender, e) => Save();
+            bbiSaveAs.ItemClick += (sender, e) => SaveAs();
+            treeProject.AfterSelect += (sender, e) => ShowValues(e.Node?.Tag as ITreeViewData);
+            Load += (sender, e) => splitContainer.SplitterDistance = splitContainer.Width * 2 / 5;
+            ShowProject();
+        }
+
+        public ListTreeViewData Project { get; private set; }
+
+        /// <summary>
+        /// Opens the file; a file that is no project file is reported and the window stays as it was.
+        /// </summary>
+        public bool OpenFile(string path)
+        {
+            try
+            {
+                Project = PadfxParser.OpenPadfx(new FileInfo(path), true);
+            }
+            catch (Exception exception)
+            {
+                MLogger.WriteError("Cannot open " + path, exception, true);
+                Prompt.ShowMessageBoxError(Path.GetFileName(path) + ": " + exception.Message, this);
+                return false;
+            }
+
+            ShowProject();
+            return true;
+        }
+
+        private void OpenWithDialog()
+        {
+            using (var dialog = new OpenFileDialog { Filter = FileFilter })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    OpenFile(dialog.FileName);
+                }
+            }
+        }
+
+        private void Save()
+        {
+            if (Project == null)
+                return;
+            if (Project.FileArchiveInfo.IsVirtual)
+            {
+                SaveAs();
+                return;
+            }
+
+            Project.Save();
+        }
+
+        private void SaveAs()
+        {
+            if (Project == null)
+                return;
+            using (var dialog = new SaveFileDialog { Filter = FileFilter, FileName = Project.Name })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    Project.SaveAs(dialog.FileName);
+                    ShowProject();
+                }
+            }
+        }
+
+        private void ShowProject()
+        {
+            Text = "Project" + (Project == null ? "" : " - " + Project.Name);
+            bbiSave.Enabled = bbiSaveAs.Enabled = Project != null;
+            treeProject.BeginUpdate();
+            treeProject.Nodes.Clear();
+            if (Project != null)
+            {
+                var byParent = Project.ToLookup(a => a.ParentID ?? "");
+                var ids = new HashSet<string>(Project.Select(a => a.Id));
+                foreach (var root in Project.Where(a => a.ParentID == null || !ids.Contains(a.ParentID)))
+                {
+                    treeProject.Nodes.Add(CreateNode(root, byParent));
+                }
+
+                treeProject.ExpandAll();
+            }
+
+            treeProject.EndUpdate();
+            ShowValues(null);
+        }
+
+        private static TreeNode CreateNode(ITreeViewData data, ILookup<string, ITreeViewData> byParent)
+        {
+            var node = new TreeNode(data.Name + (data.Status.HasValue ? " [" + data.Status.Value + "]" : "")) { Tag = data };
+            node.Nodes.AddRange(byParent[data.Id].OrderBy(a => (a as TreeViewData)?.ObjectOrder).Select(a => CreateNode(a, byParent)).ToArray());
+            return node;
+        }
+
+        /// <summary>
+        /// The node's values: a structure object's parameters, a measurement's parameters, results and limits.
+        /// </summary>
+        private void ShowValues(ITreeViewData data)
+        {
+            gridValues.Rows.Clear();
+            if (data is TVDStructureObject)
+            {
+                foreach (var parameter in data.Element.Elements(MStructure.Parameters.StringValue).Elements(MStructure.Parameter.StringValue))
+                {
+                    var definition = IntLayer.StructureParameters.GetById((int?)parameter.Attribute(MStructure.Id.StringValue) ?? 0);
+                    string value = (string)parameter.Element(MStructure.Value.StringValue);
+                    gridValues.Rows.Add(definition?.Caption ?? (string)parameter.Attribute(MStructure.Id.StringValue), definition == null ? value : value.ValueToCaption(definition.ValueDataType?.Id), "");
+                }
+            }
+            else if (data is TVDMeasurement)
+            {
+                var view = new ObjectFunctionViewData(data.ObjectID, Project.Header.DatabaseRegion, Constants.CurrentLanguage);
+                view.LoadXMLData(data);
+                foreach (var value in view.Values.Where(a => a.Value != null))
+                {
+                    gridValues.Rows.Add(value.GetCaption(Constants.CurrentLanguage), value.Value.ValueToCaption(value.ValueType?.Id), value.HasStatus ? value.Status.ToString() : "");
+                }
+            }
+        }
+    }
+}
