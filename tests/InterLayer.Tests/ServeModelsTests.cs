@@ -37,7 +37,7 @@ namespace InterLayer.Tests
 
             Assert.Same(first, second);
             Assert.Equal("Zloop", first.Name);
-            Assert.Equal(new[] { 1, 2 }, first.ParameterInfoIds);
+            Assert.Equal(new[] { 1, 6, 2 }, first.ParameterInfoIds);
             Assert.Equal(new[] { 3 }, first.SubParameterInfoIds);
             Assert.Equal(new[] { 1 }, first.FormulaInfoIds);
             var limit = Assert.Single(first.ResultLimitWithComparerInfoList);
@@ -70,7 +70,7 @@ namespace InterLayer.Tests
             var children = await Provider.GetChildRegions(1000);
             var axes = await Provider.GetChildListFromParent<MeasurementGraphStreamAxisInfo>(1);
 
-            Assert.Equal(new[] { "None", "Volt", "Ampere", "Ohm", "Second" }, units.Select(a => a.Name));
+            Assert.Equal(new[] { "None", "Volt", "Ampere", "Ohm", "Second", "Percent", "DegreeCelsius" }, units.Select(a => a.Name));
             Assert.Equal(new[] { "2.73", "2.19" }, fuses.Select(a => a.Value));
             Assert.Equal(new[] { 1000, 7000 }, masters.Select(a => a.Id));
             Assert.Equal(new uint[] { 1, 2 }, children.Select(a => a.MaskValue));
@@ -87,7 +87,7 @@ namespace InterLayer.Tests
 
             Assert.True(cables.IsVisible);
             Assert.False(labels.IsVisible);
-            Assert.Equal((1, 5, 1), (cables.MeasurementInspectionTypeId, cables.DataTypeId, cables.ParentInspectionInfoId.Value));
+            Assert.Equal((1, 10, 1), (cables.MeasurementInspectionTypeId, cables.DataTypeId, cables.ParentInspectionInfoId.Value));
             Assert.Equal(2, ((MeasurementInspectionDataTypePredefinedValueInfo)fail).EnumValue);
         }
 

@@ -39,7 +39,7 @@ namespace Manager.Tests
         internal static string WriteProject(string folder)
         {
             var measurement = Node("Measurement", "m1", 1, "Zloop", new XElement("Status", 1),
-                Values("MeasurementParameters", "MeasurementParameter", (1, "L-PE")),
+                Values("MeasurementParameters", "MeasurementParameter", (1, "05.03.2024 14:07:09"), (6, "L-PE")),
                 Values("MeasurementResults", "MeasurementResult", (1, "0.25 Ohm")),
                 Values("MeasurementLimits", "MeasurementLimit", (1, "1.44 Ohm")));
             var autotest = Node("Autotest", "a1", 0, "Sequence 1",
@@ -119,6 +119,27 @@ namespace Manager.Tests
             root.Attribute("Id").Remove();
             var crc = new CRCheck();
             Assert.Equal(crc.ComputeCRC(crc.getContentForElsalixCrcChecking(root.ToString())), stored);
+        }
+
+        [Fact]
+        public void A_project_named_on_the_command_line_opens_in_the_project_window()
+        {
+            var arguments = InputArgumentsParser.Parse(new[] { "/nadstandard", WriteProject(NewFolder()) });
+            string title = null;
+            UiThread.Run(() =>
+            {
+                using (var mainForm = new MainForm())
+                {
+                    mainForm.OpenProject(arguments.FileName);
+                    var projectForm = Application.OpenForms.OfType<ProjectForm>().Single();
+                    title = projectForm.Text;
+                    projectForm.Close();
+                }
+
+                return 0;
+            });
+
+            Assert.Equal("Project - project.padfx", title);
         }
 
         [Fact]
