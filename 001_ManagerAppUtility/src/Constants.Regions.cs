@@ -26,6 +26,11 @@ namespace Manager.AppUtility
             }
         }
 
+        /// <summary>
+        /// The scope the autotest editor works in.
+        /// </summary>
+        public static SimpleRegion AutotestChildRegion { get; set; }
+
         public static void SetCurrentRegion(SimpleRegion region)
         {
             CurrentRegion = region;

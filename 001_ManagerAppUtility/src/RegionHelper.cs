@@ -22,5 +22,21 @@ namespace Manager.AppUtility
         {
             return regions != null && regions.Any(x => x.Id == masterRegionId);
         }
+
+        /// <summary>
+        /// Whether two regions match: the same master region, and the same child region mask or masks that share a
+        /// child region (an instrument's region may hold several child regions, e.g. mask 3 holds masks 1 and 2). A
+        /// missing region matches only a missing region.
+        /// </summary>
+        public static bool Equal(SimpleRegion first, SimpleRegion second)
+        {
+            if (first == null || second == null)
+            {
+                return first == second;
+            }
+
+            return first.Id == second.Id
+                && (first.ChildMaskValue == second.ChildMaskValue || (first.ChildMaskValue & second.ChildMaskValue) != 0);
+        }
     }
 }

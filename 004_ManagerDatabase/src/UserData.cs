@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using InterLayer.Instruments;
+using Manager.Database.GUIDataHelper;
 
 namespace Manager.Database
 {

@@ -77,7 +77,7 @@ namespace Ion.Sdk.Delta
             }
         }
 
-        internal AutoTestManipulator(InstrumentChannel instrumentChannel)
+        public AutoTestManipulator(InstrumentChannel instrumentChannel)
         {
             this.Channel = instrumentChannel;
         }

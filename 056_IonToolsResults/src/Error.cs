@@ -34,6 +34,11 @@ namespace Ion.Tools.Results
 
         public int Status { get; }
 
+        /// <summary>
+        /// The code the error was made with (its status).
+        /// </summary>
+        public int MessageCode => Status;
+
         public Exception Exception { get; }
 
         public Message.PredefinedType MessageType { get; }

@@ -42,6 +42,8 @@ namespace Ion.Tools.Results
 
         public bool HasWarning<TWarning>() where TWarning : Warning => Reasons.OfType<TWarning>().Any();
 
+        public bool HasWarning(Func<Warning, bool> predicate) => Reasons.OfType<Warning>().Any(predicate);
+
         public override string ToString()
         {
             return $"{(IsSuccess ? "Success" : "Failed")}: {string.Join("; ", Reasons)}";

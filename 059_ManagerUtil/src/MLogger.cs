@@ -1,4 +1,6 @@
 using System;
+using Common;
+using Ion.Tools.Results;
 using Serilog;
 
 namespace Manager.Util
@@ -31,6 +33,19 @@ namespace Manager.Util
             }
         }
 
+        /// <summary>
+        /// The program-wide logger itself, for callers that name the level.
+        /// </summary>
+        public static ILogger Logger => Log.Logger;
+
+        /// <summary>
+        /// Writes the messages of a failed result's errors (with their causes).
+        /// </summary>
+        public static void WriteError(Result result, bool writeToStatus = false)
+        {
+            WriteError(new ErrorHandlerHelper(result.Reasons).ErrorBuilder.ToString().TrimEnd(), writeToStatus);
+        }
+
         public static void WriteTrace(string message)
         {
             Log.Verbose(message);
@@ -40,6 +55,17 @@ namespace Manager.Util
         {
             Log.Debug(message);
             System.Diagnostics.Debug.WriteLine(message);
+        }
+    }
+
+    public static class LoggerExtensions
+    {
+        /// <summary>
+        /// Writes a trace message (the lowest level).
+        /// </summary>
+        public static void Trace(this ILogger logger, string message)
+        {
+            logger.Verbose(message);
         }
     }
 }

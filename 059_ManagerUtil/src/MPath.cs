@@ -19,6 +19,14 @@ namespace Manager.Util
         }
 
         /// <summary>
+        /// A cloud folder path of two parts: '/' between them (a backslash counts as '/' too) and at its end.
+        /// </summary>
+        public static string CombineDirectoryPath(string first, string second)
+        {
+            return ((first ?? "").Replace('\\', '/').TrimEnd('/') + "/" + (second ?? "").Replace('\\', '/').Trim('/')).TrimEnd('/') + "/";
+        }
+
+        /// <summary>
         /// The name an attachment had before its unique key prefix ("key_name") was put before it.
         /// </summary>
         public static string GetOriginalFileName(string path)

@@ -1,4 +1,6 @@
 using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace Manager.Util
 {
@@ -10,6 +12,23 @@ namespace Manager.Util
         public static bool IsNumber(string text)
         {
             return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out _);
+        }
+
+        /// <summary>
+        /// True when the name has only letters, digits, '_' and '-': an instrument takes no spaces or other special
+        /// characters in the names sent to it.
+        /// </summary>
+        public static bool AllCharactersAreLegal(string text)
+        {
+            return text != null && text.All(a => char.IsLetterOrDigit(a) || a == '_' || a == '-');
+        }
+
+        /// <summary>
+        /// The text without its HTML tags, e.g. "&lt;b&gt;News&lt;/b&gt;" gives "News".
+        /// </summary>
+        public static string StripHTML(string text)
+        {
+            return text == null ? null : Regex.Replace(text, "<[^>]*>", string.Empty);
         }
     }
 }

@@ -15,6 +15,13 @@ namespace Manager.Util
         private readonly string text;
         private readonly string numberText;
 
+        /// <summary>
+        /// An empty value: no number, no unit, no symbol.
+        /// </summary>
+        public StoredValue() : this(null)
+        {
+        }
+
         public StoredValue(string text)
         {
             this.text = text ?? string.Empty;
@@ -130,6 +137,14 @@ namespace Manager.Util
         public string ToStringWithoutPrefUnit(bool currentCulture)
         {
             return Number(currentCulture ? CultureInfo.CurrentCulture : CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// A stored value as shown in the culture: its number in the culture's form with the unit's symbol.
+        /// </summary>
+        public static string Format(string text, CultureInfo culture)
+        {
+            return new StoredValue(text).ToString(culture, true);
         }
 
         private string Number(CultureInfo culture)

@@ -1,4 +1,5 @@
 using Common;
+using Ion.Cloud.Service.Models;
 using Ion.Cloud.Service.Models.BaseModels;
 using Ion.Tools.Results;
 using Manager.Cloud;
@@ -11,7 +12,7 @@ using System.Threading.Tasks;
 
 namespace CommonControls
 {
-    public static class CloudFileInfoExtensions
+    public static partial class CloudFileInfoExtensions
     {
         public static Task<Result<IonFileFolder>> GetContentInfo(this ICloudFileInfo file)
         {
@@ -23,10 +24,10 @@ namespace CommonControls
             }
             else
             {
-                // A folder already prefixed with the project key is used as is; the prefix test is
-                // a plain string match, so a folder whose name merely begins with the key text
-                // also takes this branch.
-                if (file.FolderName.StartsWith(file.ProjectKey))
+                // A folder already prefixed with the project key (after a leading '/', as cloud
+                // paths have it) is used as is; the prefix test is a plain string match, so a folder
+                // whose name merely begins with the key text also takes this branch.
+                if (file.FolderName.TrimStart('/').StartsWith(file.ProjectKey))
                 {
                     return CloudAgent.CloudService.GetProjectContentInfoAsync(Path.Combine(file.FolderName, file.FileName));
                 }
@@ -47,7 +48,7 @@ namespace CommonControls
                 MLogger.WriteError(string.Join("; ", result.Errors.Select(b => b.Message)));
                 return null;
             }
-            var localFile = await CloudAgent.Cache.OpenFromCloud(new CloudFileItem(result.Value, cloudFileInfo.ProjectName).IonFile);
+            var localFile = await CloudAgent.Cache.OpenFromCloud(new CloudFileItem((IonFile)result.Value, cloudFileInfo.ProjectName).IonFile);
             // A cache failure returns null without logging, unlike a failed lookup.
             if(localFile.IsFailed)
             {

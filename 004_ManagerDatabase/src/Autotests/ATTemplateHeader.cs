@@ -6,5 +6,7 @@ namespace Manager.Database.Autotests
     public class ATTemplateHeader : Manager.Database.GUIDataHelper.Header
     {
         public ATTemplateHeader() : base() { }
+
+        public ATTemplateHeader(System.Xml.Linq.XElement element) : base(element) { }
     }
 }

@@ -64,6 +64,11 @@ namespace Manager.Database.GUIDataHelper
 
         public bool IsDirty { get; set; }
 
+        /// <summary>
+        /// Notes about the file's data kept with the tree (merged along when another file is merged into it).
+        /// </summary>
+        public List<string> Log { get; } = new List<string>();
+
         private FileInfo WorkingFile => FileArchiveInfo.TempFileInfo ?? FileArchiveInfo.FileInfo;
 
         /// <summary>
@@ -92,6 +97,98 @@ namespace Manager.Database.GUIDataHelper
             }
 
             return Add(copy, parent, markDirty);
+        }
+
+        /// <summary>
+        /// Merges another project's trees (the given roots with their subtrees) into this one, under the given node (none:
+        /// where they stand in the other project). A structure object already here (same Id) keeps its values and gets
+        /// the measurements, autotests and inspections it lacks; other structure objects are added with all they hold.
+        /// The attachments the added nodes refer to are copied from the other project's file, and its instruments and
+        /// users join this one's.
+        /// </summary>
+        public void MergeRange(ITreeViewData parent, ListTreeViewData source, IEnumerable<RecursiveTreeViewData> items, bool markDirty)
+        {
+            var attachments = new List<string>();
+            foreach (RecursiveTreeViewData item in items)
+            {
+                Merge(parent, item, attachments, markDirty);
+            }
+
+            Instruments.AddRange(source.Instruments.Except(Instruments, new InstrumentComparer()));
+            Users.AddRange(source.Users.Except(Users, new UserDataComparer()));
+            CopyAttachments(source, attachments);
+        }
+
+        private void Merge(ITreeViewData parent, RecursiveTreeViewData item, List<string> attachments, bool markDirty)
+        {
+            // Measurements, autotests and inspections come with the element of their structure object.
+            if (!(item.iTVD is TVDStructureObject))
+            {
+                return;
+            }
+
+            ITreeViewData node = this.FirstOrDefault(a => a.Id == item.Id);
+            if (node == null)
+            {
+                node = Add(new XElement(item.iTVD.Element), parent, markDirty);
+                attachments.AddRange(node.Element.Descendants(MStructure.Attachment.StringValue).Select(a => a.Value));
+            }
+            else
+            {
+                foreach (XElement group in item.iTVD.Element.Elements())
+                {
+                    foreach (XElement child in group.Elements().Where(a => ChildElementNames.Contains(a.Name.LocalName)).ToList())
+                    {
+                        if (this.Any(a => a.Id == (string)child.Attribute(MStructure.Id.StringValue)))
+                        {
+                            continue;
+                        }
+
+                        XElement target = node.Element.Element(group.Name);
+                        if (target == null)
+                        {
+                            target = new XElement(group.Name);
+                            node.Element.Add(target);
+                        }
+
+                        var copy = new XElement(child);
+                        target.Add(copy);
+                        Add(copy, node, markDirty);
+                        attachments.AddRange(copy.Descendants(MStructure.Attachment.StringValue).Select(a => a.Value));
+                    }
+                }
+            }
+
+            foreach (RecursiveTreeViewData child in item.Children)
+            {
+                Merge(node, child, attachments, markDirty);
+            }
+        }
+
+        private void CopyAttachments(ListTreeViewData source, IEnumerable<string> attachments)
+        {
+            List<string> paths = attachments.Where(a => !string.IsNullOrWhiteSpace(a)).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+            if (paths.Count == 0 || FileArchiveInfo == null || source.FileArchiveInfo == null)
+            {
+                return;
+            }
+
+            using (var from = new ZipArchive(new FileStream(source.WorkingFile.FullName, FileMode.Open, FileAccess.Read), ZipArchiveMode.Read))
+            using (var to = new ZipArchive(new FileStream(WorkingFile.FullName, FileMode.Open), ZipArchiveMode.Update))
+            {
+                foreach (string path in paths)
+                {
+                    ZipArchiveEntry entry = from.Entries.FirstOrDefault(a => MPath.IsEqualRelativePath(a.FullName, path));
+                    if (entry != null && !to.Entries.Any(a => MPath.IsEqualRelativePath(a.FullName, entry.FullName)))
+                    {
+                        using (Stream target = to.CreateEntryWithStandardizedPath(entry.FullName).Open())
+                        using (Stream stream = entry.Open())
+                        {
+                            stream.CopyTo(target);
+                        }
+                    }
+                }
+            }
         }
 
         /// <summary>

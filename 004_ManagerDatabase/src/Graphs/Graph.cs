@@ -91,7 +91,7 @@ namespace Manager.Database.Graphs
         }
 
         /// <summary>
-        /// Throws unless the associated object is a MeasurementResult or MeasurementParameter.
+        /// Throws unless the associated object is a MeasurementResult, MeasurementParameter or MeasurementResultLimit.
         /// </summary>
         public static UnitAndPrefix GetAsociatedDefaultUnitAndPrefix(this MeasurementGraphStreamAxis axis)
         {
@@ -103,6 +103,11 @@ namespace Manager.Database.Graphs
             if (axis.AssociatedObject is MeasurementParameter)
             {
                 return (axis.AssociatedObject as MeasurementParameter).UnitAndPrefix;
+            }
+
+            if (axis.AssociatedObject is InterLayer.Measurements.DataSets.Limits.MeasurementResultLimit limit)
+            {
+                return limit.UnitAndPrefix;
             }
 
             throw new Exception("Not supported associatedObject type");

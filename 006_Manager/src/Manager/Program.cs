@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CommonControls.Helper;
 using DevExpress.LookAndFeel;
@@ -9,6 +10,7 @@ using DevExpress.XtraSplashScreen;
 using InterLayer.InterLayer;
 using Ion.Tools.IonLogger;
 using Manager.AppUtility;
+using Manager.Cloud;
 using Manager.Util;
 using Manager.WindowsComponents;
 using Microsoft.Extensions.Configuration;
@@ -67,6 +69,15 @@ namespace Manager
 
                     Start.LoadSettings();
                     logger.Information("Definitions {Version} and settings loaded, language {Language}, scope {Region}/{ChildMask}", IntLayer.DatabaseVersion, Constants.CurrentLanguage?.Name, Constants.CurrentRegion?.Id, Constants.CurrentRegion?.ChildMaskValue);
+
+                    // Sign-in with the saved API key, then the cloud cache and its sync agent; done in the background.
+                    CloudAgent.Start().ContinueWith(task =>
+                    {
+                        if (task.Result.IsFailed)
+                        {
+                            logger.Warning("Cloud not started: {Reasons}", string.Join("; ", task.Result.Errors.Select(error => error.Message)));
+                        }
+                    });
 
                     MainForm mainForm = new MainForm();
                     mainForm.Shown += (sender, e) => SplashScreenManager.CloseForm(false);

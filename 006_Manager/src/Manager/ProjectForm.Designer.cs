@@ -24,6 +24,8 @@ namespace Manager
             this.bbiSaveAs = new DevExpress.XtraBars.BarButtonItem();
             this.splitContainer = new System.Windows.Forms.SplitContainer();
             this.treeProject = new System.Windows.Forms.TreeView();
+            this.tabNode = new System.Windows.Forms.TabControl();
+            this.tabPageValues = new System.Windows.Forms.TabPage();
             this.gridValues = new System.Windows.Forms.DataGridView();
             this.SuspendLayout();
             // 
@@ -77,13 +79,25 @@ namespace Manager
             this.splitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer.Name = "splitContainer";
             this.splitContainer.Panel1.Controls.Add(this.treeProject);
-            this.splitContainer.Panel2.Controls.Add(this.gridValues);
+            this.splitContainer.Panel2.Controls.Add(this.tabNode);
             // 
             // treeProject
             // 
             this.treeProject.Dock = System.Windows.Forms.DockStyle.Fill;
             this.treeProject.HideSelection = false;
             this.treeProject.Name = "treeProject";
+            // 
+            // tabNode
+            // 
+            this.tabNode.Controls.Add(this.tabPageValues);
+            this.tabNode.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabNode.Name = "tabNode";
+            // 
+            // tabPageValues
+            // 
+            this.tabPageValues.Controls.Add(this.gridValues);
+            this.tabPageValues.Name = "tabPageValues";
+            this.tabPageValues.Text = "Values";
             // 
             // gridValues
             // 
@@ -121,6 +135,8 @@ namespace Manager
         private DevExpress.XtraBars.BarButtonItem bbiSaveAs;
         private System.Windows.Forms.SplitContainer splitContainer;
         private System.Windows.Forms.TreeView treeProject;
+        private System.Windows.Forms.TabControl tabNode;
+        private System.Windows.Forms.TabPage tabPageValues;
         private System.Windows.Forms.DataGridView gridValues;
     }
 }

@@ -4,11 +4,13 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using CommonControls.Forms.GraphForm;
 using DevExpress.XtraBars.Ribbon;
 using InterLayer.InterLayer;
 using Manager.AppUtility;
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
+using Manager.Database.Graphs;
 using Manager.Database.Interfaces;
 using Manager.Database.Parser;
 using Manager.Util;
@@ -18,15 +20,18 @@ namespace Manager
 {
     /// <summary>
     /// The project window: one project file's tree (structure objects, autotests, measurements, inspections) with the
-    /// values of the selected node; open, save and save as.
+    /// values of the selected node and, for a measurement, its graphs as charts and tables; open, save and save as.
     /// </summary>
     public partial class ProjectForm : RibbonForm
     {
         private const string FileFilter = "Project files (*" + Constants.ZIP_FILE_EXTENSION + ")|*" + Constants.ZIP_FILE_EXTENSION;
 
+        private readonly List<IDisposable> graphCreators = new List<IDisposable>();
+
         public ProjectForm()
         {
             InitializeComponent();
+            InitializeCloud();
             bbiOpen.ItemClick += (sender, e) => OpenWithDialog();
             bbiSave.ItemClick += (sender, e) => Save();
             bbiSaveAs.ItemClick += (sender, e) => SaveAs();
@@ -130,6 +135,7 @@ namespace Manager
         private void ShowValues(ITreeViewData data)
         {
             gridValues.Rows.Clear();
+            ClearGraphs();
             if (data is TVDStructureObject)
             {
                 foreach (var parameter in data.Element.Elements(MStructure.Parameters.StringValue).Elements(MStructure.Parameter.StringValue))
@@ -147,7 +153,63 @@ namespace Manager
                 {
                     gridValues.Rows.Add(value.GetCaption(Constants.CurrentLanguage), value.Value.ValueToCaption(value.ValueType?.Id), value.HasStatus ? value.Status.ToString() : "");
                 }
+
+                ShowGraphs(data);
             }
+        }
+
+        /// <summary>
+        /// Each graph of the measurement that has points: a tab with its chart and a tab with its table.
+        /// </summary>
+        private void ShowGraphs(ITreeViewData data)
+        {
+            var graphs = data.Element.Elements(MStructure.Graphs.StringValue).Elements(MStructure.Graph.StringValue);
+            foreach (var graphXml in graphs)
+            {
+                var hasValues = GraphHelper.GraphHasValues(graphXml);
+                if (hasValues.IsFailed || !hasValues.Value)
+                    continue;
+                var graph = new Graph(graphXml, true);
+                if (graph.GraphDefinition == null || graph.GraphStreams == null)
+                    continue;
+                try
+                {
+                    AddGraphPage(new LineGraphCreator(graph), graph.GraphDefinition.Caption);
+                    AddGraphPage(new TableCreator(graph), graph.GraphDefinition.Caption + " (table)");
+                }
+                catch (Exception exception)
+                {
+                    MLogger.WriteError("Cannot show graph " + graph.GraphDefinition.Caption, exception, true);
+                }
+            }
+        }
+
+        private void AddGraphPage(IGraphCreator creator, string caption)
+        {
+            for (int i = 0; i < creator.GraphData.GraphStreams.Count; i++)
+            {
+                creator.LoadStream(i);
+            }
+
+            if (creator is IDisposable disposable)
+                graphCreators.Add(disposable);
+            if (creator.GraphControl == null)
+                return;
+            var page = new TabPage(caption) { Name = "tabPageGraph" + tabNode.TabPages.Count };
+            page.Controls.Add(creator.GraphControl);
+            tabNode.TabPages.Add(page);
+        }
+
+        private void ClearGraphs()
+        {
+            foreach (var page in tabNode.TabPages.Cast<TabPage>().Where(a => a != tabPageValues).ToList())
+            {
+                tabNode.TabPages.Remove(page);
+                page.Dispose();
+            }
+
+            graphCreators.ForEach(a => a.Dispose());
+            graphCreators.Clear();
         }
     }
 }

@@ -482,9 +482,15 @@ namespace InterLayer.Instruments
         public Instrument(XElement element) : base(element)
         {
             Profiles.AddRange(XmlValues.Ids(element, "Profiles", "Profile").Select(a => IntLayer.InstrumentProfiles.GetById(a)));
+            KopaInfoData = new KopaInfoData((string)element.Element("KopaInfoData")?.Attribute("KopaItemCode"));
         }
 
         public List<InstrumentProfile> Profiles { get; } = new List<InstrumentProfile>();
+
+        /// <summary>
+        /// The instrument's product data (&lt;KopaInfoData KopaItemCode="..."/&gt;).
+        /// </summary>
+        public KopaInfoData KopaInfoData { get; }
 
         /// <summary>
         /// The key of one instrument (by serial) that a project's measurements were made with.

@@ -2,15 +2,13 @@ using AppUtility.Licenses;
 using Ion.Tools.CustomerSupport;
 using Ion.Tools.Results;
 using Manager.AppUtility;
-using Manager.AppUtility.ApplicationSettings;
+using static Manager.AppUtility.ApplicationSettings;
 using Manager.AppUtility.Licenses;
-using Manager.Database.ManagerProtocols;
 using Manager.Util;
 using Microsoft.Extensions.DependencyInjection;
 using PhyInterface.StructureTranslator.Models.Connection;
 using PhyInterface.StructureTranslator.Models.Enums;
 using PhyInterface.StructureTranslator.SdkAggregator;
-using ResourceDealer.Language;
 using ResourceDealer.Properties;
 using System;
 using System.Collections.Generic;
@@ -159,7 +157,7 @@ namespace Manager.Main.Communication
 					return step.StepState;
 				}
 
-				Result<string> uploadResult = await customerSupportFileService.UploadFileAsync(logsArchivePath, tokenResult.Value, FileCategory.MERcCU, cancellationToken: cancellationToken);
+				Result<string> uploadResult = await customerSupportFileService.UploadFileAsync(logsArchivePath, tokenResult.Value, FileCategory.Logs, cancellationToken: cancellationToken);
 				if(uploadResult.IsFailed)
 				{
 					LogErrors(uploadResult.Errors);

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Data;
-using System.Data.OleDb;
 using System.Threading;
 using System.IO.Compression;
 using System.Collections.Generic;
@@ -273,8 +272,8 @@ namespace Manager.Main.Communication
         }
         else if (!IsNewData)
         {
-          // For existing data, Other merges, the other button loads the download as new data, and
-          // Cancel ends the step as Cancelled.
+          // For existing data, the second button (to the current file) merges, the first loads the
+          // download as new data, and Cancel ends the step as Cancelled.
           Prompt.Button dia = Prompt.ShowDoubleDialog(Resources.DownloadData, Resources.DownloadToNewFile, Resources.DownloadToCurrentFile);
 
           if (dia == Prompt.Button.Cancel)
@@ -283,7 +282,7 @@ namespace Manager.Main.Communication
             return step.StepState;
           }
 
-          mergeData = dia == Prompt.Button.Other;
+          mergeData = dia == Prompt.Button.Second;
 
           if (!mergeData)
             IsNewData = true; 

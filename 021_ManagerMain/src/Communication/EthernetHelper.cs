@@ -1,5 +1,5 @@
 using Ion.Tools.Results;
-using Manager.AppUtility.ApplicationSettings;
+using static Manager.AppUtility.ApplicationSettings;
 using PhyInterface.StructureTranslator.Models.Connection;
 using PhyInterface.StructureTranslator.Models.Connection.Ethernet;
 using PhyInterface.StructureTranslator.Models.Enums;
@@ -47,12 +47,11 @@ namespace Manager.Main.Communication
         }
 
         /// <summary>
-        /// Without a connection this overload never contacts the instrument and always reports
-        /// Offline.
+        /// Tries the saved host and port.
         /// </summary>
         public Result<InstrumentState> TryConnect(bool save = false, CancellationToken cancellationToken = default)
         {
-            return Result.Ok(InstrumentState.Offline);
+            return TryConnect(LoadConnection(), cancellationToken);
         }
 
         public Result<InstrumentState> TryConnect(IPhyConnection connection, CancellationToken cancellationToken = default)
@@ -98,13 +97,14 @@ namespace Manager.Main.Communication
             var lastAddress = GetLastUsedAddress();
             var lastPort = GetLastUsedPort();
 
-            // Each stored value is replaced on its own. A valid stored host with stored port 70000
-            // gives that host on 5335, and a blank stored host gives the local host on the stored
-            // port.
+            // Each stored value is replaced on its own by the settings' default. A valid stored host
+            // with stored port 70000 gives that host on the default port, and a blank stored host
+            // gives the default host on the stored port.
+            var defaults = new Manager.AppUtility.ApplicationSettingsPoco();
             return new EthernetPhyConnection
             {
-                Port = lastPort.HasValue && IsPortValid(lastPort) ? lastPort.Value : 5335,
-                HostName = IsAddressValid(lastAddress) ? lastAddress : "127.0.0.1"
+                Port = lastPort.HasValue && IsPortValid(lastPort) ? lastPort.Value : defaults.LastUsedEthernetPort.Value,
+                HostName = IsAddressValid(lastAddress) ? lastAddress : defaults.LastUsedEthernetAddress
             };
         }
 

@@ -1,6 +1,5 @@
 using Manager.AppUtility;
 using Manager.Database.Autotests;
-using Manager.GUI.Test;
 using PhyInterface.StructureTranslator.Helpers.Ethernet;
 using PhyInterface.StructureTranslator.Models.Device.Protocol;
 using ResourceDealer.Properties;

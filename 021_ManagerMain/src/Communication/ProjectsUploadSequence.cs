@@ -1,12 +1,8 @@
-using InterLayer.Custom.Files.ProjectFile;
 using Manager.AppUtility;
-using Manager.Database.GeoEntities;
 using Manager.Database.GUIDataHelper;
-using Manager.MainApplication;
 using Manager.Main.Communication;
-using Manager.Main.Views.Stereo.DataDialogs;
 using Manager.Util;
-using IxvoTro.StructureTranslator.Helpers;
+using PhyInterface.StructureTranslator.Helpers;
 using ResourceDealer.Properties;
 using System;
 using System.Collections.Generic;
@@ -15,7 +11,7 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Threading.Tasks;
 using Ion.Tools.Results;
-using IxvoTro.StructureTranslator.Models.Connection.Serial;
+using PhyInterface.StructureTranslator.Models.Connection.Serial;
 
 namespace Manager.Main.Communication
 {

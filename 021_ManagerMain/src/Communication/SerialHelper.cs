@@ -1,13 +1,12 @@
 using Ion.Tools.Results;
-using Manager.AppUtility.ApplicationSettings;
+using static Manager.AppUtility.ApplicationSettings;
 using Manager.Main.Communication;
-using Manager.MainApplication;
 using Manager.Util;
-using IxvoTro.StructureTranslator.Models.Connection;
-using IxvoTro.StructureTranslator.Models.Connection.Serial;
-using IxvoTro.StructureTranslator.Models.Constants;
-using IxvoTro.StructureTranslator.Models.Enums;
-using IxvoTro.StructureTranslator.SdkAggregator;
+using PhyInterface.StructureTranslator.Models.Connection;
+using PhyInterface.StructureTranslator.Models.Connection.Serial;
+using PhyInterface.StructureTranslator.Models.Constants;
+using PhyInterface.StructureTranslator.Models.Enums;
+using PhyInterface.StructureTranslator.SdkAggregator;
 using ResourceDealer.Properties;
 using System;
 using System.Collections.Generic;
@@ -34,7 +33,7 @@ namespace Manager.Main.Communication
 
         public Result<InstrumentState> IsInstrumentOnline(IPhyConnection connection, CancellationToken cancellationToken = default(CancellationToken))
         {
-            Result<IxvoTro.StructureTranslator.Models.InstStatusWithPrCode> dataRet = new Result<IxvoTro.StructureTranslator.Models.InstStatusWithPrCode>();
+            Result<PhyInterface.StructureTranslator.Models.InstStatusWithPrCode> dataRet = new Result<PhyInterface.StructureTranslator.Models.InstStatusWithPrCode>();
 
             using (var sdk = new SdkInstrumentAggregatorFactory(connection, true))
             {

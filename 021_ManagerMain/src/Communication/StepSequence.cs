@@ -11,17 +11,14 @@ using DevExpress.LookAndFeel;
 using DevExpress.UserSkins;
 using InterLayer.BaseClasses.Regions;
 using InterLayer.Instruments;
-using Ion.Tools.Common.StringExtensions;
 using Ion.Tools.Results;
 using Ion.Tools.Updates;
 using Manager.AppUtility;
-using Manager.AppUtility.Interfaces;
 using Manager.AppUtility.Licenses;
 using Manager.Database;
 using Manager.Main.Updating;
 using Manager.Util;
 using Manager.WindowsComponents;
-using Manager.WindowsComponents.Input;
 using PhyInterface.StructureTranslator.Models;
 using PhyInterface.StructureTranslator.Models.Connection;
 using PhyInterface.StructureTranslator.Models.Enums;
@@ -763,6 +760,14 @@ namespace Manager.Main.Communication
             itemCount = 0;
             progressName = ErrorTranslator.Translate(progresName);
             OnProgress(step, itemCount, numberOfItemsExpected, progressName, ThreeStateStatus.OK);
+        }
+
+        /// <summary>
+        /// The same for the delta instrument's channel, which names its actions and their states as text.
+        /// </summary>
+        protected void AggregatorInterface_CountReset(string progresName, string events, IStep step)
+        {
+            AggregatorInterface_CountReset((FactoryEnumActions)Enum.Parse(typeof(FactoryEnumActions), progresName), (ActionStateEnum)Enum.Parse(typeof(ActionStateEnum), events), step);
         }
     }
 }

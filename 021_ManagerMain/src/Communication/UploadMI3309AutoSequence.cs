@@ -1,13 +1,13 @@
-using Database.Converters;
-using Database.Converters.InterlayerOutput;
 using Manager.AppUtility;
-using Manager.Main.Views.ChildViews;
 using Manager.Util;
-using IxvoTro.StructureTranslator.Models.Connection.Serial;
-using IxvoTro.StructureTranslator.Models.DeltaAutoTests;
-using IxvoTro.StructureTranslator.Models.InstrConstraints.Enums;
-using IxvoTro.StructureTranslator.Models.UserApplicationTypes;
-using IxvoTro.StructureTranslator.SdkAggregator;
+using PhyInterface.StructureTranslator.Models.Connection.Serial;
+using PhyInterface.StructureTranslator.Models.DeltaAutoTests;
+using PhyInterface.StructureTranslator.Models.InstrConstraints.Enums;
+using PhyInterface.StructureTranslator.Models.UserApplicationTypes;
+using PhyInterface.StructureTranslator.SdkAggregator;
+using Ion.Sdk.Delta;
+using Ion.Sdk.Delta.Models;
+using Ion.Sdk.Ici.Communication.Standard.MI3309;
 using ResourceDealer.Properties;
 using System;
 using Port = Common.SPorts.Port;
@@ -22,7 +22,7 @@ namespace Manager.Main.Communication
     {
         #region Data
 
-        protected DeltaAtTestGroup autotestGroup;
+        protected DeltaAutoTestGroup autotestGroup;
 
         /// <summary>
         /// This constructor adds no steps; derived classes must add their own.
@@ -35,7 +35,7 @@ namespace Manager.Main.Communication
 
         #endregion Data
 
-        public UploadMI3309AutoSequence(DeltaAtTestGroup autotestGroup)
+        public UploadMI3309AutoSequence(DeltaAutoTestGroup autotestGroup)
         {
             this.autotestGroup = autotestGroup;
             this.SequenceName = Resources.UploadAutotest;
@@ -105,7 +105,7 @@ namespace Manager.Main.Communication
                 // whatever state it had before.
                 if (con != null)
                 {
-                    using (var sdk = new SdkDeltaFactory(con, true))
+                    using (var sdk = new AutoTestManipulator(new Mi3309InstrumentChannel(con.Name)))
                     {
 
                         // The sdk events are forwarded with this step so that progress is reported
@@ -114,7 +114,7 @@ namespace Manager.Main.Communication
 
                         sdk.ProgressUpdateEvent += (stepCount, stepMax) => AggregatorInterface_StepProgress(stepCount, stepMax, step);
 
-                        sdk.UploadAutoTestGroup(this.autotestGroup);
+                        step.StepState = GetStepState(sdk.UploadAutoTestGroup(this.autotestGroup));
                     }
                 }
 

@@ -52,5 +52,59 @@ namespace ResourceDealer.Properties {
                 return ResourceManager.GetString("SavingError", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Check that the instrument is switched on and connected, that it is not busy with a measurement, and that the connection settings are right..
+        /// </summary>
+        public static string CommunicationErrorReason {
+            get {
+                return ResourceManager.GetString("CommunicationErrorReason", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to The download was cancelled..
+        /// </summary>
+        public static string DownloadCanceled {
+            get {
+                return ResourceManager.GetString("DownloadCanceled", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to The instrument does not answer..
+        /// </summary>
+        public static string ErrorInstrumentNoAnswer {
+            get {
+                return ResourceManager.GetString("ErrorInstrumentNoAnswer", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Could not connect to the instrument..
+        /// </summary>
+        public static string NotAbleToConnect {
+            get {
+                return ResourceManager.GetString("NotAbleToConnect", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to The downloaded data belong to another region: they are stored in a new file..
+        /// </summary>
+        public static string StoreToNewFile {
+            get {
+                return ResourceManager.GetString("StoreToNewFile", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to The data on the instrument will be replaced. Continue?.
+        /// </summary>
+        public static string UploadReplaceDataMessage {
+            get {
+                return ResourceManager.GetString("UploadReplaceDataMessage", resourceCulture);
+            }
+        }
     }
 }

@@ -466,5 +466,185 @@ namespace ResourceDealer.Properties {
                 return ResourceManager.GetString("NewDocument", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Deleting.
+        /// </summary>
+        public static string Deleting {
+            get {
+                return ResourceManager.GetString("Deleting", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Download data.
+        /// </summary>
+        public static string DownloadData {
+            get {
+                return ResourceManager.GetString("DownloadData", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to To the current file.
+        /// </summary>
+        public static string DownloadToCurrentFile {
+            get {
+                return ResourceManager.GetString("DownloadToCurrentFile", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to To a new file.
+        /// </summary>
+        public static string DownloadToNewFile {
+            get {
+                return ResourceManager.GetString("DownloadToNewFile", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Downloading.
+        /// </summary>
+        public static string Downloading {
+            get {
+                return ResourceManager.GetString("Downloading", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Downloading autotests.
+        /// </summary>
+        public static string DownloadingAutotests {
+            get {
+                return ResourceManager.GetString("DownloadingAutotests", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Downloading logs.
+        /// </summary>
+        public static string DownloadingLogs {
+            get {
+                return ResourceManager.GetString("DownloadingLogs", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Downloading project.
+        /// </summary>
+        public static string DownloadingProject {
+            get {
+                return ResourceManager.GetString("DownloadingProject", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Checking the instrument.
+        /// </summary>
+        public static string InstrumentChecking {
+            get {
+                return ResourceManager.GetString("InstrumentChecking", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Please wait.
+        /// </summary>
+        public static string PleaseWait {
+            get {
+                return ResourceManager.GetString("PleaseWait", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Reading instrument data.
+        /// </summary>
+        public static string ReadingInstrumentData {
+            get {
+                return ResourceManager.GetString("ReadingInstrumentData", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Reading measurements.
+        /// </summary>
+        public static string ReadingMeasurements {
+            get {
+                return ResourceManager.GetString("ReadingMeasurements", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sending data to the instrument.
+        /// </summary>
+        public static string SendingDataToInstrument {
+            get {
+                return ResourceManager.GetString("SendingDataToInstrument", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Storing measurements.
+        /// </summary>
+        public static string StoringMeasurements {
+            get {
+                return ResourceManager.GetString("StoringMeasurements", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Upload autotest.
+        /// </summary>
+        public static string UploadAutotest {
+            get {
+                return ResourceManager.GetString("UploadAutotest", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Upload complete.
+        /// </summary>
+        public static string UploadComplete {
+            get {
+                return ResourceManager.GetString("UploadComplete", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Upload data.
+        /// </summary>
+        public static string UploadData {
+            get {
+                return ResourceManager.GetString("UploadData", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Uploading autotest.
+        /// </summary>
+        public static string UploadingAutotest {
+            get {
+                return ResourceManager.GetString("UploadingAutotest", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Uploading autotests.
+        /// </summary>
+        public static string UploadingAutotests {
+            get {
+                return ResourceManager.GetString("UploadingAutotests", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Uploading project.
+        /// </summary>
+        public static string UploadingProject {
+            get {
+                return ResourceManager.GetString("UploadingProject", resourceCulture);
+            }
+        }
     }
 }

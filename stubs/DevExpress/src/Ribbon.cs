@@ -34,7 +34,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
     }
 
-    public class RibbonControl : Panel
+    public partial class RibbonControl : Panel
     {
         private readonly TabControl tabControl = new TabControl { Dock = DockStyle.Fill };
 
@@ -58,7 +58,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControlStyle RibbonStyle { get; set; }
         public DefaultBoolean ShowApplicationButton { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; }
-        public bool ShowPageHeadersInFormCaption { get; set; }
+        public DefaultBoolean ShowPageHeadersInFormCaption { get; set; }
 
         public RibbonPage SelectedPage
         {

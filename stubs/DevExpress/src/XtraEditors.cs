@@ -31,7 +31,7 @@ namespace DevExpress.XtraEditors
         public bool UseForeColor { get; set; }
     }
 
-    public class AppearanceObject
+    public partial class AppearanceObject
     {
         private readonly Control owner;
 
@@ -83,21 +83,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue)
-        {
-            OldValue = oldValue;
-            NewValue = newValue;
-        }
-
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
-    public class TextEditProperties
+    public partial class TextEditProperties
     {
         private readonly TextBox owner;
 
@@ -113,7 +99,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class TextEdit : TextBox
+    public partial class TextEdit : TextBox
     {
         public TextEdit()
         {
@@ -147,7 +133,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class PanelControl : Panel
+    public partial class PanelControl : Panel
     {
     }
 }

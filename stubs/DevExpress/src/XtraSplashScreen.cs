@@ -17,7 +17,7 @@ namespace DevExpress.XtraSplashScreen
         }
     }
 
-    public class SplashScreenManager
+    public partial class SplashScreenManager
     {
         private static Form splashForm;
 

@@ -5,5 +5,10 @@ namespace PhyInterface.StructureTranslator.Models.StorageBlocks
     public class GeneralStorageBlock
     {
         public string Name { get; set; }
+
+        /// <summary>
+        /// Path of the item on the instrument, relative to its storage root (e.g. ".\Autotests\Test 1.atmpx").
+        /// </summary>
+        public string FullName { get; set; }
     }
 }

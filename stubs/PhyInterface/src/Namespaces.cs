@@ -48,3 +48,63 @@ namespace PhyInterface.MeasurementModules.Default.M29_iso_genius
 {
     internal static class NamespaceMarker { }
 }
+
+namespace PhyInterface.StructureTranslator.Data
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace PhyInterface.StructureTranslator.Helpers.Ethernet
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace PhyInterface.StructureTranslator.Models.Commands.Configuration
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace PhyInterface.StructureTranslator.Models.Commands.IO
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace PhyInterface.StructureTranslator.Models.Constants
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace PhyInterface.StructureTranslator.Models.DeltaAutoTests
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace PhyInterface.StructureTranslator.Models.Device.Protocol
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace PhyInterface.StructureTranslator.Models.Exceptions
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace PhyInterface.StructureTranslator.Models.InstrConstraints.Enums
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace PhyInterface.StructureTranslator.Models.Protocol
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace PhyInterface.StructureTranslator.Models.ProtocolLayer
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace PhyInterface.StructureTranslator.Models.UserApplicationTypes
+{
+    internal static class NamespaceMarker { }
+}

@@ -2,9 +2,9 @@ using System.Threading.Tasks;
 using Common;
 using Ion.Tools.Results;
 
-namespace CommonControls.Cloud
+namespace CommonControls
 {
-    public static class CloudFileInfoExtensions
+    public static partial class CloudFileInfoExtensions
     {
         public static Task<Result<bool>> CheckIfExists(this ICloudFileInfo fileInfo)
         {

@@ -166,7 +166,7 @@ namespace CommonControls.Cloud
         }
 
         /// <summary>
-        /// Inside a project the folder is created under the project key and path is ignored.
+        /// Inside a project the folder is created at the path under the project key.
         /// </summary>
         public async Task<Result> CreateFolder(IonProject project, string path, string newFolderName)
         {
@@ -179,7 +179,7 @@ namespace CommonControls.Cloud
             {
                 if (project != null)
                 {
-                    return await this.cloudService.CreateProjectFolderAsync(project.ProjectKey, newFolderName);
+                    return await this.cloudService.CreateProjectFolderAsync(MPath.CombineDirectoryPath(project.ProjectKey, path), newFolderName);
                 }
                 else
                 {

@@ -3,7 +3,7 @@ using Ion.Cloud.Service.Models;
 using Ion.Cloud.Service.Models.Delegates;
 using Ion.Tools.Common;
 using Ion.Tools.Results;
-using Ion.Tools.Results.Error;
+using static Ion.Tools.Results.Error;
 using CommonControls.ExtendedControls;
 using CommonControls.Forms.WinExplorer;
 using RenleMex;
@@ -48,7 +48,7 @@ namespace CommonControls.Helper
             if (control != null)
             {
                 overlay = new CommonControls.ExtendedControls.OverlayWindowCompositePainterTool();
-                overlayHandle = SplashScreenManager.ShowOverlayForm(control: control, overlayWindowPainter: overlay.GetOverlayPainter(cancelClicked: CancelClicked));
+                overlayHandle = SplashScreenManager.ShowOverlayForm(control: control, overlayWindowPainter: overlay.GetOverlayPainter(OnCancelButtonClick: CancelClicked));
             }
 
             try
@@ -93,7 +93,7 @@ namespace CommonControls.Helper
                     if (openResult.HasError<TokenError>())
                         MLogger.WriteTrace("Token Error");
 
-                    Prompt.ShowMessageBoxError(message: ErrorMessages.DownloadFailed);
+                    Prompt.ShowMessageBoxError(errorText: ErrorMessages.DownloadFailed);
                     return Result.Fail("Download failed").WithReasons(openResult.Reasons);
                 }
 
@@ -201,7 +201,7 @@ namespace CommonControls.Helper
             CommonControls.ExtendedControls.OverlayWindowCompositePainterTool overlay = 
                 new CommonControls.ExtendedControls.OverlayWindowCompositePainterTool();
             IOverlaySplashScreenHandle overlayHandle = SplashScreenManager.ShowOverlayForm(control: control,
-                overlayWindowPainter: overlay.GetOverlayPainter(cancelClicked: CancelClicked));
+                overlayWindowPainter: overlay.GetOverlayPainter(OnCancelButtonClick: CancelClicked));
             
             try
             {
@@ -237,11 +237,11 @@ namespace CommonControls.Helper
                 Console.WriteLine(@"Uploading file: " + file.FullName);
                 return
                     string.IsNullOrEmpty(projectKey) ?
-                    CloudAgent.CloudService.UploadFileAsync(file: file,
-                        remotePath: filePath, fileName: targetFileName, onProgress: progressHandler, token: cts.Token)
-                    : CloudAgent.CloudService.UploadProjectFileAsync(file: file,
-                        projectRemotePath: MPath.CombineDirectoryPath(projectKey, filePath), fileName: targetFileName, 
-                        onProgress: progressHandler, token: cts.Token);
+                    CloudAgent.CloudService.UploadFileAsync(localFile: file,
+                        targetPath: filePath, targetFileName: targetFileName, progressDelegate: progressHandler, cancellationToken: cts.Token)
+                    : CloudAgent.CloudService.UploadProjectFileAsync(localFile: file,
+                        targetPath: MPath.CombineDirectoryPath(projectKey, filePath), targetFileName: targetFileName, 
+                        progressDelegate: progressHandler, cancellationToken: cts.Token);
             }
             catch (Exception e)
             {

@@ -311,7 +311,7 @@ namespace CommonControls.Helper
             if (streamAxis.AssociatedObject is MeasurementResult)
             {
                 MeasurementResult mr = streamAxis.AssociatedObject as MeasurementResult;
-                switch (mr.KeyString)
+                switch (mr.KeyStringName)
                 {
                     case "Imeas":
                         return ColorStore.Red;

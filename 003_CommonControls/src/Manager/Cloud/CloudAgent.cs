@@ -6,7 +6,6 @@ using Ion.Cloud.Service;
 using Ion.Tools.IonLogger;
 using Ion.Tools.Results;
 using Manager.AppUtility;
-using Manager.AppUtility.ApplicationSettings;
 using Manager.Util;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
@@ -72,7 +71,7 @@ namespace Manager.Cloud
         /// </summary>
         private async Task<Result> Login()
         {
-            string apiKey = ApplicationSettingsPoco.CloudPwd;
+            string apiKey = ApplicationSettings.ApplicationSettingsPoco.CloudPwd;
             if (string.IsNullOrEmpty(apiKey))
             {
                 logger.LogInformation("API key not defined");

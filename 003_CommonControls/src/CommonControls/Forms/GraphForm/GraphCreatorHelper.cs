@@ -1,6 +1,5 @@
 using DevExpress.XtraCharts;
 using InterLayer.Common.UnitsAndPrefixes;
-using InterLayer.Common.UnitsAndPrefixes.Entity.UnitPrefix.DefaultUnitAndPrefix;
 using InterLayer.Measurements.DataSets.Graphs;
 using InterLayer.Measurements.DataSets.Result;
 

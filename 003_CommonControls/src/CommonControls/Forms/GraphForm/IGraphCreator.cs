@@ -1,18 +1,6 @@
-using CommonControls.Forms.GraphForm.GraphCreator.DevX;
-using Manager.Controls;
-using Manager.Controls.Editor;
-using Manager.Controls.Grid;
-using Manager.Controls.Grid.DevX;
 using Manager.Database;
-using Manager.Database.Actions;
-using Manager.Database.GraphDefinition;
 using Manager.Database.Graphs;
-using Manager.Database.Helper;
 using Manager.Database.Interfaces;
-using Manager.Database.MeasurementsValues;
-using Manager.Database.Query;
-using Manager.Database.Repository;
-using Manager.Database.StreamStructureObjects;
 using Manager.Util;
 
 namespace CommonControls.Forms.GraphForm

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using CommonControls.Helper;
-using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
 using InterLayer.Common.UnitsAndPrefixes;
@@ -84,7 +83,7 @@ namespace CommonControls.Forms.GraphForm
         {
             // The primary axis holds the shared arguments, so it never gets a series of its own;
             // each other axis yields one series per point sequence.
-            foreach (var axis in graphStream.GraphAxisList.Where(x => x.AxisType != GraphAxisType.Primary))
+            foreach (var axis in graphStream.GraphAxisList.Where(x => x.AxisType != GraphAxisType.XAxis))
             {
                 foreach (var axisPointSequence in axis.PointSequences)
                 {
@@ -99,7 +98,7 @@ namespace CommonControls.Forms.GraphForm
                         lineSeriesView.Color          = axis.AxisColor;
                         lineSeriesView.LineStyle.DashStyle = axisPointSequence.Style;
 
-                        if (axis.AxisType == GraphAxisType.Secondary)
+                        if (axis.AxisType == GraphAxisType.SecondaryYAxis)
                         {
                             // All secondary axes share the first secondary Y axis of the diagram;
                             // one is created only when the diagram has none yet.
@@ -356,7 +355,7 @@ namespace CommonControls.Forms.GraphForm
                         return;
                     }
 
-                    var primaryAxis = GraphStream.GraphAxisList.FirstOrDefault(ga => ga.AxisType == GraphAxisType.Primary);
+                    var primaryAxis = GraphStream.GraphAxisList.FirstOrDefault(ga => ga.AxisType == GraphAxisType.XAxis);
                     var series      = GraphStream.GraphAxisList.FirstOrDefault(ga => ga.Title == seriesTitle);
                     if (primaryAxis != null)
                     {

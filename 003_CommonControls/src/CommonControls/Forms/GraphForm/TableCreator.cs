@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;

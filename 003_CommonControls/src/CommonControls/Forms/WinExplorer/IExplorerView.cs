@@ -1,19 +1,13 @@
 using System.Collections.Generic;
-using CommonControls.Communication;
 using CommonControls.Forms.MVP;
-using FireInstaller;
 using Ion.Cloud.Service.Models;
 using Manager.Cloud;
-using Manager.Controls;
 using Manager.Database.FileSystemItem;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Properties;
-using Manager.Database.Query;
-using Manager.ExtendedControls;
 using Manager.Util;
 using RenleMex;
 using RenleMex.Events;
-using Tracker.Util;
 
 namespace CommonControls.Forms.WinExplorer
 {

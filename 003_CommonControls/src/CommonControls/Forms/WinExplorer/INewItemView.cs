@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using Manager.Cloud;
 using Manager.Database.FileSystemItem;
-using Manager.Localization;
 using Manager.Util;
 
 namespace CommonControls.Forms.WinExplorer

@@ -1,0 +1,132 @@
+// Stand-in for DevExpress.XtraGrid (DevExpress WinForms): GridControl is a DataGridView that shows its data source with
+// the columns' captions as headers; its main GridView's options say whether rows may be edited, added, deleted,
+// sorted or moved.
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public class ViewCollection : List<BaseView>
+    {
+    }
+
+    public class GridControl : DataGridView
+    {
+        public GridControl()
+        {
+            RowHeadersVisible = false;
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+        }
+
+        public BaseView MainView { get; set; }
+
+        public object MenuManager { get; set; }
+
+        public ViewCollection ViewCollection { get; } = new ViewCollection();
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            if (MainView is GridView view)
+            {
+                ReadOnly = view.OptionsBehavior.ReadOnly || !view.OptionsBehavior.Editable;
+                AllowUserToAddRows = view.OptionsBehavior.AllowAddRows != DefaultBoolean.False && !ReadOnly;
+                AllowUserToDeleteRows = view.OptionsBehavior.AllowDeleteRows != DefaultBoolean.False && !ReadOnly;
+                AllowUserToOrderColumns = view.OptionsCustomization.AllowColumnMoving;
+            }
+
+            var table = DataSource as DataTable;
+            foreach (DataGridViewColumn column in Columns)
+            {
+                if (table != null && table.Columns.Contains(column.DataPropertyName))
+                    column.HeaderText = table.Columns[column.DataPropertyName].Caption;
+                if (MainView is GridView gridView && !gridView.OptionsCustomization.AllowSort)
+                    column.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public enum ShowFilterPanelMode
+    {
+        Default,
+        Never
+    }
+
+    public class BaseView
+    {
+        public string Name { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsBehavior
+    {
+        public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean AllowFixedGroups { get; set; } = DefaultBoolean.Default;
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+    }
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+    }
+
+    public class GridOptionsFilter
+    {
+        public bool AllowFilterEditor { get; set; } = true;
+    }
+
+    public class GridOptionsFind
+    {
+        public bool AllowFindPanel { get; set; } = true;
+    }
+
+    public class GridOptionsMenu
+    {
+        public bool EnableColumnMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
+        public bool EnableGroupPanelMenu { get; set; } = true;
+        public DefaultBoolean ShowAddNewSummaryItem { get; set; } = DefaultBoolean.Default;
+    }
+
+    public class GridOptionsPrint
+    {
+        public bool AllowCancelPrintExport { get; set; } = true;
+    }
+
+    public class GridOptionsView
+    {
+        public bool ShowDetailButtons { get; set; } = true;
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public bool ShowGroupPanel { get; set; } = true;
+    }
+
+    /// <summary>
+    /// The options of a grid's rows and columns; the GridControl whose main view it is applies them.
+    /// </summary>
+    public class GridView : BaseView
+    {
+        public GridControl GridControl { get; set; }
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
+        public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
+        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+    }
+}
