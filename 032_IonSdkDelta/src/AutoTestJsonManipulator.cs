@@ -56,7 +56,7 @@ namespace Ion.Sdk.Delta
         /// <param name="bypassCrcException">Option to bypass CRC exception.</param>
         /// <returns>The Auto Test Group.</returns>
         /// <exception cref="DeltaAutoTestCrcException">Crc values do not match</exception>
-        internal DeltaAutoTestGroup LoadFromJson(
+        public DeltaAutoTestGroup LoadFromJson(
             string path,
             out string jsonCrc,
             out string calcCrc,

@@ -5,6 +5,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using InterLayer.BaseClasses.Regions;
 using Manager.AppUtility;
+using Manager.Communication;
 using Manager.Util;
 
 namespace Manager
@@ -30,6 +31,7 @@ namespace Manager
 
             commands = new Dictionary<BarItem, Action>
             {
+                { btnConnect, ShowConnect },
                 { bbiMeasurementsOrganizer, () => OpenProject(null) },
                 { bbiSettings, ShowSettings },
                 { bbiExit, Close }
@@ -99,6 +101,23 @@ namespace Manager
             }
 
             projectForm.Show(this);
+        }
+
+        /// <summary>
+        /// The instrument screen; a project downloaded there opens in a project window.
+        /// </summary>
+        private void ShowConnect()
+        {
+            using (ConnectForm connectForm = new ConnectForm { ShowAutotests = true })
+            {
+                connectForm.OpenProject = project =>
+                {
+                    ProjectForm projectForm = new ProjectForm();
+                    projectForm.OpenProject(project);
+                    projectForm.Show(this);
+                };
+                connectForm.ShowDialog(this);
+            }
         }
 
         private void ShowSettings()

@@ -43,6 +43,15 @@ namespace Manager
         public ListTreeViewData Project { get; private set; }
 
         /// <summary>
+        /// Shows a project already read (e.g. one downloaded from the instrument).
+        /// </summary>
+        public void OpenProject(ListTreeViewData project)
+        {
+            Project = project;
+            ShowProject();
+        }
+
+        /// <summary>
         /// Opens the file; a file that is no project file is reported and the window stays as it was.
         /// </summary>
         public bool OpenFile(string path)

@@ -646,5 +646,23 @@ namespace ResourceDealer.Properties {
                 return ResourceManager.GetString("UploadingProject", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Read instrument info.
+        /// </summary>
+        public static string ReadInstrumentInfo {
+            get {
+                return ResourceManager.GetString("ReadInstrumentInfo", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Enter the licence key of the instrument.
+        /// </summary>
+        public static string EnterLicenseKey {
+            get {
+                return ResourceManager.GetString("EnterLicenseKey", resourceCulture);
+            }
+        }
     }
 }

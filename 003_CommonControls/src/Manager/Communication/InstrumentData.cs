@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using System.Threading;
+using Manager.Main.Communication;
+using PhyInterface.StructureTranslator.Models;
+
+namespace Manager.Communication
+{
+    /// <summary>
+    /// The connected instrument as it was read (ReadInstrumentDataSequence).
+    /// </summary>
+    public class InstrumentData
+    {
+        public InstrumentData(StructureInstrument data)
+        {
+            Data = data;
+        }
+
+        public StructureInstrument Data { get; }
+
+        /// <summary>
+        /// Reads the instrument on the saved connection; blocks until the read ends. Throws DataTransferException when
+        /// no instrument answered, InstrumentException when one answered that cannot be used.
+        /// </summary>
+        public static InstrumentData Get(CancellationTokenSource canceller)
+        {
+            var sequence = new ReadInstrumentDataSequence(ResourceDealer.Properties.Resources.ReadInstrumentInfo);
+            using (canceller.Token.Register(sequence.Cancel))
+            {
+                sequence.ExecuteAsync().GetAwaiter().GetResult();
+            }
+
+            if (sequence.SequenceState == StepState.FinishedOK && sequence.InstrumentData != null)
+            {
+                return new InstrumentData(sequence.InstrumentData);
+            }
+
+            StepState failed = sequence.Steps.OfType<Step>().Select(a => a.StepState)
+                .FirstOrDefault(a => a != StepState.FinishedOK && a != StepState.Skipped && a != StepState.Clear);
+            if (sequence.InstrumentData == null)
+            {
+                throw new DataTransferException(failed.Translate());
+            }
+
+            throw new InstrumentException(failed.Translate());
+        }
+
+        public class DataTransferException : Exception
+        {
+            public DataTransferException(string message) : base(message)
+            {
+            }
+        }
+
+        public class InstrumentException : Exception
+        {
+            public InstrumentException(string message) : base(message)
+            {
+            }
+        }
+    }
+}
