@@ -100,7 +100,7 @@ namespace Ion.Sdk.Delta
             {
                 var worker = ((Ici.Communication.Standard.MI3309.Mi3309InstrumentChannel)this.Channel).DownloadDeltaAutoTestGroup();
                 worker.Progress += (a, b) => this._progressUpdateEvent?.Invoke((long)b.Percentage, 100);
-                var response = await worker.ExecuteAsync();
+                var response = await worker.ExecuteAsync().ConfigureAwait(false);
 
                 DeltaAutoTestGroup dat = MainParser.DecodeData(response.Item2);
                 dat.Instrument = Ici.Communication.Standard.Factories.InstrumentFactory.ParseFromMwhValues(response.Item1);

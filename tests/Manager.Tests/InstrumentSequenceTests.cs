@@ -91,6 +91,43 @@ namespace Manager.Tests
         }
 
         [Fact]
+        public void A_delta_autotest_group_downloads_to_json_on_the_window_thread_over_the_saved_serial_port()
+        {
+            string port = Path.Combine(Folder, "COM7");
+            Directory.CreateDirectory(port);
+            File.WriteAllLines(Path.Combine(port, "instrument.txt"), new[] { "Model=MI 3309", "SerialNumber=21180042", "FirmwareVersion=1.4.2:1", "ProfileCode=BACS" });
+            File.WriteAllLines(Path.Combine(port, "autotests.txt"), new[] { "[Panel check]", "#;3;1;0.2;2" });
+            string json = Path.Combine(Folder, "group.json");
+            // The serial ports the program sees are those the system lists (Mono keeps its registry in files).
+            using (var ports = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"HARDWARE\DEVICEMAP\SERIALCOMM"))
+            {
+                ports.SetValue(@"\Device\SimulatedTest", "COM7");
+            }
+
+            try
+            {
+                CommunicationHelper.LastConnection = ConnectionType.Serial;
+                ApplicationSettings.ApplicationSettingsPoco.LastUsedComPort = "COM7";
+                StepState state = UiThread.Run(() =>
+                {
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                    return Run(new DownloadMI3309AutoSequence(json)).SequenceState;
+                });
+
+                Assert.Equal(StepState.FinishedOK, state);
+                Assert.Contains("\"Panel check\"", File.ReadAllText(json));
+            }
+            finally
+            {
+                CommunicationHelper.LastConnection = ConnectionType.Ethernet;
+                using (var ports = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"HARDWARE\DEVICEMAP\SERIALCOMM", true))
+                {
+                    ports?.DeleteValue(@"\Device\SimulatedTest", false);
+                }
+            }
+        }
+
+        [Fact]
         public void Logs_are_read_from_an_instrument_the_edition_allows()
         {
             AddInstrument("instrument-logs");

@@ -28,7 +28,12 @@ namespace Manager.Tests
             }
         }
 
-        public override IServiceProvider ServiceProvider => null;
+        /// <summary>
+        /// The services a test gives the program (none unless it sets them before they are first used).
+        /// </summary>
+        public static IServiceProvider Services { get; set; }
+
+        public override IServiceProvider ServiceProvider => Services;
         public override string AppName => "Manager tests";
         public override string MesmKopaKoda => "MESM";
         public override bool SendTelemetry => false;

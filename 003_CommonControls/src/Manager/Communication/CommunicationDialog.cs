@@ -77,6 +77,12 @@ namespace Manager.Communication
 
         private void Sequence_StateChanged(object sender, StateChangedEventArgs args)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new StateChangedEventHandler(Sequence_StateChanged), sender, args);
+                return;
+            }
+
             foreach (ListViewItem item in listSteps.Items)
             {
                 if (item.Tag == args.Step)
@@ -90,6 +96,12 @@ namespace Manager.Communication
 
         private void Sequence_Progress(object sender, ProgressEventArgs args)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new ProgressEventHandler(Sequence_Progress), sender, args);
+                return;
+            }
+
             labelProgress.Text = args.ProgressName;
             progressBar.Maximum = (int)Math.Max(1, Math.Min(int.MaxValue, args.Total));
             progressBar.Value = (int)Math.Max(0, Math.Min(progressBar.Maximum, args.Counter));
