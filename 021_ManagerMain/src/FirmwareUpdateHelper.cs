@@ -76,8 +76,9 @@ namespace Manager.Main
                 };
 
                 // This runs before Start, so this app's window is in front when the tool is
-                // launched.
-                SetForegroundWindow(Process.GetCurrentProcess().MainWindowHandle);
+                // launched. Only Windows has the call; elsewhere (Mono) the tool starts without it.
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    SetForegroundWindow(Process.GetCurrentProcess().MainWindowHandle);
                 p.Start();
                 // Close only releases the handle. The tool keeps running and is not awaited, so
                 // true means launched, not flashed.

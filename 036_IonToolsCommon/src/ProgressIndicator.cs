@@ -16,6 +16,11 @@ public interface IProgressIndicator : INotifyPropertyChanged
 
     double Value { get; }
 
+    /// <summary>
+    /// How far Value is from MinValue to MaxValue, in percent; 0 while the range is empty.
+    /// </summary>
+    double ValuePercent { get; }
+
     string Message { get; }
 }
 
@@ -41,6 +46,8 @@ public class ProgressIndicator : ViewModel<object>, IProgressIndicator
     public double MaxValue { get => maxValue; set => Set(ref maxValue, value); }
 
     public new double Value { get => value; set => Set(ref this.value, value); }
+
+    public double ValuePercent => MaxValue > MinValue ? (Value - MinValue) * 100 / (MaxValue - MinValue) : 0;
 
     public string Message { get => message; set => Set(ref message, value); }
 

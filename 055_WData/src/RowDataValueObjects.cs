@@ -1,4 +1,3 @@
-using Database_WIP.EntityClasses;
 using System.Collections.Generic;
 
 namespace WData

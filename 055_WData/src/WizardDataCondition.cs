@@ -1,4 +1,3 @@
-using Database_WIP.EntityClasses;
 using Manager.AppUtility;
 using System;
 using System.Collections.Generic;

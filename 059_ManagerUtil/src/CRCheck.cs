@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text;
 
 namespace Manager.Util
@@ -17,6 +18,16 @@ namespace Manager.Util
         public string getContentForElsalixCrcChecking(string content)
         {
             return content.Replace("\r", "").Replace("\n", "").Replace("\t", "");
+        }
+
+        /// <summary>
+        /// The text the checksum is computed over when only one element of a document counts: that element (the first
+        /// of the name) without line breaks and tabs; empty when the document has none.
+        /// </summary>
+        public string getContentForElsalixCrcChecking(string content, string elementName)
+        {
+            var element = System.Xml.Linq.XElement.Parse(content).DescendantsAndSelf(elementName).FirstOrDefault();
+            return element == null ? string.Empty : getContentForElsalixCrcChecking(element.ToString());
         }
 
         public string ComputeCRC(string content)

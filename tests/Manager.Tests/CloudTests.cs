@@ -37,7 +37,7 @@ namespace Manager.Tests
         }
 
         [Fact]
-        public void Signs_in_with_the_saved_key_saves_a_project_to_the_cloud_and_opens_it_back()
+        public async Task Signs_in_with_the_saved_key_saves_a_project_to_the_cloud_and_opens_it_back()
         {
             string folder = Path.Combine(Path.GetTempPath(), "cloud-manager-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(folder, "data", "auth"));
@@ -48,14 +48,15 @@ namespace Manager.Tests
             {
                 UseServer(baseUrl);
                 ApplicationSettings.ApplicationSettingsPoco.CloudPwd = "unknown-key";
-                Result refused = CloudAgent.Start().GetAwaiter().GetResult();
+                Result refused = await CloudAgent.Start();
                 ApplicationSettings.ApplicationSettingsPoco.CloudPwd = "test-key";
-                Result signedIn = CloudAgent.Restart().GetAwaiter().GetResult();
+                Result signedIn = await CloudAgent.Restart();
 
                 string project = ProjectFileTests.WriteProject(folder);
                 Result<bool> saved = null;
                 Result<(string LocalFile, IonFile CloudFile)> opened = null;
                 List<IFileSystemItem> boards = null;
+                WindowsFormsSynchronizationContext.AutoInstall = false;
                 UiThread.Run(() =>
                 {
                     using (Form form = new Form())
@@ -63,6 +64,7 @@ namespace Manager.Tests
                         Exception error = null;
                         form.Shown += async (sender, e) =>
                         {
+                            SynchronizationContext.SetSynchronizationContext(new FormContext(form));
                             try
                             {
                                 CloudFileService files = new CloudFileService(CloudAgent.CloudService);
@@ -98,11 +100,32 @@ namespace Manager.Tests
             }
             finally
             {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 ApplicationSettings.ApplicationSettingsPoco.CloudPwd = savedKey;
                 Constants.Nadstandard = false;
                 server.Kill();
                 server.WaitForExit();
+                Directory.Delete(folder, true);
             }
+        }
+
+        /// <summary>
+        /// Runs the awaits' continuations on the form's thread, as the program's window thread does. (Mono's own
+        /// window context sends them to the first thread that used windows in the process: in a test run another
+        /// test's finished thread.)
+        /// </summary>
+        private sealed class FormContext : SynchronizationContext
+        {
+            private readonly Control control;
+
+            public FormContext(Control control)
+            {
+                this.control = control;
+            }
+
+            public override void Post(SendOrPostCallback d, object state) => control.BeginInvoke(d, state);
+
+            public override void Send(SendOrPostCallback d, object state) => control.Invoke(d, state);
         }
 
         /// <summary>
@@ -132,7 +155,7 @@ namespace Manager.Tests
         /// <summary>
         /// Starts the stand-in server (built first when it is not) over the folder's data and waits until it answers.
         /// </summary>
-        private static string StartServer(string folder, out Process server)
+        internal static string StartServer(string folder, out Process server)
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "Suite.slnx")))

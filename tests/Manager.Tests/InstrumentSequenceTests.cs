@@ -12,7 +12,7 @@ namespace Manager.Tests
     /// The instrument sequences against the simulated instrument on the saved ethernet connection (a folder named
     /// after host and port under ION_SIMULATED_INSTRUMENT_FOLDER).
     /// </summary>
-    public class InstrumentSequenceTests
+    public partial class InstrumentSequenceTests
     {
         private static readonly string Folder = Path.Combine(Path.GetTempPath(), "instrument-tests-" + Guid.NewGuid().ToString("N"));
 

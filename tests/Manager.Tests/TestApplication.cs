@@ -25,6 +25,11 @@ namespace Manager.Tests
                 Current = new TestApplication();
                 // As the start does, before the settings are first touched (they keep the dealer they find).
                 DealerSpecificPropertiesBase.Current = new DealerSpecificProperties(Options.Create(new DealerSpecificCloudOptions()));
+                // The dealer's scope saved, as after an earlier start: the start's settings step opens no first-use wizard.
+                DealerSpecificPropertiesBase dealer = DealerSpecificPropertiesBase.Current;
+                ApplicationSettings.ApplicationSettingsPoco.DefaultScope = dealer.MasterRegion;
+                ApplicationSettings.ApplicationSettingsPoco.ScopeWorkDictionary.Add(new ScopeWork(dealer.MasterRegion, dealer.ChildRegion));
+                ApplicationSettings.Serialize();
             }
         }
 

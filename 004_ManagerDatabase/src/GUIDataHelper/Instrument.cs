@@ -1,3 +1,4 @@
+using System;
 using PhyInterface.StructureTranslator.Models;
 
 namespace Manager.Database.GUIDataHelper
@@ -11,6 +12,11 @@ namespace Manager.Database.GUIDataHelper
         {
             Serial = instrument.SerialNumber;
             GuId = instrument.SerialNumber;
+            Name = instrument.MiName;
+            MIName = instrument.MiName;
+            FWVersionForDisplay = instrument.SwVersion;
+            HWVersion = instrument.HwVersion;
+            ProfilCode = instrument.ProfileCode;
         }
 
         /// <summary>
@@ -22,5 +28,32 @@ namespace Manager.Database.GUIDataHelper
         /// The serial number; none for a virtual instrument (data made on the PC).
         /// </summary>
         public string Serial { get; set; }
+
+        /// <summary>
+        /// The name shown for the instrument; as read from the instrument, its model name.
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
+        /// The instrument's model name.
+        /// </summary>
+        public string MIName { get; set; }
+
+        public string FWVersionForDisplay { get; set; }
+
+        public string HWVersion { get; set; }
+
+        public string ProfilCode { get; set; }
+
+        /// <summary>
+        /// The instrument does not report these when it is read.
+        /// </summary>
+        public string Manufacturer { get; set; }
+
+        public DateTime? CalibrationDate { get; set; }
+
+        public string DocVersion { get; set; }
+
+        public string FuseVersion { get; set; }
     }
 }

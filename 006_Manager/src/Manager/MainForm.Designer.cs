@@ -48,6 +48,17 @@ namespace Manager
             this.barScopeStaticName = new DevExpress.XtraBars.BarStaticItem();
             this.barItemUpdateAvailable = new DevExpress.XtraBars.BarButtonItem();
             this.barStaticStatus = new DevExpress.XtraBars.BarStaticItem();
+            this.panelHome = new System.Windows.Forms.Panel();
+            this.groupNews = new System.Windows.Forms.GroupBox();
+            this.listNews = new System.Windows.Forms.ListView();
+            this.columnNewsTitle = new System.Windows.Forms.ColumnHeader();
+            this.columnNewsDescription = new System.Windows.Forms.ColumnHeader();
+            this.columnNewsLink = new System.Windows.Forms.ColumnHeader();
+            this.groupMarketingLinks = new System.Windows.Forms.GroupBox();
+            this.flowMarketingLinks = new System.Windows.Forms.FlowLayoutPanel();
+            this.panelHome.SuspendLayout();
+            this.groupNews.SuspendLayout();
+            this.groupMarketingLinks.SuspendLayout();
             this.SuspendLayout();
             // 
             // ribbon
@@ -190,11 +201,70 @@ namespace Manager
             this.ribbonStatusBar.Name = "ribbonStatusBar";
             this.ribbonStatusBar.Ribbon = this.ribbon;
             // 
+            // panelHome
+            // 
+            this.panelHome.Controls.Add(this.groupNews);
+            this.panelHome.Controls.Add(this.groupMarketingLinks);
+            this.panelHome.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelHome.Name = "panelHome";
+            this.panelHome.Padding = new System.Windows.Forms.Padding(6);
+            // 
+            // groupNews
+            // 
+            this.groupNews.Controls.Add(this.listNews);
+            this.groupNews.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupNews.Name = "groupNews";
+            this.groupNews.Text = "News";
+            // 
+            // listNews
+            // 
+            this.listNews.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.columnNewsTitle,
+            this.columnNewsDescription,
+            this.columnNewsLink});
+            this.listNews.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.listNews.FullRowSelect = true;
+            this.listNews.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.listNews.Name = "listNews";
+            this.listNews.View = System.Windows.Forms.View.Details;
+            this.listNews.ItemActivate += new System.EventHandler(this.listNews_ItemActivate);
+            // 
+            // columnNewsTitle
+            // 
+            this.columnNewsTitle.Text = "Title";
+            this.columnNewsTitle.Width = 200;
+            // 
+            // columnNewsDescription
+            // 
+            this.columnNewsDescription.Text = "Description";
+            this.columnNewsDescription.Width = 360;
+            // 
+            // columnNewsLink
+            // 
+            this.columnNewsLink.Text = "Link";
+            this.columnNewsLink.Width = 200;
+            // 
+            // groupMarketingLinks
+            // 
+            this.groupMarketingLinks.Controls.Add(this.flowMarketingLinks);
+            this.groupMarketingLinks.Dock = System.Windows.Forms.DockStyle.Right;
+            this.groupMarketingLinks.Name = "groupMarketingLinks";
+            this.groupMarketingLinks.Size = new System.Drawing.Size(220, 400);
+            this.groupMarketingLinks.Text = "Links";
+            // 
+            // flowMarketingLinks
+            // 
+            this.flowMarketingLinks.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowMarketingLinks.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flowMarketingLinks.Name = "flowMarketingLinks";
+            this.flowMarketingLinks.WrapContents = false;
+            // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1024, 640);
+            this.Controls.Add(this.panelHome);
             this.Controls.Add(this.ribbonStatusBar);
             this.Controls.Add(this.ribbon);
             this.Name = "MainForm";
@@ -202,6 +272,9 @@ namespace Manager
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.StatusBar = this.ribbonStatusBar;
             this.Text = "Manager";
+            this.groupMarketingLinks.ResumeLayout(false);
+            this.groupNews.ResumeLayout(false);
+            this.panelHome.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -228,5 +301,13 @@ namespace Manager
         private DevExpress.XtraBars.BarStaticItem barScopeStaticName;
         private DevExpress.XtraBars.BarButtonItem barItemUpdateAvailable;
         private DevExpress.XtraBars.BarStaticItem barStaticStatus;
+        private System.Windows.Forms.Panel panelHome;
+        private System.Windows.Forms.GroupBox groupNews;
+        private System.Windows.Forms.ListView listNews;
+        private System.Windows.Forms.ColumnHeader columnNewsTitle;
+        private System.Windows.Forms.ColumnHeader columnNewsDescription;
+        private System.Windows.Forms.ColumnHeader columnNewsLink;
+        private System.Windows.Forms.GroupBox groupMarketingLinks;
+        private System.Windows.Forms.FlowLayoutPanel flowMarketingLinks;
     }
 }

@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using InterLayer.BaseClasses.Regions;
 using Manager.AppUtility;
 using Manager.Communication;
+using Manager.Main.News;
+using Manager.Main.Rss;
 using Manager.Util;
 
 namespace Manager
@@ -70,6 +74,8 @@ namespace Manager
             barItemUpdateAvailable.ItemAppearance.Normal.ForeColor = dealerSpecificProperties.MainForm_barItemUpdateAvailableColor;
 
             groupSetting.Visible = dealerSpecificProperties.MainForm_groupSettingVisible;
+            groupNews.Visible = dealerSpecificProperties.NewsPanelAllowed;
+            groupMarketingLinks.Visible = dealerSpecificProperties.VideoPanelAllowed;
             // A group with no button to show is hidden with them.
             foreach (RibbonPageGroup group in new[] { groupInstrument, groupData, groupPVdbExplorer, groupSetting })
             {
@@ -125,6 +131,70 @@ namespace Manager
             using (SettingsForm settingsForm = new SettingsForm(ApplicationSettings.ApplicationSettingsPoco))
             {
                 settingsForm.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// The home page shows the news and marketing links the manager reads, as they arrive.
+        /// </summary>
+        public void ShowNews(RssManager rssManager)
+        {
+            rssManager.NewsFeedParseCompleted += RssManager_NewsFeedParseCompleted;
+            rssManager.MarketingLinksParseCompleted += RssManager_MarketingLinksParseCompleted;
+        }
+
+        private void RssManager_NewsFeedParseCompleted(object sender, NewsFeedArgument e)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler<NewsFeedArgument>(RssManager_NewsFeedParseCompleted), sender, e);
+                return;
+            }
+
+            // No argument: the news could not be read.
+            if (e == null)
+            {
+                return;
+            }
+
+            foreach (NewsFeedItem item in e.NewsFeed.NewsFeedItems)
+            {
+                listNews.Items.Add(new ListViewItem(new[] { item.Title, item.Description, item.Link }));
+            }
+        }
+
+        private void RssManager_MarketingLinksParseCompleted(object sender, MarketingLinksArgument e)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler<MarketingLinksArgument>(RssManager_MarketingLinksParseCompleted), sender, e);
+                return;
+            }
+
+            // No argument: the links could not be read.
+            if (e == null)
+            {
+                return;
+            }
+
+            foreach (NamedLink link in e.MarketLinks.VideoLinks.Concat(e.MarketLinks.FollowUsLinks))
+            {
+                LinkLabel label = new LinkLabel { Text = link.Name, AutoSize = true };
+                label.LinkClicked += (labelSender, labelEvent) => OpenLink(link.Link);
+                flowMarketingLinks.Controls.Add(label);
+            }
+        }
+
+        private void listNews_ItemActivate(object sender, EventArgs e)
+        {
+            OpenLink(listNews.SelectedItems[0].SubItems[columnNewsLink.Index].Text);
+        }
+
+        private static void OpenLink(string link)
+        {
+            if (!string.IsNullOrEmpty(link))
+            {
+                Process.Start(link);
             }
         }
 

@@ -11,6 +11,7 @@ using InterLayer.InterLayer;
 using Ion.Tools.IonLogger;
 using Manager.AppUtility;
 using Manager.Cloud;
+using Manager.Main.Rss;
 using Manager.Util;
 using Manager.WindowsComponents;
 using Microsoft.Extensions.Configuration;
@@ -81,6 +82,10 @@ namespace Manager
 
                     MainForm mainForm = new MainForm();
                     mainForm.Shown += (sender, e) => SplashScreenManager.CloseForm(false);
+                    // Marketing links and news, read in the background once the window shows; its home page shows them.
+                    RssManager rssManager = new RssManager();
+                    mainForm.ShowNews(rssManager);
+                    mainForm.Shown += (sender, e) => rssManager.Start();
                     if (inputArguments.FileName != null)
                     {
                         mainForm.Shown += (sender, e) => mainForm.OpenProject(inputArguments.FileName);

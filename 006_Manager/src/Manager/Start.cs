@@ -1,10 +1,9 @@
 using System;
 using System.IO;
-using InterLayer.BaseClasses.Regions;
+using CommonControls.Helper;
 using InterLayer.DdrLoaderAsync;
 using InterLayer.InterLayer;
 using Ion.Sdk.Ddr;
-using Manager.AppUtility;
 using Manager.Util;
 using Microsoft.Extensions.Configuration;
 
@@ -32,24 +31,12 @@ namespace Manager
         }
 
         /// <summary>
-        /// The scope saved in the settings file, else the dealer's scope; then the rest of the saved settings.
+        /// The scope saved in the settings file, else the one the first-use wizard sets (or the dealer's); then the
+        /// rest of the saved settings.
         /// </summary>
         public static void LoadSettings()
         {
-            SimpleRegion region = ApplicationSettings.ReaddRegionFromSettings();
-            if (region != null)
-            {
-                Constants.CurrentRegion = region;
-            }
-            else
-            {
-                // The first-use wizard that would ask for the scope is not in the program yet: the dealer's scope is used.
-                DealerSpecificPropertiesBase dealer = DealerSpecificPropertiesBase.Current;
-                ApplicationSettings.SetDefaultScope(IntLayer.DbRegions.GetById(dealer.MasterRegion).ChildRegions.GetById(dealer.ChildRegion));
-                MLogger.WriteTrace($"No scope in the settings: dealer's scope {dealer.MasterRegion}/{dealer.ChildRegion} set");
-            }
-
-            ApplicationSettings.TryDeserialize();
+            FormHelper.SetDefaultSettings();
         }
     }
 }

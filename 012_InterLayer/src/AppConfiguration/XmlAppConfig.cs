@@ -15,6 +15,7 @@ namespace InterLayer.AppConfiguration.BusinessLogic
             DBParameters = new DBParametersXmlConfig(this);
             Instruments = new InstrumentsXmlConfig(this);
             GeneralSupport = new GeneralSupport.GeneralSupportXmlConfig(this);
+            Certificates = new CertificatesXmlConfig(this);
         }
 
         public string BaseStructuresFolder { get; set; }
@@ -28,6 +29,8 @@ namespace InterLayer.AppConfiguration.BusinessLogic
         public InstrumentsXmlConfig Instruments { get; }
 
         public GeneralSupport.GeneralSupportXmlConfig GeneralSupport { get; }
+
+        public CertificatesXmlConfig Certificates { get; }
 
         internal string InBase(string set, string fileName)
         {

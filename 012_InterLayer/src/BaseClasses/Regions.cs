@@ -111,6 +111,11 @@ namespace InterLayer.BaseClasses.Regions
 
         public bool IsMasterRegion => Parrent == null;
 
+        /// <summary>
+        /// Whether the region is offered for choosing (an obsolete one is not).
+        /// </summary>
+        public bool IsVisible => !IsObsolete;
+
         public DataBaseRegions ChildRegions { get; } = new DataBaseRegions();
 
         /// <summary>

@@ -127,6 +127,7 @@ namespace InterLayer.InterLayer
             {
                 ReservedAttributes.LoadFromXml(XElement.Load(config.GeneralSupport.XMLReservedAttributesFile));
             }
+            LoadCertificatesFromXml(config.Certificates);
         }
 
         /// <summary>

@@ -53,7 +53,21 @@ namespace Manager.Main.Communication
     [Serializable]
     public abstract class StepSequence : IStepSequence, IStepSequenceMessage, INotifyPropertyChanged
     {
-        public IUpdateInfo FoundUpdate { get; set; }
+        private IUpdateInfo foundUpdate;
+
+        /// <summary>
+        /// Set when the firmware check that reading the instrument starts has ended; PropertyChanged tells it (from
+        /// the check's thread).
+        /// </summary>
+        public IUpdateInfo FoundUpdate
+        {
+            get => foundUpdate;
+            set
+            {
+                foundUpdate = value;
+                OnPropertyChanged(nameof(FoundUpdate));
+            }
+        }
 
         public event StateChangedEventHandler StateChanged;
         public event ProgressEventHandler Progress;

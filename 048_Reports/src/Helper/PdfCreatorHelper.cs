@@ -4,7 +4,6 @@ namespace Reports.Helper
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
-    using DevExpress.XtraPdfViewer;
     using DevExpress.XtraRichEdit;
     using DevExpress.XtraTreeList;
     using Manager.AppUtility;
@@ -13,8 +12,6 @@ namespace Reports.Helper
     using Manager.DevHelper.AdvancedGUI;
     using Manager.DevHelper.Utils;
     using Manager.Util;
-    using Manager.WizardUITyping;
-    using NLog;
     using PdfSharp.Drawing;
     using PdfSharp.Drawing.Layout;
     using PdfSharp.Pdf;
@@ -56,17 +53,18 @@ namespace Reports.Helper
         /// overwritten per control while drawing, so each drawing step must set fontSize, fontStyle
         /// and textPosition before it reads them.
         /// </summary>
+        private static readonly bool fontResolverSet = PdfFontResolver.Register();
         private static string fontName = "Segoe UI";
         private static XPdfFontOptions options = new XPdfFontOptions(PdfFontEncoding.Unicode, PdfFontEmbedding.Default);
-        private static XFont gridFont = new XFont(fontName, 8, XFontStyle.Italic, options);
-        private static XFont watermarkfont = new XFont("Helvetica", 100, XFontStyle.Regular, options);
-        private static XFont fontWingdings = new XFont("Wingdings 2", 10, XFontStyle.Bold, options);
+        private static XFont gridFont = new XFont(fontName, 8, XFontStyleEx.Italic, options);
+        private static XFont watermarkfont = new XFont("Helvetica", 100, XFontStyleEx.Regular, options);
+        private static XFont fontWingdings = new XFont("Wingdings 2", 10, XFontStyleEx.Bold, options);
         /// <summary>
         /// This holds whatever alignment the last drawn control set. It only starts as Left.
         /// </summary>
         private static XParagraphAlignment textPosition = XParagraphAlignment.Left;
         private static double fontSize;
-        private static XFontStyle fontStyle;
+        private static XFontStyleEx fontStyle;
         private ReportPageInfo iReportInfo;
         private Interfaces.ICertificatePage certificatePage;
 
@@ -97,7 +95,7 @@ namespace Reports.Helper
             // gives rowHeight 20.
             int rowPerPage = Convert.ToInt32(tablePanel.Tag.ToString().Split(';')[1]);
             rowHeight = (double)tablePanel.Size.Height / rowPerPage;
-            XFont grp = new XFont(fontName, printSettings.Font.Size, XFontStyle.Italic, options);
+            XFont grp = new XFont(fontName, printSettings.Font.Size, XFontStyleEx.Italic, options);
             int rowPanelLocationLeft = tablePanel.Left;
             int rowPanelLocationTop = tablePanel.Top;
             double yPos = 0;
@@ -123,7 +121,7 @@ namespace Reports.Helper
                     fontSize = editor.Font.Size;
                     string txtTag = editor.Tag.ToString();
 
-                    XFont grp2 = new XFont(fontName, fontSize, XFontStyle.Bold, options);
+                    XFont grp2 = new XFont(fontName, fontSize, XFontStyleEx.Bold, options);
 
                     // The 3 unit left inset keeps the red tag off the cell border.
                     XRect dummyRect = new XRect((editor.Bounds.Left + rowPanelLocationLeft + 3) * printSettings.CorrX,
@@ -507,16 +505,16 @@ namespace Reports.Helper
                                 switch ((control as BaseEdit).Font.Style.ToString())
                                 {
                                     case "Italic":
-                                        fontStyle = XFontStyle.Italic;
+                                        fontStyle = XFontStyleEx.Italic;
                                         break;
                                     case "Regular":
-                                        fontStyle = XFontStyle.Regular;
+                                        fontStyle = XFontStyleEx.Regular;
                                         break;
                                     case "Bold":
-                                        fontStyle = XFontStyle.Bold;
+                                        fontStyle = XFontStyleEx.Bold;
                                         break;
                                     default:
-                                        fontStyle = XFontStyle.Regular;
+                                        fontStyle = XFontStyleEx.Regular;
                                         break;
                                 }
 
@@ -620,7 +618,7 @@ namespace Reports.Helper
                                             control.Height * printSettings.CorrY);
                                         textFormatterPdfCreator.Alignment = textPosition;
                                         textFormatterPdfCreator.DrawString((control as RichEditControl).Tag.ToString(),
-                                            new XFont(fontName, fontSize, XFontStyle.Bold, options), XBrushes.Red,
+                                            new XFont(fontName, fontSize, XFontStyleEx.Bold, options), XBrushes.Red,
                                                 new XRect((control.Left + printSettings.OffsetX) * printSettings.CorrX,
                                                 (control.Top + printSettings.OffsetY) * printSettings.CorrY,
                                                 control.Width * printSettings.CorrX,
@@ -708,7 +706,7 @@ namespace Reports.Helper
                                                 textFormatterPdfCreator.Alignment = textPosition;
 
                                                 textFormatterPdfCreator.DrawString(control.Tag.ToString(),
-                                                                                    new XFont(fontName, fontSize, XFontStyle.Bold, options), XBrushes.Red,
+                                                                                    new XFont(fontName, fontSize, XFontStyleEx.Bold, options), XBrushes.Red,
                                                                                         new XRect((control.Left + printSettings.OffsetX) * printSettings.CorrX,
                                                                                         (control.Top + printSettings.OffsetY) * printSettings.CorrY,
                                                                                         control.Width * printSettings.CorrX,
@@ -732,7 +730,7 @@ namespace Reports.Helper
                                                 textFormatterPdfCreator.Alignment = textPosition;
 
                                                 textFormatterPdfCreator.DrawString(control.Tag.ToString(),
-                                                                                    new XFont(fontName, fontSize, XFontStyle.Bold, options), XBrushes.Red,
+                                                                                    new XFont(fontName, fontSize, XFontStyleEx.Bold, options), XBrushes.Red,
                                                                                         new XRect((control.Left + printSettings.OffsetX) * printSettings.CorrX,
                                                                                         (control.Top + printSettings.OffsetY) * printSettings.CorrY,
                                                                                         control.Width * printSettings.CorrX,
@@ -759,7 +757,7 @@ namespace Reports.Helper
                                                 (charWidthPosition) * printSettings.CorrX,
                                                 control.Height * printSettings.CorrY);
                                             textFormatterPdfCreator.Alignment = textPosition;
-                                            textFormatterPdfCreator.DrawString(eb.Caption, new XFont(fontName, fontSize, XFontStyle.Bold, options), XBrushes.Black, new XRect((control.Left + (int)(bitCounter * charWidthPosition) + printSettings.OffsetX) * printSettings.CorrX, (control.Top + printSettings.OffsetY) * printSettings.CorrY,
+                                            textFormatterPdfCreator.DrawString(eb.Caption, new XFont(fontName, fontSize, XFontStyleEx.Bold, options), XBrushes.Black, new XRect((control.Left + (int)(bitCounter * charWidthPosition) + printSettings.OffsetX) * printSettings.CorrX, (control.Top + printSettings.OffsetY) * printSettings.CorrY,
                                                 (charWidthPosition) * printSettings.CorrX, control.Height * printSettings.CorrY));
                                             bitCounter = bitCounter + 1;
                                         }
@@ -800,7 +798,7 @@ namespace Reports.Helper
 
                                             textFormatterPdfCreator.Alignment = textPosition;
                                             textFormatterPdfCreator.DrawString((control as BaseEdit).Tag.ToString(),
-                                                new XFont(fontName, fontSize, XFontStyle.Bold, options), XBrushes.Red,
+                                                new XFont(fontName, fontSize, XFontStyleEx.Bold, options), XBrushes.Red,
                                                     new XRect((controlLocation.X + printSettings.OffsetX) * printSettings.CorrX,
                                                     (controlLocation.Y + printSettings.OffsetY) * printSettings.CorrY,
                                                     control.Width * printSettings.CorrX,
@@ -995,7 +993,7 @@ namespace Reports.Helper
                                                 control.Height * printSettings.CorrY);
                                             textFormatterPdfCreator.Alignment = textPosition;
                                             textFormatterPdfCreator.DrawString((control as BaseEdit).Tag.ToString(),
-                                                new XFont(fontName, fontSize, XFontStyle.Bold, options), XBrushes.Red,
+                                                new XFont(fontName, fontSize, XFontStyleEx.Bold, options), XBrushes.Red,
                                                     new XRect((controlLocation.X + printSettings.OffsetX) * printSettings.CorrX,
                                                     (controlLocation.Y + printSettings.OffsetY) * printSettings.CorrY,
                                                     control.Width * printSettings.CorrX,
@@ -1035,7 +1033,7 @@ namespace Reports.Helper
                                             control.Height * printSettings.CorrY);
                                         textFormatterPdfCreator.Alignment = textPosition;
                                         textFormatterPdfCreator.DrawString((control as BaseEdit).Tag.ToString(),
-                                            new XFont(fontName, fontSize, XFontStyle.Bold, options), XBrushes.Red,
+                                            new XFont(fontName, fontSize, XFontStyleEx.Bold, options), XBrushes.Red,
                                                 new XRect((control.Location.X + printSettings.OffsetX) * printSettings.CorrX,
                                                 (control.Location.Y + printSettings.OffsetY) * printSettings.CorrY,
                                                 control.Width * printSettings.CorrX,
@@ -1074,18 +1072,18 @@ namespace Reports.Helper
                                             gfx.RotateAtTransform(-90, underPoint);
                                             if (!printSettings.IsWizardIdPrint)
                                             {
-                                                tf.DrawString(data.Value, new XFont(fontName, fontSize, XFontStyle.Italic, options), XBrushes.Black, rr1);
+                                                tf.DrawString(data.Value, new XFont(fontName, fontSize, XFontStyleEx.Italic, options), XBrushes.Black, rr1);
                                             }
                                             else
                                             {
-                                                tf.DrawString((control as RotatedTextEdit).Tag.ToString(), new XFont(fontName, fontSize, XFontStyle.Italic, options), XBrushes.Red, rr1);
+                                                tf.DrawString((control as RotatedTextEdit).Tag.ToString(), new XFont(fontName, fontSize, XFontStyleEx.Italic, options), XBrushes.Red, rr1);
                                             }
                                             gfx.RotateAtTransform(90, underPoint);
                                         }
                                         else if (printSettings.IsWizardIdPrint)
                                         {
                                             gfx.RotateAtTransform(-90, underPoint);
-                                            gfx.DrawString((control as RotatedTextEdit).Tag.ToString(), new XFont(fontName, fontSize, XFontStyle.Italic, options), XBrushes.Red, underPoint);
+                                            gfx.DrawString((control as RotatedTextEdit).Tag.ToString(), new XFont(fontName, fontSize, XFontStyleEx.Italic, options), XBrushes.Red, underPoint);
                                             gfx.RotateAtTransform(90, underPoint);
                                         }
                                     }
@@ -1139,7 +1137,7 @@ namespace Reports.Helper
                                                 control.Height * printSettings.CorrY);
                                             textFormatterPdfCreator.Alignment = textPosition;
                                             textFormatterPdfCreator.DrawString(control.Tag.ToString(),
-                                                new XFont(fontName, fontSize, XFontStyle.Bold, options), XBrushes.Red,
+                                                new XFont(fontName, fontSize, XFontStyleEx.Bold, options), XBrushes.Red,
                                                     new XRect((control.Left + printSettings.OffsetX) * printSettings.CorrX,
                                                     (control.Top + printSettings.OffsetY) * printSettings.CorrY,
                                                     control.Width * printSettings.CorrX,
@@ -1178,7 +1176,7 @@ namespace Reports.Helper
                                         // Check marks are always centered, whatever the editor's
                                         // alignment is.
                                         textFormatterPdfCreator.Alignment = XParagraphAlignment.Center;
-                                        textFormatterPdfCreator.DrawString("P", fontWingdings, Brushes.DarkSlateGray,
+                                        textFormatterPdfCreator.DrawString("P", fontWingdings, XBrushes.DarkSlateGray,
                                                 new XRect((control.Left + printSettings.OffsetX) * printSettings.CorrX,
                                                 (control.Top + printSettings.OffsetY) * printSettings.CorrY,
                                                 control.Width * printSettings.CorrX,
@@ -1192,7 +1190,7 @@ namespace Reports.Helper
                                             control.Height * printSettings.CorrY);
                                         textFormatterPdfCreator.Alignment = XParagraphAlignment.Center;
                                         textFormatterPdfCreator.DrawString(control.Tag.ToString(),
-                                            new XFont(fontName, fontSize, XFontStyle.Bold, options), XBrushes.Red,
+                                            new XFont(fontName, fontSize, XFontStyleEx.Bold, options), XBrushes.Red,
                                                 new XRect((control.Left + printSettings.OffsetX) * printSettings.CorrX,
                                                 (control.Top + printSettings.OffsetY) * printSettings.CorrY,
                                                 control.Width * printSettings.CorrX,
@@ -1227,7 +1225,7 @@ namespace Reports.Helper
                                                     control.Height * printSettings.CorrY);
                                                 textFormatterPdfCreator.Alignment = textPosition;
                                                 textFormatterPdfCreator.DrawString(data.Value,
-                                                    new XFont(fontName, fontSize, XFontStyle.Bold, options), XBrushes.Black,
+                                                    new XFont(fontName, fontSize, XFontStyleEx.Bold, options), XBrushes.Black,
                                                         new XRect((control.Left + printSettings.OffsetX) * printSettings.CorrX,
                                                         (control.Top + printSettings.OffsetY) * printSettings.CorrY,
                                                         control.Width * printSettings.CorrX,

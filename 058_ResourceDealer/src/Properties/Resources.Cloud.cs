@@ -67,7 +67,7 @@ namespace ResourceDealer.Properties {
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Click to see the cloud activity..
+        ///   Looks up a localized string similar to Click to proceed..
         /// </summary>
         public static string ClickToProceed {
             get {

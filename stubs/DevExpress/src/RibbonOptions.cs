@@ -42,7 +42,14 @@ namespace DevExpress.XtraBars.Ribbon
         public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
 
-        public event RibbonCustomizationMenuEventHandler ShowCustomizationMenu;
+        /// <summary>
+        /// The stand-in never shows a customization menu, so nothing is kept.
+        /// </summary>
+        public event RibbonCustomizationMenuEventHandler ShowCustomizationMenu
+        {
+            add { }
+            remove { }
+        }
 
         public void BeginInit()
         {

@@ -18,7 +18,7 @@ namespace DevExpress.Utils
     {
         public Image Image { get; set; }
         public Image LargeImage { get; set; }
-        public ImageList ImageList { get; set; }
+        public object ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
     }
@@ -39,6 +39,12 @@ namespace DevExpress.Utils
         }
 
         public Image Image { get; set; }
+
+        public bool ShowIcon
+        {
+            get => form.ShowIcon;
+            set => form.ShowIcon = value;
+        }
     }
 }
 

@@ -120,7 +120,7 @@ namespace DevExpress.XtraEditors
     public class SimpleButton : Button
     {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
     }
 
     public class ListBoxControl : ListBox

@@ -112,7 +112,7 @@ namespace DevExpress.XtraEditors
 
                 FlowLayoutPanel buttonPanel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill };
                 MessageButtonCollection buttons = new MessageButtonCollection();
-                foreach (DialogResult result in results.Reverse())
+                foreach (DialogResult result in Enumerable.Reverse(results))
                 {
                     SimpleButton button = new SimpleButton { Text = ButtonText(result), DialogResult = result, Name = "button" + result, Width = 90 };
                     buttons.Add(result, button);

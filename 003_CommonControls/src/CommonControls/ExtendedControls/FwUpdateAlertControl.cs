@@ -39,11 +39,11 @@ namespace CommonControls.ExtendedControls
                 return;
             }
 
-            if (this.UpdateInfo.Update.Importance == UpdateImportance.Mandatory)
+            if (this.UpdateInfo.Update.Importance == UpdateImportance.Critical)
             {
                 this.FormLocation = AlertFormLocation.BottomRight;
 
-                // A mandatory update is announced at most once a day per serial number; a stored
+                // A critical update is announced at most once a day per serial number; a stored
                 // date from an earlier day shows it again.
                 if (!CommonControls.Properties.Settings.Default.FwUpdateCollection.ContainsKey(this.UpdateInfo.Instrument.SerialNumber) ||
                      CommonControls.Properties.Settings.Default.FwUpdateCollection.ContainsKey(this.UpdateInfo.Instrument.SerialNumber) &&

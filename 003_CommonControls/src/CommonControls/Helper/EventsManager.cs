@@ -1,8 +1,3 @@
-using Manager.CSV;
-using Manager.DataBase;
-using Manager.Globals;
-using Manager.Localisation;
-using Manager.Medical;
 using System;
 
 namespace CommonControls.Helper

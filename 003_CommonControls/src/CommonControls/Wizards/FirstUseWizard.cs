@@ -95,17 +95,15 @@ namespace CommonControls.Wizards
                 {
                     try
                     {
-                        // Cancelling the token aborts the worker thread, so a blocking
-                        // InstrumentData.Get stops at once instead of running to its end. The
-                        // abort surfaces as ThreadAbortException, which only sets WasAborted and
+                        // InstrumentData.Get cancels the read when the token is cancelled. The
+                        // read then ends without an instrument, which only sets WasAborted and
                         // shows no error.
-                        using var _ = this.Canceller.Token.Register(Thread.CurrentThread.Abort);
                         this.model = null;
                         this.model = InstrumentData.Get(this
                             .Canceller);
                         this.UpdateSetDefaultWizardPage();
                     }
-                    catch (ThreadAbortException)
+                    catch (Exception) when (this.Canceller.IsCancellationRequested)
                     {
                         this.WasAborted = true;
                     }
@@ -115,6 +113,7 @@ namespace CommonControls.Wizards
                                                        .NotAbleToConnect + Environment
                                                        .NewLine + ex.Message);
                         MLogger.WriteError(failedToGetDataFrom, ex, true);
+                        this.UpdateSetDefaultWizardPage();
                     }
                 }, this.Canceller.Token);
             }
@@ -156,7 +155,7 @@ namespace CommonControls.Wizards
 
                 var simpleRegion = InterlayerUtils.GetInstrumentRegion(this.model.Data);
 
-                var instrumentResult = InstrumentHelper.TryGetInstrumentFromNameAndProfile(this.model.Data.Name, this.model.Data.ProfileCode, simpleRegion);
+                var instrumentResult = InstrumentHelper.TryGetInstrumentFromNameAndProfile(this.model.Data.MiName, this.model.Data.ProfileCode, simpleRegion);
                
                 if (instrumentResult.IsSuccess)
                 {
@@ -195,19 +194,18 @@ namespace CommonControls.Wizards
                 this.WasAborted = false;
                 this.Canceller = new CancellationTokenSource();
                 // The lambda is async, so StartNew returns a Task<Task> and Worker completes at
-                // the first await. At that point the upgrade check may still be running, and the
-                // wait loop in NextClick does not wait for it.
+                // the first await. At that point the upgrade check may still be running, and
+                // NextClick already sees the worker as completed.
                 this.Worker = Task.Factory.StartNew(async () =>
                 {
                     try
                     {
-                        using var _ = this.Canceller.Token.Register(Thread.CurrentThread.Abort);
                         this.model = null;
                         this.model = InstrumentData.Get(this
                             .Canceller, false);
                         await ContinueWithUpgradeAsync();
                     }
-                    catch (ThreadAbortException)
+                    catch (Exception) when (this.Canceller.IsCancellationRequested)
                     {
                         this.WasAborted = true;
                     }
@@ -417,9 +415,9 @@ namespace CommonControls.Wizards
             }
             else
             {
-                // Ready with no update means the last check found nothing. Any other state means a
+                // Idle with no update means the last check found nothing. Any other state means a
                 // check is still running, so the action link is hidden.
-                if (this.updateChecker.State == UpdateChecker.UpdateCheckerState.Ready)
+                if (this.updateChecker.State == UpdateChecker.UpdateCheckerState.Idle)
                 {
                     this.labelControlUpdateStatus.Text = Messages.NoUpdatesAvailable;
                     this.hyperLinkEditUpdateAction.Text = Messages.CheckForNewUpdates;
@@ -474,11 +472,10 @@ namespace CommonControls.Wizards
                 }
                 
                 var hasCompleted = false;
-                // This spins on the UI thread until the worker finishes. Each pass cancels again,
-                // and the continuation is attached only once, on the first pass. The continuation
-                // runs on the UI context, so it is queued and only resets the page after this
-                // handler returns.
-                while (!this.Worker.IsCompleted)
+                // A running read is cancelled and the page moves on without waiting. The
+                // continuation runs on the UI context once the worker has ended, and resets the
+                // page then.
+                if (!this.Worker.IsCompleted)
                 {
                     this.model = null;
                     this.Canceller.Cancel();
@@ -508,12 +505,10 @@ namespace CommonControls.Wizards
                     return;
                 }
 
-                // This follows the same cancel-and-wait pattern as the instrument page, with the
-                // flag meaning reversed: true means the continuation has not been attached yet.
-                // Keep the initial value and the test in step, or the continuation is attached on
-                // every spin or never.
+                // The same cancel as on the instrument page, with the flag meaning reversed: true
+                // means the continuation has not been attached yet.
                 var hasCompleted = true;
-                while (!this.Worker.IsCompleted)
+                if (!this.Worker.IsCompleted)
                 {
                     this.model = null;
                     this.Canceller.Cancel();
@@ -613,7 +608,7 @@ namespace CommonControls.Wizards
                     this.OnDownloadDownloadFinished();
                 }
             }
-            else if (this.updateChecker.State == UpdateChecker.UpdateCheckerState.Ready)
+            else if (this.updateChecker.State == UpdateChecker.UpdateCheckerState.Idle)
             {
                 // no update -> start update check
                 await this.updateChecker.CheckForUpdateAsync(CancellationToken.None);

@@ -29,6 +29,7 @@ namespace Manager.Communication
             this.groupAutotests = new System.Windows.Forms.GroupBox();
             this.listAutotests = new System.Windows.Forms.ListView();
             this.buttonDeleteAutotests = new DevExpress.XtraEditors.SimpleButton();
+            this.buttonInstrumentInfo = new DevExpress.XtraEditors.SimpleButton();
             this.SuspendLayout();
             // 
             // labelConnection
@@ -129,11 +130,19 @@ namespace Manager.Communication
             this.buttonDeleteAutotests.Size = new System.Drawing.Size(120, 26);
             this.buttonDeleteAutotests.Text = "Delete";
             // 
+            // buttonInstrumentInfo
+            // 
+            this.buttonInstrumentInfo.Enabled = false;
+            this.buttonInstrumentInfo.Location = new System.Drawing.Point(12, 374);
+            this.buttonInstrumentInfo.Name = "buttonInstrumentInfo";
+            this.buttonInstrumentInfo.Size = new System.Drawing.Size(180, 26);
+            this.buttonInstrumentInfo.Text = "Instrument info";
+            // 
             // ConnectForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(484, 384);
+            this.ClientSize = new System.Drawing.Size(484, 416);
             this.Controls.Add(this.labelConnection);
             this.Controls.Add(this.buttonRead);
             this.Controls.Add(this.labelInstrument);
@@ -146,6 +155,7 @@ namespace Manager.Communication
             this.Controls.Add(this.buttonUploadDelta);
             this.Controls.Add(this.listProjects);
             this.Controls.Add(this.groupAutotests);
+            this.Controls.Add(this.buttonInstrumentInfo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -169,5 +179,6 @@ namespace Manager.Communication
         private System.Windows.Forms.GroupBox groupAutotests;
         private System.Windows.Forms.ListView listAutotests;
         private DevExpress.XtraEditors.SimpleButton buttonDeleteAutotests;
+        private DevExpress.XtraEditors.SimpleButton buttonInstrumentInfo;
     }
 }

@@ -3,11 +3,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CommonControls.ExtendedControls;
 using DevExpress.XtraEditors;
 using Ion.Sdk.Delta;
 using Manager.AppUtility;
 using Manager.Database.GUIDataHelper;
+using Manager.Forms;
 using Manager.Main.Communication;
+using Manager.Main.Updating;
 using Manager.Util;
 using Manager.WindowsComponents;
 using PhyInterface.StructureTranslator.Models;
@@ -33,6 +36,7 @@ namespace Manager.Communication
         {
             InitializeComponent();
             buttonRead.Click += (sender, e) => ReadInstrument();
+            buttonInstrumentInfo.Click += (sender, e) => ShowInstrumentInfo();
             buttonDownloadProject.Click += (sender, e) => DownloadProject();
             buttonUploadProject.Click += (sender, e) => UploadProjects();
             buttonUploadAutotests.Click += (sender, e) => UploadAutotests();
@@ -87,6 +91,7 @@ namespace Manager.Communication
             StructureInstrument data = model?.Data;
             labelInstrument.Text = data == null ? "No instrument read." : string.Join(Environment.NewLine,
                 "Model: " + data.MiName, "Serial number: " + data.SerialNumber, "Firmware: " + data.SwVersion, "Profile: " + data.ProfileCode);
+            buttonInstrumentInfo.Enabled = data != null;
         }
 
         private bool Run(IStepSequence sequence)
@@ -105,9 +110,26 @@ namespace Manager.Communication
 
         private void ReadInstrument()
         {
-            if (Run(new ReadInstrumentDataSequence(ResourceDealer.Properties.Resources.ReadInstrumentInfo)))
+            var sequence = new ReadInstrumentDataSequence(ResourceDealer.Properties.Resources.ReadInstrumentInfo);
+            // The read starts a firmware check that ends after it: a newer firmware it finds is announced then.
+            sequence.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(StepSequence.FoundUpdate) && sequence.FoundUpdate != null)
+                {
+                    BeginInvoke(new Action(() => new FwUpdateAlertControl().Show(this, new FwUpdateInfo(sequence.InstrumentData, sequence.FoundUpdate))));
+                }
+            };
+            if (Run(sequence))
             {
                 ListStoredItems();
+            }
+        }
+
+        private void ShowInstrumentInfo()
+        {
+            using (var form = new InstrumentInfoForm(model.Data))
+            {
+                form.ShowDialog(this);
             }
         }
 

@@ -20,11 +20,14 @@ namespace Manager.Communication
 
         /// <summary>
         /// Reads the instrument on the saved connection; blocks until the read ends. Throws DataTransferException when
-        /// no instrument answered, InstrumentException when one answered that cannot be used.
+        /// no instrument answered, InstrumentException when one answered that cannot be used. Without checkCompatibility
+        /// (as a firmware update reads it) an instrument whose profile the program does not support is read too.
         /// </summary>
-        public static InstrumentData Get(CancellationTokenSource canceller)
+        public static InstrumentData Get(CancellationTokenSource canceller, bool checkCompatibility = true)
         {
             var sequence = new ReadInstrumentDataSequence(ResourceDealer.Properties.Resources.ReadInstrumentInfo);
+            // The sequence's last step checks the compatibility.
+            sequence.Steps.OfType<Step>().Last().Enabled = checkCompatibility;
             using (canceller.Token.Register(sequence.Cancel))
             {
                 sequence.ExecuteAsync().GetAwaiter().GetResult();

@@ -1,4 +1,5 @@
 using ResourceDealer.Properties;
+using Common.Attributes;
 using Ion.PvDb.Core;
 using Ion.Tools.Common;
 using Ion.Tools.Telemetry;
@@ -22,7 +23,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Ion.Tools.Results;
-using Ion.Tools.Results.Error;
+using static Ion.Tools.Results.Error;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Manager.Forms;
@@ -100,7 +101,7 @@ public partial class InstrumentInfoForm : XtraForm
             currentVersionNumber = instrumentData.SwVersion.Contains(":")
                 ? new VersionNumber(instrumentData.SwVersion.Substring(0, instrumentData.SwVersion.IndexOf(':')))
                 : new VersionNumber(instrumentData.SwVersion);
-            selnezoKoda = InterlayerUtils.GetInstrumentDefinition(instrumentData)?.SelnezoInfoData.SelnezoItemCode;
+            selnezoKoda = InterlayerUtils.GetInstrumentDefinition(instrumentData)?.KopaInfoData.KopaItemCode;
             updateChecker = new UpdateChecker(UpdateCategory.Firmware, selnezoKoda, currentVersionNumber,
                 FirmwareUpdateHelper.GetDownloadPath(), FirmwareUpdateHelper.GetReleaseNotesDownloadPath(),
                 instrumentData.MiName, instrumentData.HwVersion);
@@ -227,7 +228,7 @@ public partial class InstrumentInfoForm : XtraForm
 
         // No update known and no check yet: the link means "check now". The short delay keeps the
         // "checking" text visible before the result replaces it.
-        if (update == null && updateChecker.State == UpdateChecker.UpdateCheckerState.NoUpdateCheckPerformed)
+        if (update == null && updateChecker.State == UpdateChecker.UpdateCheckerState.Idle)
         {
             OnCheckForUpdates();
             await Task.Delay(500);
@@ -465,14 +466,14 @@ public partial class InstrumentInfoForm : XtraForm
                 hyperLinkEditUpdateAction.Visible = false;
                 hyperLinkEditViewReleaseNotes.Visible = false;
             }
-            else if (updateChecker?.State == UpdateChecker.UpdateCheckerState.NoUpdateCheckPerformed)
+            else if (updateChecker?.State == UpdateChecker.UpdateCheckerState.Idle)
             {
                 labelControlUpdateStatus.Text = Messages.NoUpdatesAvailable;
                 hyperLinkEditUpdateAction.Text = Messages.CheckForNewUpdates;
                 hyperLinkEditUpdateAction.Visible = DealerSpecificProperties.InstrumentInfo_showUpdateControls(instrumentData);
                 hyperLinkEditViewReleaseNotes.Visible = false;
             }
-            else if (updateChecker.State == UpdateChecker.UpdateCheckerState.InProgress)
+            else if (updateChecker.State == UpdateChecker.UpdateCheckerState.CheckingForUpdate)
             {
                 OnCheckForUpdates();
             }
@@ -523,34 +524,34 @@ public partial class InstrumentInfoForm : XtraForm
 
             #region Properties
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.Name))]
+            [DisplayNameLocalized(nameof(Resources.Name), typeof(Resources))]
             public string Name => instrument.Name;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.MIName))]
+            [DisplayNameLocalized(nameof(Resources.MIName), typeof(Resources))]
             public string MIName => instrument.MIName;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.FWVersion))]
+            [DisplayNameLocalized(nameof(Resources.FWVersion), typeof(Resources))]
             public string FWVersionForDisplay => instrument.FWVersionForDisplay;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.HWVersion))]
+            [DisplayNameLocalized(nameof(Resources.HWVersion), typeof(Resources))]
             public string HWVersion => instrument.HWVersion;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.Serial))]
+            [DisplayNameLocalized(nameof(Resources.Serial), typeof(Resources))]
             public string Serial => instrument.Serial;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.Manufacturer))]
+            [DisplayNameLocalized(nameof(Resources.Manufacturer), typeof(Resources))]
             public string Manufacturer => instrument.Manufacturer;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.CalibrationDate))]
+            [DisplayNameLocalized(nameof(Resources.CalibrationDate), typeof(Resources))]
             public DateTime? CalibrationDate => instrument.CalibrationDate;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.ProfilCode))]
+            [DisplayNameLocalized(nameof(Resources.ProfilCode), typeof(Resources))]
             public string ProfilCode => instrument.ProfilCode;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.HDVersion))]
+            [DisplayNameLocalized(nameof(Resources.HDVersion), typeof(Resources))]
             public string DocVersion => instrument.DocVersion;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.FuseVersion))]
+            [DisplayNameLocalized(nameof(Resources.FuseVersion), typeof(Resources))]
             public string FuseVersion => instrument.FuseVersion;
 
             #endregion
@@ -571,28 +572,28 @@ public partial class InstrumentInfoForm : XtraForm
 
             #region Properties
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.Name))]
+            [DisplayNameLocalized(nameof(Resources.Name), typeof(Resources))]
             public string Name => ams.Name;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.MIName))]
+            [DisplayNameLocalized(nameof(Resources.MIName), typeof(Resources))]
             public string MIName => ams.MIName;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.FWVersion))]
+            [DisplayNameLocalized(nameof(Resources.FWVersion), typeof(Resources))]
             public string FWVersionForDisplay => ams.FWVersionForDisplay;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.HWVersion))]
+            [DisplayNameLocalized(nameof(Resources.HWVersion), typeof(Resources))]
             public string HWVersion => ams.HWVersion;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.Serial))]
+            [DisplayNameLocalized(nameof(Resources.Serial), typeof(Resources))]
             public string Serial => ams.Serial;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.CalibrationDate))]
+            [DisplayNameLocalized(nameof(Resources.CalibrationDate), typeof(Resources))]
             public DateTime? CalibrationDate => ams.CalibrationDate;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.ProfilCode))]
+            [DisplayNameLocalized(nameof(Resources.ProfilCode), typeof(Resources))]
             public string ProfilCode => ams.ProfilCode;
 
-            [LocalizedDisplayName(typeof(Resources), nameof(Resources.HDVersion))]
+            [DisplayNameLocalized(nameof(Resources.HDVersion), typeof(Resources))]
             public string DocVersion => ams.DocVersion;
 
             #endregion

@@ -1,0 +1,255 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Manager.Util;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
+using Reports.Helper;
+using Reports.Interfaces;
+using WData;
+
+namespace Reports
+{
+    /// <summary>
+    /// Base of report pages: a control laid out like the printed page, whose editors each carry a wizard-parameter
+    /// id in their Tag. It shows the report object's stored values in them, takes edits back and draws the values
+    /// over the page's template PDF.
+    /// </summary>
+    public class CertificatePage : XtraUserControl, ICertificatePage
+    {
+        protected IContainer components;
+
+        public CertificatePage()
+        {
+            PageVisible = true;
+        }
+
+        /// <summary>
+        /// File name of the page's template PDF (looked for in the plug-in's folder), or a path.
+        /// </summary>
+        public string PdfPageFilePath { get; set; }
+
+        public string PageCaption { get; set; }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public ReportPageInfo ReportPageInfo { get; set; }
+
+        public int StartIndex { get; set; }
+
+        public int PageNumber { get; set; }
+
+        public int PageNumber_OverAll { get; set; }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Stream pageStreamPdf { get; set; }
+
+        public string PageStreamNumber { get; set; }
+
+        public bool PageVisible { get; set; }
+
+        /// <summary>
+        /// Opens the page's template PDF for the export.
+        /// </summary>
+        public virtual void InitializePdfPage(PdfdocumentInfo pdfInfoDoc)
+        {
+            pageStreamPdf?.Dispose();
+            pageStreamPdf = GetPdfFromResource();
+        }
+
+        /// <summary>
+        /// The template PDF as a stream (the plug-in's PdfPageDictionary may map the file name to another file);
+        /// null when the page has none or the file is missing.
+        /// </summary>
+        public virtual Stream GetPdfFromResource()
+        {
+            if (string.IsNullOrEmpty(PdfPageFilePath))
+            {
+                return null;
+            }
+            string file = PdfPageFilePath;
+            var report = ReportPageInfo?.IReport;
+            if (report?.PdfPageDictionary != null && report.PdfPageDictionary.TryGetValue(file, out string mapped))
+            {
+                file = mapped;
+            }
+            if (!Path.IsPathRooted(file))
+            {
+                file = Path.Combine(report?.CertificateFolder ?? Application.StartupPath, file);
+            }
+            return File.Exists(file) ? new MemoryStream(File.ReadAllBytes(file)) : null;
+        }
+
+        /// <summary>
+        /// Shows the object's stored values in the tagged editors.
+        /// </summary>
+        public virtual void FillAndModifyPageControls()
+        {
+            foreach (var editor in TaggedEditors(Controls))
+            {
+                var data = StoredDataOf(editor);
+                if (ReportPageInfo?.IReport != null && ReportPageInfo.IReport.EditControlBackColor != Color.Empty)
+                {
+                    editor.BackColor = ReportPageInfo.IReport.EditControlBackColor;
+                }
+                if (data?.Value == null)
+                {
+                    continue;
+                }
+                if (editor is DateEdit && MDateTime.TryParsePADFXDateTime(data.Value, out DateTime date))
+                {
+                    editor.EditValue = date;
+                }
+                else if (!(editor is PictureEdit))
+                {
+                    editor.EditValue = data.Value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the editors' values back into the object's stored values (dates as stored dates).
+        /// </summary>
+        public virtual void AcceptChanges()
+        {
+            var stored = ReportPageInfo?.WizardObject?.WizardObjectData.WizardStoredData;
+            if (stored == null)
+            {
+                return;
+            }
+            foreach (var editor in TaggedEditors(Controls).Where(x => !(x is PictureEdit)))
+            {
+                object value = editor.EditValue;
+                string text = value is DateTime date ? date.ToString(MDateTime.PadfxFormats[0], System.Globalization.CultureInfo.InvariantCulture) : value?.ToString();
+                var data = StoredDataOf(editor);
+                if (data != null)
+                {
+                    data.Value = text;
+                }
+                else if (!string.IsNullOrEmpty(text))
+                {
+                    stored.Add(new StoredData(WizardParameterId(editor).Value, text));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Draws the page's values on a copy of its template page.
+        /// </summary>
+        public virtual void CreateAndFillPdfPages(PdfPage referencedPage, PdfdocumentInfo pdfInfoDoc, PdfPrintSettings prSettings)
+        {
+            using (var pdfHelper = new PdfCreatorHelper(ReportPageInfo, this))
+            using (XGraphics gfx = XGraphics.FromPdfPage(pdfInfoDoc.AddPage(referencedPage, this)))
+            {
+                pdfHelper.generatePDFTexts(Controls, gfx, prSettings, StartIndex);
+            }
+        }
+
+        /// <summary>
+        /// Whether a continuation page follows this one; none by default.
+        /// </summary>
+        public virtual bool CalculateContinuousPage()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Whether the n-th page of this kind is needed; none by default.
+        /// </summary>
+        public virtual bool CalculateContinuousPage(int pageNumber)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// A page holding the table of that id when the page makes tables of its own; none by default.
+        /// </summary>
+        public virtual CertificatePage CreateAndFillNewTable(int tableId)
+        {
+            return null;
+        }
+
+        public virtual CertificatePage CreateAndFillNewTable()
+        {
+            return null;
+        }
+
+        public virtual void ClosePage()
+        {
+            pageStreamPdf?.Dispose();
+            pageStreamPdf = null;
+            Dispose();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                components?.Dispose();
+                pageStreamPdf?.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private StoredData StoredDataOf(Control editor)
+        {
+            int? id = WizardParameterId(editor);
+            return id == null ? null : ReportPageInfo?.WizardObject?.WizardObjectData.WizardStoredData.FirstOrDefault(x => x.WizardParameterId == id.Value);
+        }
+
+        /// <summary>
+        /// The wizard-parameter id of a tag "id[;more]", or null.
+        /// </summary>
+        private static int? WizardParameterId(Control control)
+        {
+            string first = (control.Tag as string)?.Split(';')[0];
+            return int.TryParse(first, out int id) ? id : (int?)null;
+        }
+
+        private static System.Collections.Generic.IEnumerable<BaseEdit> TaggedEditors(ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                if (control is BaseEdit editor)
+                {
+                    if (WizardParameterId(editor) != null)
+                    {
+                        yield return editor;
+                    }
+                }
+                else if (!control.Name.StartsWith("t_table", StringComparison.OrdinalIgnoreCase))
+                {
+                    foreach (var inner in TaggedEditors(control.Controls))
+                    {
+                        yield return inner;
+                    }
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// An A4 page upright: 794 × 1123 at 96 dpi.
+    /// </summary>
+    public class PageA4Portrait : CertificatePage
+    {
+        public PageA4Portrait()
+        {
+            Size = new Size(794, 1123);
+        }
+    }
+
+    /// <summary>
+    /// An A4 page across: 1123 × 794 at 96 dpi.
+    /// </summary>
+    public class PageA4Landscape : CertificatePage
+    {
+        public PageA4Landscape()
+        {
+            Size = new Size(1123, 794);
+        }
+    }
+}

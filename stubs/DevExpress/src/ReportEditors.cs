@@ -1,0 +1,272 @@
+// Stand-in for the DevExpress WinForms data editors the report pages use (DevExpress.XtraEditors BaseEdit and its
+// ComboBoxEdit, DateEdit, CheckEdit, MemoEdit, PictureEdit, ButtonEdit; their repository items and editor buttons;
+// DevExpress.Utils FormatInfo): each editor is a plain control that hosts one WinForms control (text box, combo box,
+// check box or picture box) and gives the DevExpress member names the code uses.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.Utils
+{
+    public enum FormatType
+    {
+        None,
+        Numeric,
+        DateTime,
+        Custom
+    }
+
+    public class FormatInfo
+    {
+        public FormatType FormatType { get; set; }
+
+        public string FormatString { get; set; } = string.Empty;
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class EditorButton
+    {
+        public EditorButton()
+        {
+        }
+
+        public EditorButton(string caption)
+        {
+            Caption = caption;
+        }
+
+        public string Caption { get; set; } = string.Empty;
+    }
+
+    public class EditorButtonCollection : List<EditorButton>
+    {
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>
+    /// The settings of an editor: its appearance (text font and alignment) and display format.
+    /// </summary>
+    public class RepositoryItem
+    {
+        private AppearanceObject appearance;
+
+        internal Control Owner { get; set; }
+
+        public AppearanceObject Appearance => appearance ?? (appearance = new AppearanceObject(Owner ?? new Control()));
+
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+
+        public FormatInfo EditFormat { get; } = new FormatInfo();
+
+        public bool AutoHeight { get; set; } = true;
+    }
+
+    public class RepositoryItemButtonEdit : RepositoryItem
+    {
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+
+        public int MaxLength { get; set; }
+    }
+
+    public class RepositoryItemPopupBase : RepositoryItemButtonEdit
+    {
+        public CharacterCasing CharacterCasing { get; set; } = CharacterCasing.Normal;
+    }
+
+    public class RepositoryItemComboBox : RepositoryItemPopupBase
+    {
+    }
+
+    public class RepositoryItemDateEdit : RepositoryItemPopupBase
+    {
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>
+    /// An editor: Text/EditValue are those of the hosted control, which fills the editor.
+    /// </summary>
+    public class BaseEdit : Control
+    {
+        private readonly RepositoryItem properties;
+
+        public BaseEdit()
+        {
+            properties = CreateRepositoryItem();
+            properties.Owner = this;
+            Inner = CreateInnerControl();
+            if (Inner != null)
+            {
+                Inner.Dock = DockStyle.Fill;
+                Inner.TextChanged += (s, e) => OnTextChanged(e);
+                Controls.Add(Inner);
+            }
+        }
+
+        /// <summary>
+        /// The WinForms control that shows and edits the value.
+        /// </summary>
+        protected Control Inner { get; }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public RepositoryItem Properties => properties;
+
+        public override string Text
+        {
+            get => Inner?.Text ?? base.Text;
+            set
+            {
+                if (Inner != null)
+                {
+                    Inner.Text = value;
+                }
+                else
+                {
+                    base.Text = value;
+                }
+            }
+        }
+
+        public override Font Font
+        {
+            get => base.Font;
+            set
+            {
+                base.Font = value;
+                if (Inner != null)
+                {
+                    Inner.Font = value;
+                }
+            }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual object EditValue
+        {
+            get => string.IsNullOrEmpty(Text) ? null : Text;
+            set => Text = value?.ToString() ?? string.Empty;
+        }
+
+        protected virtual RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItem();
+        }
+
+        protected virtual Control CreateInnerControl()
+        {
+            return new TextBox { BorderStyle = BorderStyle.FixedSingle };
+        }
+
+        public override string ToString()
+        {
+            return GetType().FullName;
+        }
+    }
+
+    public class ButtonEdit : BaseEdit
+    {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemButtonEdit();
+        }
+    }
+
+    public class ComboBoxEdit : BaseEdit
+    {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemComboBox();
+        }
+
+        protected override Control CreateInnerControl()
+        {
+            return new ComboBox { DropDownStyle = ComboBoxStyle.DropDown };
+        }
+    }
+
+    public class DateEdit : BaseEdit
+    {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemDateEdit();
+        }
+
+        /// <summary>
+        /// The date of the text, or null when it is none.
+        /// </summary>
+        public override object EditValue
+        {
+            get => DateTime.TryParse(Text, out DateTime date) ? date : (object)null;
+            set => Text = value is DateTime date ? date.ToString(string.IsNullOrEmpty(Properties.DisplayFormat.FormatString) ? "d" : Properties.DisplayFormat.FormatString) : value?.ToString() ?? string.Empty;
+        }
+    }
+
+    public class CheckEdit : BaseEdit
+    {
+        protected override Control CreateInnerControl()
+        {
+            var box = new CheckBox();
+            box.CheckedChanged += (s, e) => OnTextChanged(e);
+            return box;
+        }
+
+        public bool Checked
+        {
+            get => ((CheckBox)Inner).Checked;
+            set => ((CheckBox)Inner).Checked = value;
+        }
+
+        public override object EditValue
+        {
+            get => Checked;
+            set => Checked = value is bool b ? b : bool.TryParse(value?.ToString(), out bool parsed) && parsed;
+        }
+    }
+
+    public class MemoEdit : BaseEdit
+    {
+        protected override Control CreateInnerControl()
+        {
+            return new TextBox { Multiline = true, BorderStyle = BorderStyle.FixedSingle };
+        }
+    }
+
+    public class PictureEdit : BaseEdit
+    {
+        protected override Control CreateInnerControl()
+        {
+            return new PictureBox { SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
+        }
+
+        public Image Image
+        {
+            get => ((PictureBox)Inner).Image;
+            set => ((PictureBox)Inner).Image = value;
+        }
+
+        public override object EditValue
+        {
+            get => Image;
+            set => Image = value as Image;
+        }
+    }
+}
