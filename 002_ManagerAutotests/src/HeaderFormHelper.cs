@@ -3,6 +3,7 @@ using Common;
 using Common.Enums;
 using Manager.Database.Autotests;
 using Manager.Database.Utility;
+using Manager.DevHelper.Utils;
 using Manager.Util;
 using Manager.Util.UndoRedo;
 using Manager.WindowsComponents;

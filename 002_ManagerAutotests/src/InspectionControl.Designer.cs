@@ -28,19 +28,19 @@ namespace Manager.Autotests
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CommandControl));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InspectionControl));
             this.SuspendLayout();
             // 
-            // CommandControl
+            // InspectionControl
             // 
             this.AllowDrag = false;
             this.AllowDrop = true;
-            this.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("CommandControl.Appearance.BackColor")));
+            this.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("InspectionControl.Appearance.BackColor")));
             this.Appearance.Options.UseBackColor = true;
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoValidate = System.Windows.Forms.AutoValidate.EnablePreventFocusChange;
-            this.Name = "CommandControl";
+            this.Name = "InspectionControl";
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.CommandControl_MouseUp);
             this.Resize += new System.EventHandler(this.CommandControl_Resize);
             this.ResumeLayout(false);

@@ -38,6 +38,8 @@ namespace Manager.Database
 
         public ITreeViewData ObjectOwner { get; set; }
 
+        public List<ITreeViewData> Children { get; set; } = new List<ITreeViewData>();
+
         public string OriginalId { get; set; }
 
         public int ObjectID { get; set; }

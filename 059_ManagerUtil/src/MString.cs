@@ -24,6 +24,15 @@ namespace Manager.Util
         }
 
         /// <summary>
+        /// The text with only letters, digits, '_', '-', '.' and spaces, e.g. "a/b:c.png" gives "abc.png": usable as a
+        /// file or entry name.
+        /// </summary>
+        public static string RemoveSpecialCharacters(string text)
+        {
+            return text == null ? null : new string(text.Where(a => char.IsLetterOrDigit(a) || a == '_' || a == '-' || a == '.' || a == ' ').ToArray());
+        }
+
+        /// <summary>
         /// The text without its HTML tags, e.g. "&lt;b&gt;News&lt;/b&gt;" gives "News".
         /// </summary>
         public static string StripHTML(string text)

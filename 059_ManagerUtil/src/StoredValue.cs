@@ -140,6 +140,14 @@ namespace Manager.Util
         }
 
         /// <summary>
+        /// The number alone in the stored form; text that is no number as it is.
+        /// </summary>
+        public string ToStringWithoutUnit()
+        {
+            return Number(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
         /// A stored value as shown in the culture: its number in the culture's form with the unit's symbol.
         /// </summary>
         public static string Format(string text, CultureInfo culture)

@@ -8,6 +8,14 @@ namespace Manager.Database.Autotests
     public class ATCommands : List<IATCommand>
     {
         /// <summary>
+        /// The step the commands belong to; null for the catalogue.
+        /// </summary>
+        [NonSerialized]
+        private IATStep iStep;
+
+        public IATStep IStep { get => iStep; set => iStep = value; }
+
+        /// <summary>
         /// The first command with this Id, null when there is none.
         /// </summary>
         public IATCommand GetById(int id)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -30,5 +31,35 @@ namespace Manager.Database.Autotests
         public ZipFileInfo FileArchiveInfo { get; }
 
         public ATTemplateHeader Header { get; }
+
+        /// <summary>
+        /// The autotests of the template.
+        /// </summary>
+        public List<Autotest> AutotestItems { get; } = new List<Autotest>();
+
+        /// <summary>
+        /// Changed since it was opened or saved.
+        /// </summary>
+        public bool Modified { get; set; }
+
+        public void SetModified()
+        {
+            Modified = true;
+        }
+
+        /// <summary>
+        /// The folder of the images inside the .atmpx.
+        /// </summary>
+        public string ImagePath => "Images";
+
+        /// <summary>
+        /// The entry name under which an image file of this name is stored in the template.
+        /// </summary>
+        public string CreateImageResourcePath(AutotestTemplate template, string fileName)
+        {
+            if (string.IsNullOrEmpty(fileName))
+                throw new ArgumentException("No image file name.", nameof(fileName));
+            return MPath.NormalizePath(Path.Combine(template.ImagePath, fileName));
+        }
     }
 }

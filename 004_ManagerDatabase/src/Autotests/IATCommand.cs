@@ -11,13 +11,14 @@ namespace Manager.Database.Autotests
         string Name { get; }
         string Caption { get; }
         bool AllowDrag { get; }
+        bool AllowCopyDelete { get; }
         bool VisibleInDefinitions { get; }
         CommandParameters Parameters { get; }
 
         /// <summary>
         /// The command list of the step this command belongs to.
         /// </summary>
-        ATCommands Commands { get; }
+        ATCommands Commands { get; set; }
 
         IEnumerable<object> GetDetails();
         IATCommand DeepCopy();

@@ -22,6 +22,13 @@ namespace Manager.Database.DataSets
         public Measurement Definition { get; }
 
         public ITreeViewData TreeVieeDataInfo { get; }
+
+        private MeasurementRowDataSets rowDataSets;
+
+        /// <summary>
+        /// The parameters, results and graphs the measurement stores, read when first asked for.
+        /// </summary>
+        public MeasurementRowDataSets RowDataSets => rowDataSets ?? (rowDataSets = new MeasurementRowDataSets(TreeVieeDataInfo?.Element));
     }
 
     /// <summary>

@@ -28,6 +28,11 @@ namespace Manager.Database.GUIDataHelper
         public string Id => iTVD?.Id;
 
         /// <summary>
+        /// The nodes of the children (all are shown in a report).
+        /// </summary>
+        public List<ITreeViewData> TvdVisibleChildren => Children.Select(x => x.iTVD).ToList();
+
+        /// <summary>
         /// The roots of the list (nodes whose parent is not in it), each with its subtree.
         /// </summary>
         public List<RecursiveTreeViewData> FlatObjectsToRecursiveParentObjects(IEnumerable<ITreeViewData> list)

@@ -1,14 +1,30 @@
+using System.Linq;
 using System.Xml.Linq;
+using Manager.Database.Interfaces;
 using Manager.Database.StructureHelper;
 using Manager.Util;
 
 namespace Manager.Database.GUIDataHelper
 {
     /// <summary>
-    /// The XML elements of new tree nodes, as they are stored in DataSource.padf.
+    /// The XML elements of new tree nodes, as they are stored in DataSource.padf; made on a node, it drops the
+    /// repeats of a parameter (same id) from the node's element, keeping the first.
     /// </summary>
-    public static class TreeViewDataMask
+    public class TreeViewDataMask
     {
+        public TreeViewDataMask(ITreeViewData data)
+        {
+            var parameters = data?.Element?.Element(MStructure.Parameters.StringValue);
+            if (parameters == null)
+            {
+                return;
+            }
+            foreach (var repeat in parameters.Elements().GroupBy(x => (string)x.Attribute(MStructure.Id.StringValue)).SelectMany(x => x.Skip(1)).ToList())
+            {
+                repeat.Remove();
+            }
+        }
+
         public static XElement CreateXMLStructureObject(TVDStructureObject data)
         {
             var element = Create(MStructure.StructureObject, data);

@@ -27,6 +27,11 @@ namespace Manager.Database.Interfaces
 
         ITreeViewData ObjectOwner { get; set; }
 
+        /// <summary>
+        /// The node's children as a report walks them (set by the report from the tree).
+        /// </summary>
+        List<ITreeViewData> Children { get; set; }
+
         List<string> Attachments { get; }
 
         bool HavingInstrumentData { get; }

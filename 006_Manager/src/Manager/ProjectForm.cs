@@ -32,6 +32,7 @@ namespace Manager
         {
             InitializeComponent();
             InitializeCloud();
+            InitializeReports();
             bbiOpen.ItemClick += (sender, e) => OpenWithDialog();
             bbiSave.ItemClick += (sender, e) => Save();
             bbiSaveAs.ItemClick += (sender, e) => SaveAs();

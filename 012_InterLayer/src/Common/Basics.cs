@@ -294,6 +294,15 @@ namespace InterLayer.Common.UnitsAndPrefixes
         /// Prefix and unit as shown, e.g. "kΩ".
         /// </summary>
         public string DisplayUnitAndPrefix => (DefaultPrefix?.CodedValue ?? string.Empty) + (Unit?.DisplayValue ?? string.Empty);
+
+        /// <summary>
+        /// The unit of that id of the definitions without prefix (the prefix of factor 1).
+        /// </summary>
+        public static UnitAndPrefix CreateFromUnitId(int unitId)
+        {
+            return new UnitAndPrefix(global::InterLayer.InterLayer.IntLayer.Units.GetById(unitId),
+                global::InterLayer.InterLayer.IntLayer.UnitPrefixes.FirstOrDefault(a => a.Factor == 1));
+        }
     }
 }
 

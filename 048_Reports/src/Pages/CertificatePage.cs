@@ -52,6 +52,24 @@ namespace Reports
         public bool PageVisible { get; set; }
 
         /// <summary>
+        /// For a page that has no designer layout: one editor (its Tag the wizard-parameter id) under a caption for
+        /// each of the given wizard parameters (captioned with its name in the report's certificate), in rows down the
+        /// page from the given height.
+        /// </summary>
+        protected void AddParameterEditors(int top, params int[] wizardParameterIds)
+        {
+            const int left = 60, captionWidth = 260, editorWidth = 400, rowHeight = 26;
+            int y = top;
+            var certificate = ReportPageInfo?.IReport?.CertificateDefinition;
+            foreach (int id in wizardParameterIds)
+            {
+                Controls.Add(new Label { Text = certificate?.WizardParameters.GetById(id)?.Name ?? id.ToString(), Location = new Point(left, y + 3), Size = new Size(captionWidth, rowHeight - 6), BackColor = Color.Transparent });
+                Controls.Add(new ComboBoxEdit { Name = "comboBoxEdit_" + id, Tag = id.ToString(), Location = new Point(left + captionWidth, y), Size = new Size(editorWidth, rowHeight - 4) });
+                y += rowHeight;
+            }
+        }
+
+        /// <summary>
         /// Opens the page's template PDF for the export.
         /// </summary>
         public virtual void InitializePdfPage(PdfdocumentInfo pdfInfoDoc)

@@ -20,5 +20,18 @@ namespace Manager.DevHelper.Utils
                 return new Bitmap(Image.FromStream(stream));
             }
         }
+
+        /// <summary>
+        /// A copy of the image drawn at the given size.
+        /// </summary>
+        public static Image Resize(Image image, int width, int height)
+        {
+            var resized = new Bitmap(width, height);
+            using (Graphics graphics = Graphics.FromImage(resized))
+            {
+                graphics.DrawImage(image, 0, 0, width, height);
+            }
+            return resized;
+        }
     }
 }

@@ -42,6 +42,13 @@ namespace DevExpress.XtraEditors.Controls
             Caption = caption;
         }
 
+        public EditorButton(ButtonPredefines kind)
+        {
+            Kind = kind;
+        }
+
+        public ButtonPredefines Kind { get; set; }
+
         public string Caption { get; set; } = string.Empty;
     }
 
@@ -252,6 +259,14 @@ namespace DevExpress.XtraEditors
 
     public class PictureEdit : BaseEdit
     {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemPictureEdit();
+        }
+
         protected override Control CreateInnerControl()
         {
             return new PictureBox { SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };

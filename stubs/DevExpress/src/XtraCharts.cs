@@ -5,6 +5,7 @@
 // collections hold each time it paints, so BeginUpdate on a point collection has nothing to hold back.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
@@ -56,9 +57,23 @@ namespace DevExpress.XtraCharts
         public string Text { get; set; }
     }
 
+    public enum AxisTitlePosition
+    {
+        Outside,
+        Inside
+    }
+
+    public enum NumericGridAlignment
+    {
+        Ones
+    }
+
     public class AxisTitle
     {
         public string Text { get; set; }
+        public StringAlignment Alignment { get; set; } = StringAlignment.Center;
+        public Font Font { get; set; }
+        public AxisTitlePosition Position { get; set; }
         public DefaultBoolean Visibility { get; set; } = DefaultBoolean.Default;
     }
 
@@ -66,6 +81,15 @@ namespace DevExpress.XtraCharts
     {
         public bool AutoGrid { get; set; } = true;
         public double GridSpacing { get; set; } = 1;
+
+        /// <summary>
+        /// Ones: a grid line at every whole number (GridSpacing 1).
+        /// </summary>
+        public NumericGridAlignment GridAlignment
+        {
+            get => NumericGridAlignment.Ones;
+            set => GridSpacing = 1;
+        }
     }
 
     /// <summary>
@@ -100,6 +124,8 @@ namespace DevExpress.XtraCharts
         public bool AutoSideMargins { get; set; } = true;
         public double StartSideMargin { get; set; }
         public double EndSideMargin { get; set; }
+        public object MinValue { get; set; }
+        public object MaxValue { get; set; }
     }
 
     public class Axis
@@ -116,6 +142,7 @@ namespace DevExpress.XtraCharts
         public double LogarithmicBase { get; set; } = 10;
         public WholeAxisRange WholeRange { get; } = new WholeAxisRange();
         public VisualAxisRange VisualRange { get; } = new VisualAxisRange();
+        public string VisibleInPanesSerializable { get; set; }
     }
 
     public class SecondaryAxisY : Axis
@@ -145,8 +172,12 @@ namespace DevExpress.XtraCharts
         public double NumericalValue { get; internal set; }
     }
 
-    public class XYDiagram
+    public class XYDiagram : ISupportInitialize
     {
+        public XYDiagram() : this(null)
+        {
+        }
+
         internal XYDiagram(ChartControl chart)
         {
             Chart = chart;
@@ -154,7 +185,15 @@ namespace DevExpress.XtraCharts
             AxisX.WholeRange.AlwaysShowZeroLevel = false;
         }
 
-        internal ChartControl Chart { get; }
+        internal ChartControl Chart { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         public Axis AxisX { get; } = new Axis("Primary AxisX");
         public Axis AxisY { get; } = new Axis("Primary AxisY");
@@ -203,8 +242,16 @@ namespace DevExpress.XtraCharts
         public DashStyle DashStyle { get; set; }
     }
 
-    public class LineSeriesView : SeriesViewBase
+    public class LineSeriesView : SeriesViewBase, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         /// <summary>
         /// The Y axis the series is drawn on; null: the diagram's primary Y axis.
         /// </summary>
@@ -213,8 +260,12 @@ namespace DevExpress.XtraCharts
         public LineStyle LineStyle { get; } = new LineStyle();
     }
 
-    public class Series
+    public class Series : ISupportInitialize
     {
+        public Series() : this(null, ViewType.Line)
+        {
+        }
+
         public Series(string name, ViewType viewType)
         {
             Name = name;
@@ -230,7 +281,15 @@ namespace DevExpress.XtraCharts
         /// </summary>
         public string CrosshairLabelPattern { get; set; }
 
-        public SeriesViewBase View { get; }
+        public SeriesViewBase View { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
         public SeriesPointCollection Points { get; } = new SeriesPointCollection();
         public bool ShowInLegend { get; set; } = true;
     }
@@ -251,6 +310,7 @@ namespace DevExpress.XtraCharts
     public class Legend
     {
         public RectangleIndents Margins { get; } = new RectangleIndents();
+        public DefaultBoolean Visibility { get; set; } = DefaultBoolean.Default;
     }
 
     public class CrosshairFreePosition
@@ -334,7 +394,7 @@ namespace DevExpress.XtraCharts
         public AxisLabelItem Item { get; }
     }
 
-    public class ChartControl : Control
+    public class ChartControl : Control, ISupportInitialize
     {
         private static readonly Color[] Palette =
         {
@@ -353,7 +413,59 @@ namespace DevExpress.XtraCharts
 
         public ChartTitleCollection Titles { get; } = new ChartTitleCollection();
         public SeriesCollection Series { get; } = new SeriesCollection();
-        public XYDiagram Diagram { get; }
+        private XYDiagram diagram;
+
+        public XYDiagram Diagram
+        {
+            get => diagram;
+            set
+            {
+                diagram = value;
+                diagram.Chart = this;
+            }
+        }
+
+        public ChartBorderOptions BorderOptions { get; } = new ChartBorderOptions();
+        public DefaultBoolean CrosshairEnabled { get; set; } = DefaultBoolean.Default;
+        public AnnotationRepository AnnotationRepository { get; } = new AnnotationRepository();
+
+        /// <summary>
+        /// The series the designer sets: they replace the chart's series.
+        /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Series[] SeriesSerializable
+        {
+            get => Series.ToArray();
+            set
+            {
+                Series.Clear();
+                Series.AddRange(value);
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        /// <summary>
+        /// Writes the chart, as drawn on screen at its size, as an image in the given format.
+        /// </summary>
+        public void ExportToImage(System.IO.Stream stream, System.Drawing.Imaging.ImageFormat format)
+        {
+            using (var bitmap = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
+            {
+                using (var graphics = Graphics.FromImage(bitmap))
+                {
+                    graphics.Clear(BackColor);
+                    OnPaint(new PaintEventArgs(graphics, new Rectangle(0, 0, bitmap.Width, bitmap.Height)));
+                }
+                bitmap.Save(stream, format);
+            }
+        }
         public Legend Legend { get; } = new Legend();
         public CrosshairOptions CrosshairOptions { get; } = new CrosshairOptions();
         public ChartOptionsPrint OptionsPrint { get; } = new ChartOptionsPrint();
@@ -509,7 +621,7 @@ namespace DevExpress.XtraCharts
             }
 
             layout.TitleBottom = top;
-            var inLegend = Series.Where(a => a.ShowInLegend).ToList();
+            var inLegend = Series.Where(a => a.ShowInLegend && Legend.Visibility != DefaultBoolean.False).ToList();
             int legendWidth = 0;
             if (inLegend.Count > 0)
             {

@@ -21,6 +21,13 @@ namespace DevExpress.XtraEditors
 
     public class XtraUserControl : UserControl
     {
+        public XtraUserControl()
+        {
+            Appearance = new AppearanceObject(this);
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public AppearanceObject Appearance { get; }
     }
 
     public class AppearanceOptions

@@ -74,11 +74,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean AllowFixedGroups { get; set; } = DefaultBoolean.Default;
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
+        public DefaultBoolean AllowPixelScrolling { get; set; } = DefaultBoolean.Default;
     }
 
     public class GridOptionsCustomization
     {
         public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
@@ -113,6 +115,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowDetailButtons { get; set; } = true;
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool ColumnAutoWidth { get; set; } = true;
     }
 
     /// <summary>
@@ -128,5 +133,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public ScrollVisibility HorzScrollVisibility { get; set; }
+        public ScrollVisibility VertScrollVisibility { get; set; }
+        public ScrollStyleFlags ScrollStyle { get; set; }
     }
 }

@@ -19,7 +19,6 @@ using InterLayer.Measurements.DataSets.Graphs;
 using InterLayer.Measurements.DataSets.Measurement;
 using InterLayer.Measurements.DataSets.Result;
 using InterLayer.Wizard.WizardParameters;
-using InterLayer.WizardSteps;
 using Manager.Database.Interfaces;
 
 using Manager.Util.Exceptions;

@@ -1,3 +1,4 @@
+using Reports.Helper;
 using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;

@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using Manager.Database.Interfaces;
+using Manager.Util.Exceptions;
+using Manager.WindowsComponents;
+using WData.Exceptions;
+
+namespace Manager
+{
+    /// <summary>
+    /// The project window's report part: "Report" on the selected node lists the templates, runs the chosen one's
+    /// plug-in and shows its pages to edit and export.
+    /// </summary>
+    public partial class ProjectForm
+    {
+        private readonly RibbonPageGroup groupReports = new RibbonPageGroup { Name = "groupReports", Text = "Reports" };
+        private readonly BarButtonItem bbiReport = new BarButtonItem { Name = "bbiReport", Caption = "Report" };
+
+        private void InitializeReports()
+        {
+            ribbon.Items.Add(bbiReport);
+            groupReports.ItemLinks.Add(bbiReport);
+            ribbonPageProject.Groups.Add(groupReports);
+            bbiReport.ItemClick += (sender, e) => MakeReport();
+        }
+
+        private void MakeReport()
+        {
+            var selected = treeProject.SelectedNode?.Tag as ITreeViewData;
+            if (Project == null || selected == null)
+            {
+                return;
+            }
+            var templates = ReportMaker.Templates();
+            using (var dialog = new Form { Text = "Report", Size = new System.Drawing.Size(420, 300), StartPosition = FormStartPosition.CenterParent })
+            {
+                var list = new ListBox { Dock = DockStyle.Fill, Name = "listTemplates", DisplayMember = "DispayName", DataSource = templates };
+                var ok = new Button { Text = "Create", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                dialog.Controls.Add(list);
+                dialog.Controls.Add(ok);
+                dialog.AcceptButton = ok;
+                list.DoubleClick += (s, e) => dialog.DialogResult = DialogResult.OK;
+                if (dialog.ShowDialog(this) != DialogResult.OK || !(list.SelectedItem is Reports.Components.MlReport template))
+                {
+                    return;
+                }
+                try
+                {
+                    var pages = ReportMaker.CreatePages(template, Project, new[] { selected });
+                    foreach (string message in template.IReport.Messages)
+                    {
+                        Prompt.ShowMessageBoxWarning(message);
+                    }
+                    using (var form = new ReportPagesForm(template.DispayName, pages))
+                    {
+                        form.ShowDialog(this);
+                    }
+                }
+                catch (Exception exception) when (exception is MessageBoxException || exception is WizardDataException)
+                {
+                    Prompt.ShowMessageBoxError(exception.Message, this);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace WData
+{
+    public static class StoredDataExtensions
+    {
+        /// <summary>
+        /// The first stored value of that wizard parameter, or null.
+        /// </summary>
+        public static StoredData GetById(this List<StoredData> storedData, int wizardParameterId)
+        {
+            return storedData.FirstOrDefault(x => x.WizardParameterId == wizardParameterId);
+        }
+    }
+
+    /// <summary>
+    /// The choice to show every measurement of a node in a report table.
+    /// </summary>
+    public class ShowAllMeasurementObject
+    {
+    }
+}
