@@ -10,7 +10,6 @@ using DevExpress.Data.Extensions;
 using DevExpress.Utils.DragDrop;
 using Manager.ExtendedControls;
 using Manager.Helpers;
-using Manager.Util.UndoRedo.CommonModifications;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -24,42 +23,24 @@ using Manager.Database.GUIDataHelper;
 using Manager.Database;
 using Manager.Util;
 using Manager.Util.UndoRedo;
-using Manager.IndependentClasses;
 using Manager.Database.DataSets;
 using InterLayer.InterLayer;
-using Manager.Database.Autotests.MultipleAutotest;
-using Manager.Util.FilterLogic;
-using Threading = Manager.Util.Threading;
-using InterLayer.Classes;
 using InterLayer.Core;
 using InterLayer.Measurements.DataSets.Measurement;
 using InterLayer.Measurements.DataSets.Inspections;
-using Manager.AppUtility.Localization;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraVerticalGrid.Rows;
-using InterLayer.Helpers;
 using DevExpress.XtraVerticalGrid.Events;
 using InterLayer.BaseClasses;
 using InterLayer.Measurements.DataSets;
 using Manager.DevHelper;
 using Manager.Autotests.HelperClasses;
 using Manager.AppUtility;
-using Manager.ClickOnce;
-using Manager.ClickOnce.FilesHandling;
 using Manager.DevHelper.AdvancedGUI;
 using Manager.AppUtility.InstrumentFilter;
 using System.Collections.Concurrent;
-using Manager.ExtendedControls.CustomControls.Scanners;
-using Manager.ExtendedControls.CustomControls.FunctionControls;
-using Manager.ExtendedControls.GridFilterManager;
-using Manager.AppUtility.Favorties;
 using AutoSequenceEditor.AutotestEditors;
 using AutoSequenceEditor.Autotests;
-using Manager.ExtendedControls.GridFilterManager.CustomLibrary;
-using Manager.ExtendedControls.GridFilterManager.CustomLibrary.LibraryLibraryBuilder;
-using Vehicles.Classes.BaseLibrary.Data;
-using InterLayer.Classes.HoneywellModules;
-using InterLayer.Classes.HoneywellModules.Engine;
 using DevExpress.XtraBars.Docking;
 
 namespace Manager.Autotests
@@ -325,6 +306,7 @@ namespace Manager.Autotests
                 if (value.Item2 != focusedAutotest)
                     OnAutotestChangeRequested(new AutotestChangeRequestedEventArgs(value.Item2));
 
+                value.Item2.Steps.Remove(value.Item1);
                 return true;
             };
 
@@ -380,6 +362,7 @@ namespace Manager.Autotests
                 if (value.Item2 != focusedAutotest)
                     OnAutotestChangeRequested(new AutotestChangeRequestedEventArgs(value.Item2));
 
+                value.Item2.Steps.Remove(value.Item1);
                 return true;
             };
 

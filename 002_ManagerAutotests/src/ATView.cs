@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Manager.DevHelper;
 using Manager.Helpers;
-using Manager.InspectionControls;
 using Manager.WindowsComponents;
 
 namespace Manager.Autotests

@@ -1,6 +1,5 @@
 using AutoSequenceEditor;
 using Common;
-using Common.Enums;
 using Manager.Database.Autotests;
 using Manager.Database.Utility;
 using Manager.DevHelper.Utils;

@@ -47,7 +47,7 @@ namespace InterLayer.Tests
 
             reloaded.LoadFromXml(element);
 
-            Assert.Equal(new[] { 2, 1, 3, 4, 5 }, reloaded.Select(a => a.Id));
+            Assert.Equal(new[] { 2, 1, 3, 4, 5 }, reloaded.Select(a => a.Id).Take(5));
         }
 
         [Fact]

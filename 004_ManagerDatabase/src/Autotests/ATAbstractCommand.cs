@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Xml.Linq;
 using Manager.Util;
 
@@ -87,6 +89,57 @@ namespace Manager.Database.Autotests
                     copy.Parameters.Add(new CommandParameter(originalParameter));
             }
             return copy;
+        }
+
+        /// <summary>
+        /// Takes the catalogue command's Id, names, switches, regions and a copy of its parameters for a command of
+        /// the step whose command list is given.
+        /// </summary>
+        protected void CopyDefinition(IATCommand definition, ATCommands commands)
+        {
+            var source = (ATAbstractCommand)definition;
+            CommandDefinition = definition;
+            Id = source.Id;
+            Name = source.Name;
+            Caption = source.Caption;
+            Description = source.Description;
+            AllowDrag = source.AllowDrag;
+            AllowCopyDelete = source.AllowCopyDelete;
+            VisibleInDefinitions = source.VisibleInDefinitions;
+            Regions = new List<(int, int)>(source.Regions);
+            Parameters = new CommandParameters();
+            foreach (CommandParameter parameter in source.Parameters)
+                Parameters.Add(new CommandParameter(parameter));
+            Commands = commands;
+        }
+
+        /// <summary>
+        /// Each parameter without a value takes its default value.
+        /// </summary>
+        public void SetParameterValueWithDefaults()
+        {
+            foreach (CommandParameter parameter in Parameters.Where(x => x.Value == null && x.DefaultValue != null))
+                parameter.Value = parameter.DefaultValue.ToString();
+        }
+
+        /// <summary>
+        /// A step command from what ToXML wrote: a control command through its own constructor, any
+        /// other a copy of the catalogue command of the same Id and type with the saved values.
+        /// </summary>
+        public static IATCommand FromXML(XElement xComm, ATCommands commands)
+        {
+            if ((string)xComm.Attribute(MStructure.AT_CommandType.StringValue) == "control")
+                return new ATCControl(xComm, commands);
+
+            int id = int.Parse(xComm.Element(MStructure.Id.StringValue).Value);
+            string commandType = (string)xComm.Attribute(MStructure.AT_CommandType.StringValue);
+            IATCommand definition = AutotestDataDisplay.Commands.FirstOrDefault(x => x.Id == id && x is ATAbstractCommand c && c.ToXML(0).Attribute(MStructure.AT_CommandType.StringValue)?.Value == commandType)
+                ?? throw new InvalidDataException($"The autotest holds an unknown command {id} ({commandType}).");
+            var command = (ATAbstractCommand)(ATCSingleTestReader.Read(definition, xComm, commands) ?? definition.DeepCopy());
+            command.CommandDefinition = definition;
+            command.Commands = commands;
+            parseXControl(command, xComm);
+            return command;
         }
 
         /// <summary>

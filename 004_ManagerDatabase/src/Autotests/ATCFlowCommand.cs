@@ -28,6 +28,15 @@ namespace Manager.Database.Autotests
         public ATCOperationAfterEndTest() : base()
         {
         }
+
+        /// <summary>
+        /// The catalogue's command (Id 7) with its default values, for a step's command list.
+        /// </summary>
+        public ATCOperationAfterEndTest(ATCommands commands) : base()
+        {
+            CopyDefinition(AutotestDataDisplay.Commands.GetById(7), commands);
+            SetParameterValueWithDefaults();
+        }
     }
 
     /// <summary>

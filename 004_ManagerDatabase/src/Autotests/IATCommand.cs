@@ -16,11 +16,21 @@ namespace Manager.Database.Autotests
         CommandParameters Parameters { get; }
 
         /// <summary>
+        /// (master region id, child region mask) pairs the command is offered in.
+        /// </summary>
+        List<(int, int)> Regions { get; }
+
+        /// <summary>
         /// The command list of the step this command belongs to.
         /// </summary>
         ATCommands Commands { get; set; }
 
         IEnumerable<object> GetDetails();
         IATCommand DeepCopy();
+
+        /// <summary>
+        /// Gives each parameter without a value its default value.
+        /// </summary>
+        void SetParameterValueWithDefaults();
     }
 }

@@ -14,6 +14,7 @@ using InterLayer.Measurements.DataSets.Measurement;
 using InterLayer.Measurements.DataSets.Result;
 using InterLayer.Parameters;
 using Manager.AppUtility;
+using Manager.Database.Autotests;
 using Manager.Database.DataSets;
 using Manager.Database.Interfaces;
 using Manager.Database.StructureDefinition;
@@ -35,6 +36,16 @@ namespace Manager.Database.GUIDataHelper
         public ObjectFunctionViewData(int measurementDefinitionId, SimpleRegion region, Language language = null)
             : this(IntLayer.Measurements.GetById(measurementDefinitionId), region, language)
         {
+        }
+
+        /// <summary>
+        /// The measurement of an autotest step: its values in a new Measurement element of the definition.
+        /// </summary>
+        public ObjectFunctionViewData(int measurementDefinitionId, SimpleRegion region, IATStep step)
+            : this(IntLayer.Measurements.GetById(measurementDefinitionId), region, null)
+        {
+            Step = step;
+            LoadXMLData(new XElement(MStructure.Measurement.StringValue, new XElement(MStructure.ObjectID.StringValue, measurementDefinitionId)));
         }
 
         /// <summary>
@@ -85,6 +96,45 @@ namespace Manager.Database.GUIDataHelper
         /// The status UpdateValues makes the measurement's.
         /// </summary>
         public GeneralStatusWraper TempStatus { get; set; }
+
+        /// <summary>
+        /// The autotest step the measurement belongs to; null for a measurement of a data file.
+        /// </summary>
+        public IATStep Step { get; }
+
+        /// <summary>
+        /// Its values were changed in an editor since they were loaded.
+        /// </summary>
+        public bool Modified { get; set; }
+
+        /// <summary>
+        /// The element the values were loaded from and are written to.
+        /// </summary>
+        public XElement MeasurementElement => measurementElement;
+
+        /// <summary>
+        /// Loads the values again from the element they were loaded from.
+        /// </summary>
+        public void LoadXMLData()
+        {
+            LoadXMLData(measurementElement);
+        }
+
+        /// <summary>
+        /// Gives each parameter without a value its default in the region (when asked), then makes the temp values
+        /// the values and writes them into the element.
+        /// </summary>
+        public void RefreshAllValues(bool setDefaults)
+        {
+            if (setDefaults)
+            {
+                foreach (MvvParameter parameter in Values.OfType<MvvParameter>().Where(x => x.Value == null))
+                {
+                    parameter.TempValue = parameter.GetDefaultValue()?.KeyStringName;
+                }
+            }
+            UpdateValues();
+        }
 
         public void LoadXMLData(ITreeViewData measurement)
         {

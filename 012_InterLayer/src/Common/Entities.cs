@@ -192,7 +192,10 @@ namespace InterLayer.Measurements.DataSets.Inspections
             Parrent = parrent;
             InspectionType = (InspectionType)Enum.Parse(typeof(InspectionType), (string)element.Attribute("InspectionType") ?? nameof(InspectionType.Check));
             ParameterValueDataType = IntLayer.ParameterDataTypes.GetById(XmlValues.Int(element, "ValueDataType"));
+            AreaGroups.AddRange(XmlValues.Ids(element, "AreaGroups", "AreaGroup").Select(a => IntLayer.AreaGroups.GetById(a)));
         }
+
+        public List<global::InterLayer.AreaGroups.AreaGroup> AreaGroups { get; } = new List<global::InterLayer.AreaGroups.AreaGroup>();
 
         public InspectionType InspectionType { get; set; }
 
@@ -451,6 +454,7 @@ namespace InterLayer.Instruments
             ProfileParameters.AddRange(XmlValues.Ids(element, "ProfileParameters", "Parameter").Select(a => IntLayer.ProfileParameters.GetById(a)));
             ActiveMeasurements.AddRange(XmlValues.Ids(element, "ActiveMeasurements", "Measurement").Select(a => IntLayer.Measurements.GetById(a)));
             ActiveInspections.AddRange(XmlValues.Ids(element, "ActiveInspections", "Inspection").Select(a => IntLayer.Inspections.GetById(a)));
+            AreaGroups.AddRange(XmlValues.Ids(element, "AreaGroups", "AreaGroup").Select(a => IntLayer.AreaGroups.GetById(a)));
         }
 
         public string ProfileCode { get; set; }
@@ -460,6 +464,11 @@ namespace InterLayer.Instruments
         public List<Measurement> ActiveMeasurements { get; } = new List<Measurement>();
 
         public List<Inspection> ActiveInspections { get; } = new List<Inspection>();
+
+        /// <summary>
+        /// The area groups whose measurements the profile lists.
+        /// </summary>
+        public List<global::InterLayer.AreaGroups.AreaGroup> AreaGroups { get; } = new List<global::InterLayer.AreaGroups.AreaGroup>();
     }
 
     [Serializable]

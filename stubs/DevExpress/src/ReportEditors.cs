@@ -62,7 +62,7 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>
     /// The settings of an editor: its appearance (text font and alignment) and display format.
     /// </summary>
-    public class RepositoryItem
+    public class RepositoryItem : System.ComponentModel.ISupportInitialize
     {
         private AppearanceObject appearance;
 
@@ -75,6 +75,14 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
 
         public bool AutoHeight { get; set; } = true;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItem
@@ -109,6 +117,7 @@ namespace DevExpress.XtraEditors
 
         public BaseEdit()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             properties = CreateRepositoryItem();
             properties.Owner = this;
             Inner = CreateInnerControl();

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public class AppearanceObject
+    public partial class AppearanceObject
     {
         public static Font DefaultFont => Control.DefaultFont;
     }

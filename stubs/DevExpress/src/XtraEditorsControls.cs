@@ -209,9 +209,9 @@ namespace DevExpress.XtraEditors
 
             if (args.Content != null)
             {
+                ClientSize = new Size(Math.Max(args.Content.Width, 300), args.Content.Height + 48);
                 args.Content.Dock = DockStyle.Fill;
                 Controls.Add(args.Content);
-                ClientSize = new Size(Math.Max(args.Content.Width, 300), args.Content.Height + 48);
             }
 
             Controls.Add(buttonPanel);

@@ -14,7 +14,7 @@ namespace DevExpress.XtraGrid
     {
     }
 
-    public class GridControl : DataGridView
+    public partial class GridControl : DataGridView
     {
         public GridControl()
         {
@@ -59,9 +59,17 @@ namespace DevExpress.XtraGrid.Views.Base
         Never
     }
 
-    public class BaseView
+    public partial class BaseView : System.ComponentModel.ISupportInitialize
     {
         public string Name { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 }
 
@@ -123,9 +131,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>
     /// The options of a grid's rows and columns; the GridControl whose main view it is applies them.
     /// </summary>
-    public class GridView : BaseView
+    public partial class GridView : BaseView
     {
-        public GridControl GridControl { get; set; }
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();

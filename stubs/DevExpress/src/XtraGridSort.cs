@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public class GridColumn
+    public partial class GridColumn
     {
         public string FieldName { get; set; }
         public string Name { get; set; }

@@ -407,7 +407,7 @@ namespace Reports.PRIVATRA {
                             internalRow["140"] = new StoredValue(analysisHldObject.RowDataSets.Results.FirstOrDefault(x => x.ObjectId == 351)?.Value.Value.ToString()).ToStringWithoutUnit();
                             // Only the first instrument is reported. Each later measurement adds
                             // its own instrument entries again.
-                            var instrument = viewdata.GetInstrumentInfo()?[0];
+                            var instrument = viewdata.GetInstrumentInfo()?.FirstOrDefault();
                             if (instrument != null)
                             {
                                 pageObject.WizardObjectData.WizardStoredData.Add(new StoredData(155, ManufacturerElsalix));
@@ -470,7 +470,7 @@ namespace Reports.PRIVATRA {
                                 xRow["120"] = new StoredValue(pedfObject.RowDataSets.Results.FirstOrDefault(x => x.ObjectId == 345)?.Value.Value.ToString()).ToStringWithoutUnit();
                             }
 
-                            var pedfInstrument = viewdata.GetInstrumentInfo()?[0];
+                            var pedfInstrument = viewdata.GetInstrumentInfo()?.FirstOrDefault();
                             if (pedfInstrument != null)
                             {
                                 pageObject.WizardObjectData.WizardStoredData.Add(new StoredData(127, ManufacturerElsalix));
@@ -550,7 +550,7 @@ namespace Reports.PRIVATRA {
                                 }
                             }
 
-                            var instrument4 = viewdata.GetInstrumentInfo()?[0];
+                            var instrument4 = viewdata.GetInstrumentInfo()?.FirstOrDefault();
                             if (instrument4 != null)
                             {
                                 pageObject.WizardObjectData.WizardStoredData.Add(new StoredData(127, ManufacturerElsalix));

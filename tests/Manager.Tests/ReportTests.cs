@@ -1,0 +1,147 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Xml.Linq;
+using DevExpress.XtraEditors;
+using Manager.Database.Parser;
+using Manager.Util.Exceptions;
+using Microsoft.Extensions.Configuration;
+using MlRep.Reader;
+using Reports;
+using Reports.Components;
+using Xunit;
+
+namespace Manager.Tests
+{
+    /// <summary>
+    /// The transformer test report (plug-in Reports.PRIVATRA, certificate 65) made from a project, as the project
+    /// window's "Report" makes it: template list, pages, PDF.
+    /// </summary>
+    public class ReportTests
+    {
+        static ReportTests()
+        {
+            TestApplication.Setup();
+            IConfiguration configuration = Program.LoadConfiguration(AppDomain.CurrentDomain.BaseDirectory);
+            Start.LoadDefinitions(configuration);
+            Start.LoadSettings();
+        }
+
+        private static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>
+            new XElement(name, new XAttribute("Id", id), new XElement("ObjectID", objectId), new XElement("Name", nodeName), content);
+
+        private static XElement Values(string container, string item, params (int Id, string Value)[] values) =>
+            new XElement(container, values.Select(a => new XElement(item, new XAttribute("Id", a.Id), new XElement("Value", a.Value))));
+
+        /// <summary>
+        /// A winding-resistance measurement (164) on the H side at a tap position, with the three phase results.
+        /// </summary>
+        private static XElement WindingResistance(string id, int tapPosition, string side, params string[] results) =>
+            Node("Measurement", id, 164, "Winding resistance",
+                Values("MeasurementParameters", "MeasurementParameter", (1, "05.03.2024 14:07:09"), (221, tapPosition.ToString()), (223, side), (203, "Y-d"), (415, "21 degC"), (416, "75 degC")),
+                Values("MeasurementResults", "MeasurementResult", (340, results[0]), (341, results[1]), (342, results[2])));
+
+        /// <summary>
+        /// A project with a transformer (structure object 104, or the given one) holding the given measurements.
+        /// </summary>
+        private static string WriteProject(string folder, int objectId, params XElement[] measurements)
+        {
+            var document = new XElement("Database",
+                new XElement("Header", new XElement("RegionId", 1000), new XElement("ChildRegionId", 1001)),
+                new XElement("Data",
+                    Node("StructureObject", "p1", 1, "Substation", new XElement("ParentID", -1)),
+                    Node("StructureObject", "t1", objectId, "T1", new XElement("ParentID", "p1"),
+                        Values("Parameters", "Parameter", (1, "T1 630 kVA"), (2, "Substation North")),
+                        new XElement("Measurements", measurements))));
+            string path = Path.Combine(folder, "transformer.padfx");
+            using (var zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(zip.CreateEntry("DataSource.padf").Open()))
+            {
+                writer.Write(document.ToString());
+            }
+            return path;
+        }
+
+        private static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "report-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>
+        /// The transformer template paired with its plug-in as the template list pairs them, from the plug-in and
+        /// template folders copied beside the tests (the list itself reads the program's folder).
+        /// </summary>
+        private static MlReport TransformerTemplate()
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            var plugin = new ReportPluginManager(Path.Combine(folder, ReportPluginManager.ReportsFolderName)).ReportPlugins.Single(x => x.CertificateDefinition.Id == 65);
+            string file = Path.Combine(folder, "ReportVariations", "TransformerTestReport_en.zip");
+            using (var stream = File.OpenRead(file))
+            using (var entity = new MlReportProjectExtractor().GetReportFromArchiveStream(stream))
+            {
+                return new MlReport(entity, file) { IReport = plugin };
+            }
+        }
+
+        [Fact]
+        public void Transformer_report_shows_the_project_values_takes_an_edit_and_exports_them()
+        {
+            string folder = NewFolder();
+            var project = PadfxParser.OpenPadfx(new FileInfo(WriteProject(folder, 104,
+                WindingResistance("m1", 1, "H", "0.512 Ohm", "0.514 Ohm", "0.513 Ohm"),
+                WindingResistance("m2", 2, "H", "0.498 Ohm", "0.497 Ohm", "0.499 Ohm"))), true);
+            string pdf = Path.Combine(folder, "report.pdf");
+            string shownName = null;
+            UiThread.Run(() =>
+            {
+                var pages = ReportMaker.CreatePages(TransformerTemplate(), project, project.Where(x => x.Id == "t1"));
+                Assert.Equal(3, pages.Count);
+                shownName = pages[0].Controls.OfType<ComboBoxEdit>().Single(x => (string)x.Tag == "0").Text;
+                pages[0].Controls.OfType<ComboBoxEdit>().Single(x => (string)x.Tag == "104").EditValue = "Edited 4711";
+                using (var stream = File.Create(pdf))
+                {
+                    ReportMaker.ExportPdf(pages, stream);
+                }
+                pages.ForEach(x => x.Dispose());
+                return 0;
+            });
+
+            Assert.Equal("T1 630 kVA", shownName);
+            string text = PdfText(pdf);
+            Assert.Contains("T1 630 kVA", text);
+            Assert.Contains("0.512", text);
+            Assert.Contains("0.499", text);
+            Assert.Contains("Edited 4711", text);
+        }
+
+        [Fact]
+        public void Two_measurements_on_one_tap_position_are_refused_with_the_plugin_message()
+        {
+            var project = PadfxParser.OpenPadfx(new FileInfo(WriteProject(NewFolder(), 104,
+                WindingResistance("m1", 1, "H", "0.512 Ohm", "0.514 Ohm", "0.513 Ohm"),
+                WindingResistance("m2", 2, "H", "0.498 Ohm", "0.497 Ohm", "0.499 Ohm"),
+                WindingResistance("m3", 1, "H", "0.511 Ohm", "0.515 Ohm", "0.512 Ohm"))), true);
+
+            var error = Assert.Throws<MessageBoxException>(() => UiThread.Run(() => ReportMaker.CreatePages(TransformerTemplate(), project, project.Where(x => x.Id == "t1"))));
+
+            Assert.StartsWith(ResourceDealer.Properties.ErrorMessages.ReportGeneratorPRIVATRADobleTabPositions, error.Message);
+        }
+
+        /// <summary>
+        /// The PDF's text as poppler's pdftotext reads it.
+        /// </summary>
+        private static string PdfText(string pdf)
+        {
+            using (var process = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
+            {
+                string text = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return text;
+            }
+        }
+    }
+}
