@@ -72,7 +72,7 @@ namespace InterLayer.Tests
 
             Assert.Equal(new[] { "None", "Volt", "Ampere", "Ohm", "Second", "Percent", "DegreeCelsius" }, units.Select(a => a.Name));
             Assert.Equal(new[] { "2.73", "2.19" }, fuses.Select(a => a.Value));
-            Assert.Equal(new[] { 1000, 7000 }, masters.Select(a => a.Id));
+            Assert.Equal(new[] { 1000, 7000, 2000, 3000, 5000, 8000 }, masters.Select(a => a.Id));
             Assert.Equal(new uint[] { 1, 2 }, children.Select(a => a.MaskValue));
             Assert.All(children, a => Assert.Equal(1000, a.MasterRegionInfoId));
             Assert.Equal(new[] { (2, 4), (1, 5), (3, 2) }, axes.Select(a => (a.AssociatedObjectTypeId, a.AssociatedObjectId)));
