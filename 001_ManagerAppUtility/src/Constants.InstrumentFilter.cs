@@ -1,3 +1,4 @@
+using System;
 using InterLayer.BaseClasses.Regions;
 using Manager.AppUtility.InstrumentFilter;
 
@@ -12,6 +13,36 @@ namespace Manager.AppUtility
         public static void SetInstrumentFilter(FullInstrumentProfile instrument, SimpleRegion region)
         {
             ApplicationSettings.SetInstrumentForRegion(instrument.Instrument.Name, instrument.Profile.ProfileCode, region);
+            CurrentInstrument = instrument;
+        }
+
+        /// <summary>
+        /// The region keeps no instrument; the filter is empty.
+        /// </summary>
+        public static void ClearInstrumentFilter(SimpleRegion region)
+        {
+            ApplicationSettings.ClearInstrumentForRegion(region);
+            CurrentInstrument = null;
+        }
+
+        private static FullInstrumentProfile currentInstrument;
+
+        /// <summary>
+        /// Raised whenever the instrument filter is set or cleared.
+        /// </summary>
+        public static event EventHandler CurrentInstrumentChanged;
+
+        /// <summary>
+        /// The instrument and profile of the instrument filter; null when none is set.
+        /// </summary>
+        public static FullInstrumentProfile CurrentInstrument
+        {
+            get => currentInstrument;
+            private set
+            {
+                currentInstrument = value;
+                CurrentInstrumentChanged?.Invoke(value, EventArgs.Empty);
+            }
         }
     }
 }

@@ -26,10 +26,30 @@ namespace Manager.AppUtility
             }
         }
 
+        private static SimpleRegion autotestChildRegion;
+
+        /// <summary>
+        /// Raised with the new region as sender whenever the autotest editor's scope is set.
+        /// </summary>
+        public static event EventHandler AutotestChildRegionChanged;
+
         /// <summary>
         /// The scope the autotest editor works in.
         /// </summary>
-        public static SimpleRegion AutotestChildRegion { get; set; }
+        public static SimpleRegion AutotestChildRegion
+        {
+            get => autotestChildRegion;
+            set
+            {
+                autotestChildRegion = value;
+                AutotestChildRegionChanged?.Invoke(value, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// The scope the autotest editor shows in its status bar and scope menu.
+        /// </summary>
+        public static SimpleRegion AutotestDefaultRegion { get; set; }
 
         public static void SetCurrentRegion(SimpleRegion region)
         {

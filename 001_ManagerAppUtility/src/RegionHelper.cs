@@ -16,6 +16,14 @@ namespace Manager.AppUtility
         }
 
         /// <summary>
+        /// The caption of the region's child region (the first its mask holds); null when the definitions have none.
+        /// </summary>
+        public static string GetFirstChildCaption(SimpleRegion region)
+        {
+            return region?.GetFirstChildDbRegion()?.Caption;
+        }
+
+        /// <summary>
         /// Whether one of the regions belongs to the master region.
         /// </summary>
         public static bool ContainsMasterRegion(this SimpleRegions regions, int masterRegionId)

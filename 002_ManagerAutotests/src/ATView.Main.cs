@@ -238,13 +238,13 @@ namespace Manager.Autotests
         private void measurementsGridView_DoubleClick(object sender, EventArgs e)
         {
             if (measurementsGridView.GetFocusedRow() is AreaGroupItem<InterLayer.Measurements.DataSets.Measurement.Measurement> item)
-                FunctionButtonItem_ItemClick(item.Id);
+                FunctionButtonItem_ItemClick(item.Item.Id);
         }
 
         private void inspectionsGridView_DoubleClick(object sender, EventArgs e)
         {
             if (inspectionsGridView.GetFocusedRow() is AreaGroupItem<InterLayer.Measurements.DataSets.Inspections.Inspection> item)
-                inspectionButtonItem_ItemClick(item.Id);
+                inspectionButtonItem_ItemClick(item.Item.Id);
         }
 
         private void InitializeComponent()

@@ -260,7 +260,7 @@ namespace Manager.Autotests
                 this.ribbon.Enabled = false;
 
                 CloudTools.CloudConnectivityStatus cloudConnectivityStatus = CloudTools.CheckIfAvailable();
-                if (cloudConnectivityStatus != CloudTools.CloudConnectivityStatus.Ok)
+                if (cloudConnectivityStatus != CloudTools.CloudConnectivityStatus.OK)
                 {
                     Prompt.ShowMessageBoxError(cloudConnectivityStatus.StringFor(Messages.ResourceManager));
                     return;
@@ -389,7 +389,7 @@ namespace Manager.Autotests
 
             // The cloud check here takes no region, unlike the region-bound checks for btnCloud
             // and barCloudStatus below.
-            if (DealerSpecificProperties.IsCloudSupporting())
+            if (DealerSpecificProperties.IsCloudSupporting(Constants.AutotestChildRegion))
             {
                 this.logControl = new CloudActivityLogControl();
                 popupControlContainer1.Controls.Clear();
@@ -867,7 +867,7 @@ namespace Manager.Autotests
 
 
             CloudTools.CloudConnectivityStatus cloudConnectivityStatus = CloudTools.CheckIfAvailable();
-            if (cloudConnectivityStatus != CloudTools.CloudConnectivityStatus.Ok)
+            if (cloudConnectivityStatus != CloudTools.CloudConnectivityStatus.OK)
             {
                 Prompt.ShowMessageBoxError(cloudConnectivityStatus.StringFor(Messages.ResourceManager));
                 return;
@@ -1153,7 +1153,7 @@ namespace Manager.Autotests
                 this.ribbon.Enabled = false;
 
                 CloudTools.CloudConnectivityStatus cloudConnectivityStatus = CloudTools.CheckIfAvailable();
-                if (cloudConnectivityStatus != CloudTools.CloudConnectivityStatus.Ok)
+                if (cloudConnectivityStatus != CloudTools.CloudConnectivityStatus.OK)
                 {
                     Prompt.ShowMessageBoxError(cloudConnectivityStatus.StringFor(Messages.ResourceManager));
                     return;
@@ -1757,7 +1757,7 @@ namespace Manager.Autotests
 
                     // The instrument data is used only when the read sequence reached Finished. A
                     // cancelled or failed read changes nothing.
-                    if (readInstrumentSequence.SequenceState == StepState.Finished)
+                    if (readInstrumentSequence.SequenceState == StepState.FinishedOK)
                     {
                         // The cast to StepSequence assumes the sequence built above, which is a
                         // ReadInstrumentDataSequence.

@@ -41,9 +41,12 @@ namespace Manager.Database
             IsLoading = false;
         }
 
+        /// <summary>
+        /// A measurement without a user's data gives an empty one.
+        /// </summary>
         public override UserData GetUserData()
         {
-            return null;
+            return new UserData();
         }
 
         public override Instruments GetInstrumentInfo()

@@ -9,6 +9,8 @@ namespace Manager.Database
     public class UserData
     {
         public string GuId { get; set; }
+
+        public string Name { get; set; }
     }
 
     public class Users : List<UserData>

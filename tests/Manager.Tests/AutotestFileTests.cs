@@ -1,6 +1,11 @@
 using System;
 using System.IO;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Manager.AppUtility.InstrumentFilter;
+using Manager.Autotests;
 using InterLayer.BaseClasses.Regions;
 using Manager.AppUtility;
 using InterLayer.InterLayer;
@@ -78,6 +83,66 @@ namespace Manager.Tests
             Assert.Equal("1.44", readMeasurement.Measurement.Values.OfType<MvvLimit>().First().Value);
             Assert.Equal(7, Assert.IsType<ATCOperationAfterEndTest>(read.Steps[2].Commands[1]).Id);
             Assert.Equal(2, Assert.IsType<ATCInspection>(Assert.Single(read.Steps[3].Commands)).Inspection.BaseInterlayerObjectDefinition.Id);
+        }
+
+        private static void Raise(Control control, string method, EventArgs e) =>
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+
+        [Fact]
+        public void In_the_editor_a_measurement_step_and_a_flow_command_are_added_undone_redone_saved_and_opened_again()
+        {
+            Constants.AutotestChildRegion = IntLayer.DbRegions.GetById(1000).ChildRegions.GetById(1001).GetSimpleRegion();
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + Constants.AUTOTEST_ZIP_FILE_EXTENSION);
+            UiThread.Run(() =>
+            {
+                var form = new AutotestForm("Sequence 1", DataStorageType.Local, null, true, false);
+                form.Show();
+                form.SetInstrumentFilter(new FullInstrumentProfile(IntLayer.Instruments.GetById(1), IntLayer.InstrumentProfiles.GetById(1)));
+                Application.DoEvents();
+                Autotest autotest = form.GetAutotestTemplate().AutotestItems[0];
+
+                // Double click on the first measurement of the profile (by name: Continuity) adds its step.
+                var measurements = (DataGridView)form.Controls.Find("measurementsGridControl", true)[0];
+                measurements.CurrentCell = measurements.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Raise(measurements, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                Assert.Equal(3, autotest.Steps.Count);
+                Assert.Equal(3, Assert.IsType<ATCMeasurement>(autotest.Steps[1].Commands[0]).Measurement.FunctionDefinition.Id);
+
+                // A flow command dragged onto the step goes first in it.
+                var steps = (DataGridView)form.Controls.Find("gridControl1", true)[0];
+                var flowCommands = (DataGridView)form.Controls.Find("gridControl2", true)[0];
+                var pause = (IATCommand)flowCommands.Rows[0].DataBoundItem;
+                Rectangle row = steps.GetRowDisplayRectangle(1, false);
+                Point drop = steps.PointToScreen(new Point(row.X + 10, row.Y + row.Height / 2));
+                Raise(steps, "OnDragDrop", new DragEventArgs(new DataObject(new[] { 0 }), 0, drop.X, drop.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+                Assert.Equal(pause.Id, autotest.Steps[1].Commands[0].Id);
+                Assert.Equal(3, autotest.Steps[1].Commands.Count);
+
+                var toolStrip = (ToolStrip)form.Controls.Find("toolStrip", true)[0];
+                toolStrip.Items["bbiUndo"].PerformClick();
+                Assert.Equal(2, autotest.Steps.Count);
+                toolStrip.Items["bbiRedo"].PerformClick();
+                Assert.Equal(3, autotest.Steps.Count);
+
+                form.GetAutotestTemplate().Save(path);
+                form.Close();
+                return 0;
+            });
+
+            AutotestTemplate opened = UiThread.Run(() =>
+            {
+                var form = new AutotestForm(path, DataStorageType.Local, null, false, false);
+                form.Show();
+                AutotestTemplate template = form.GetAutotestTemplate();
+                form.Close();
+                return template;
+            });
+            Autotest read = Assert.Single(opened.AutotestItems);
+            Assert.Equal("Sequence 1", read.Name);
+            Assert.Equal(3, read.Steps.Count);
+            Assert.IsType<ATCFlowCommand>(read.Steps[1].Commands[0]);
+            Assert.IsType<ATCMeasurement>(read.Steps[1].Commands[1]);
+            Assert.IsType<ATCOperationAfterEndTest>(read.Steps[1].Commands[2]);
         }
     }
 }

@@ -5,10 +5,15 @@ using System.IO.Compression;
 using System.Linq;
 using System.Xml.Linq;
 using DevExpress.XtraEditors;
+using Manager.Database;
+using Manager.Database.GUIDataHelper;
 using Manager.Database.Parser;
+using Manager.ReportWizard.PrintResults;
+using Manager.Util;
 using Manager.Util.Exceptions;
 using Microsoft.Extensions.Configuration;
 using MlRep.Reader;
+using PhyInterface.StructureTranslator.Models;
 using Reports;
 using Reports.Components;
 using Xunit;
@@ -17,7 +22,7 @@ namespace Manager.Tests
 {
     /// <summary>
     /// The transformer test report (plug-in Reports.PRIVATRA, certificate 65) made from a project, as the project
-    /// window's "Report" makes it: template list, pages, PDF.
+    /// window's "Report" makes it: template list, pages, PDF; and the report wizard's data (042) from a project's tree.
     /// </summary>
     public class ReportTests
     {
@@ -129,6 +134,46 @@ namespace Manager.Tests
             var error = Assert.Throws<MessageBoxException>(() => UiThread.Run(() => ReportMaker.CreatePages(TransformerTemplate(), project, project.Where(x => x.Id == "t1"))));
 
             Assert.StartsWith(ResourceDealer.Properties.ErrorMessages.ReportGeneratorPRIVATRADobleTabPositions, error.Message);
+        }
+
+        [Fact]
+        public void Report_wizard_data_hold_the_structure_objects_with_their_measurements_and_instruments()
+        {
+            // A building with a board holding one loop impedance measurement (1).
+            var document = new XElement("Database",
+                new XElement("Header", new XElement("RegionId", 1000), new XElement("ChildRegionId", 1001)),
+                new XElement("Data",
+                    Node("StructureObject", "p1", 1, "Building", new XElement("ParentID", -1)),
+                    Node("StructureObject", "b1", 2, "Board 1", new XElement("ParentID", "p1"),
+                        new XElement("Measurements", Node("Measurement", "m1", 1, "Zloop",
+                            Values("MeasurementParameters", "MeasurementParameter", (1, "05.03.2024 14:07:09"), (2, "B")),
+                            Values("MeasurementResults", "MeasurementResult", (1, "0.25 Ohm")),
+                            Values("MeasurementLimits", "MeasurementLimit", (1, "1.44 Ohm")))))));
+            string path = Path.Combine(NewFolder(), "board.padfx");
+            using (var zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(zip.CreateEntry("DataSource.padf").Open()))
+            {
+                writer.Write(document.ToString());
+            }
+            var project = PadfxParser.OpenPadfx(new FileInfo(path), true);
+            ((TVDMeasurement)project.Single(x => x.Id == "m1")).Instruments.Add(new Instrument(new StructureInstrument { MiName = "MI 3152", SerialNumber = "21345678" })
+            {
+                XmlElement = new XElement("Instrument", new XElement(MStructure.InstrumentUserName.StringValue, "J. Smith"))
+            });
+
+            var creator = new UniversalReportDataCreator(new RecursiveTreeViewdataCollection(project));
+            creator.CreateReportData();
+
+            var board = Assert.Single(creator.UniversalReportData.ObjectDatas);
+            Assert.Equal("Building//Board 1", board.Path);
+            Assert.Equal(new[] { "21345678" }, board.SerialNumbers);
+            var tests = Assert.Single(board.ChildElements);
+            Assert.Equal(new DateTime(2024, 3, 5, 14, 7, 9), tests.TestDate);
+            var values = Assert.Single(tests.ReportMeasurements).Values;
+            Assert.Equal("0.25 Ohm", values.OfType<MvvResult>().Single(x => x.ObjectDefinitionId == 1).Value);
+            Assert.Empty(values.OfType<MvvLimit>());
+            var instrument = Assert.Single(creator.UniversalReportData.Instruments);
+            Assert.Equal(("MI 3152", "21345678", "J. Smith"), (instrument.Name, instrument.Serial, instrument.Users));
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using InterLayer.Instruments;
 
 namespace Manager.AppUtility.InstrumentFilter
@@ -16,5 +17,15 @@ namespace Manager.AppUtility.InstrumentFilter
         public Instrument Instrument { get; }
 
         public InstrumentProfile Profile { get; }
+
+        /// <summary>
+        /// The instrument's and the profile's captions, as the status bar shows the filter.
+        /// </summary>
+        public string Caption => Instrument.Caption + " (" + Profile.Caption + ")";
+
+        /// <summary>
+        /// What the profile is listed under in the instrument filter: its instrument.
+        /// </summary>
+        public IEnumerable<Instrument> Groups => new[] { Instrument };
     }
 }

@@ -30,6 +30,7 @@ namespace Manager.Database.Autotests
         /// </summary>
         public AutotestTemplate(string path)
         {
+            Name = Path.GetFileNameWithoutExtension(path);
             FileArchiveInfo = new ZipFileInfo(new FileInfo(path)) { TempFileInfo = new FileInfo(CreateTempPath()) };
             File.Copy(path, FileArchiveInfo.TempFileInfo.FullName, true);
             using (var zip = new ZipArchive(new FileStream(path, FileMode.Open, FileAccess.Read), ZipArchiveMode.Read))
@@ -64,6 +65,16 @@ namespace Manager.Database.Autotests
         private readonly string dataSourceEntryName;
 
         public ZipFileInfo FileArchiveInfo { get; }
+
+        /// <summary>
+        /// The template's name: its file's name, or the name a new template was given.
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Where in the cloud the template is kept; null for a file on this computer.
+        /// </summary>
+        public CloudFileInformation CloudFileInfo { get; set; }
 
         public ATTemplateHeader Header { get; }
 
@@ -104,6 +115,7 @@ namespace Manager.Database.Autotests
         {
             WriteDataSource();
             FileArchiveInfo.FileInfo = new FileInfo(path);
+            Name = Path.GetFileNameWithoutExtension(path);
             FileArchiveInfo.IsVirtual = false;
             FileArchiveInfo.Save();
             foreach (Autotest autotest in AutotestItems)

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using InterLayer.Measurements.DataSets.Measurement;
 using Manager.Database.Interfaces;
 
@@ -42,6 +43,11 @@ namespace Manager.Database.DataSets
         }
 
         public ITreeViewData TreeVieeDataInfo { get; }
+
+        /// <summary>
+        /// An inspection has no table of parameters and results.
+        /// </summary>
+        public MeasurementRowDataSets RowDataSets => null;
     }
 
     /// <summary>
@@ -52,5 +58,25 @@ namespace Manager.Database.DataSets
         public CustomInspectionViewObject(ITreeViewData data) : base(data)
         {
         }
+    }
+
+    /// <summary>
+    /// An autotest node with the objects of the measurements and inspections it made.
+    /// </summary>
+    public class AutotestlayerObject : IBaseObject
+    {
+        public AutotestlayerObject(ITreeViewData data)
+        {
+            TreeVieeDataInfo = data;
+        }
+
+        public ITreeViewData TreeVieeDataInfo { get; }
+
+        /// <summary>
+        /// An autotest's values are in its children.
+        /// </summary>
+        public MeasurementRowDataSets RowDataSets => null;
+
+        public BindingList<IBaseObject> BaseObjectList { get; } = new BindingList<IBaseObject>();
     }
 }

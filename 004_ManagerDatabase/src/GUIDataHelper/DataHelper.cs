@@ -45,6 +45,8 @@ namespace Manager.Database.GUIDataHelper
             Graphs = 6,
             [HumanReadable("PV")]
             PostProcModule = 7,
+            [HumanReadable("Statistics")]
+            Statistics = 8,
             [HumanReadable("Unknown")]
             Unknown = 999,
         }

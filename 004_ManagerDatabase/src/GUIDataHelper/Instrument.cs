@@ -1,4 +1,5 @@
 using System;
+using System.Xml.Linq;
 using PhyInterface.StructureTranslator.Models;
 
 namespace Manager.Database.GUIDataHelper
@@ -17,6 +18,7 @@ namespace Manager.Database.GUIDataHelper
             FWVersionForDisplay = instrument.SwVersion;
             HWVersion = instrument.HwVersion;
             ProfilCode = instrument.ProfileCode;
+            XmlElement = new XElement("Instrument");
         }
 
         /// <summary>
@@ -38,6 +40,16 @@ namespace Manager.Database.GUIDataHelper
         /// The instrument's model name.
         /// </summary>
         public string MIName { get; set; }
+
+        /// <summary>
+        /// Data made on the PC: no serial number.
+        /// </summary>
+        public bool IsVirtual => string.IsNullOrEmpty(Serial);
+
+        /// <summary>
+        /// The instrument's element; it holds the name of the instrument's user (InstrumentUserName) where one was given.
+        /// </summary>
+        public XElement XmlElement { get; set; }
 
         public string FWVersionForDisplay { get; set; }
 

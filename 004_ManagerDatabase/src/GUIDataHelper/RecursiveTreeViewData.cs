@@ -28,6 +28,40 @@ namespace Manager.Database.GUIDataHelper
         public string Id => iTVD?.Id;
 
         /// <summary>
+        /// The collection's report filter takes the node in (set when the collection is built).
+        /// </summary>
+        public bool VisibleInReport { get; set; } = true;
+
+        /// <summary>
+        /// The node and its parents, up to the root.
+        /// </summary>
+        public IEnumerable<RecursiveTreeViewData> ThisAndParents
+        {
+            get
+            {
+                for (var node = this; node != null; node = node.Parent)
+                {
+                    yield return node;
+                }
+            }
+        }
+
+        /// <summary>
+        /// All nodes below this one, each followed by its subtree.
+        /// </summary>
+        public IEnumerable<RecursiveTreeViewData> GetAllDescendants()
+        {
+            foreach (var child in Children)
+            {
+                yield return child;
+                foreach (var descendant in child.GetAllDescendants())
+                {
+                    yield return descendant;
+                }
+            }
+        }
+
+        /// <summary>
         /// The nodes of the children (all are shown in a report).
         /// </summary>
         public List<ITreeViewData> TvdVisibleChildren => Children.Select(x => x.iTVD).ToList();

@@ -8,7 +8,7 @@ namespace Manager.Database.GUIDataHelper
     /// <summary>
     /// A project's nodes as a tree, for reports: List holds every node (roots first, each followed by its subtree).
     /// </summary>
-    public class RecursiveTreeViewdataCollection
+    public class RecursiveTreeViewdataCollection : IDisposable
     {
         public RecursiveTreeViewdataCollection(IEnumerable<ITreeViewData> nodes, Predicate<ITreeViewData> reportFilter = null)
         {
@@ -31,8 +31,17 @@ namespace Manager.Database.GUIDataHelper
             return List.FirstOrDefault(x => x.Id == id);
         }
 
+        /// <summary>
+        /// Lets the nodes go.
+        /// </summary>
+        public void Dispose()
+        {
+            List.Clear();
+        }
+
         private void AddWithDescendants(RecursiveTreeViewData node)
         {
+            node.VisibleInReport = ReportFilter == null || ReportFilter(node.iTVD);
             List.Add(node);
             foreach (var child in node.Children)
             {

@@ -6,5 +6,10 @@ namespace Manager.Database.Interfaces
     public interface IBaseObject
     {
         ITreeViewData TreeVieeDataInfo { get; }
+
+        /// <summary>
+        /// The rows of the object's table; null for an object without one.
+        /// </summary>
+        DataSets.MeasurementRowDataSets RowDataSets { get; }
     }
 }

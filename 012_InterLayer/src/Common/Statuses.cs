@@ -10,7 +10,8 @@ namespace InterLayer.Common.Statuses
         Fail,
         Echeck,
         GoodIndication,
-        New
+        New,
+        Unvalued
     }
 
     /// <summary>

@@ -38,5 +38,32 @@ namespace ResourceDealer.Properties {
                 return ResourceManager.GetString("NewGroupOfAutotests", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Cannot connect to the server..
+        /// </summary>
+        public static string CanNotConnectToServer {
+            get {
+                return ResourceManager.GetString("CanNotConnectToServer", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Data files.
+        /// </summary>
+        public static string DataFiles {
+            get {
+                return ResourceManager.GetString("DataFiles", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Home.
+        /// </summary>
+        public static string HomeCaption {
+            get {
+                return ResourceManager.GetString("HomeCaption", resourceCulture);
+            }
+        }
     }
 }

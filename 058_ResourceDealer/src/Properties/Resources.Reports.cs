@@ -11,5 +11,23 @@ namespace ResourceDealer.Properties {
                 return ResourceManager.GetString("CertificateGroup", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Single tests.
+        /// </summary>
+        public static string Singletests {
+            get {
+                return ResourceManager.GetString("Singletests", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Virtual instrument.
+        /// </summary>
+        public static string VirtualInstrument {
+            get {
+                return ResourceManager.GetString("VirtualInstrument", resourceCulture);
+            }
+        }
     }
 }

@@ -144,8 +144,9 @@ namespace DevExpress.XtraGrid
             }
             if (detailPanel == null)
             {
-                detailPanel = new Panel { Dock = DockStyle.Bottom, Height = 150 };
+                detailPanel = new Panel { Height = 150 };
                 Controls.Add(detailPanel);
+                PlaceDetail();
             }
             if (detailPanel.Controls.Count == 1 && detailPanel.Controls[0] == detailGrid)
                 return;
@@ -155,6 +156,18 @@ namespace DevExpress.XtraGrid
         }
 
         internal int DetailHeight => detailPanel?.Height ?? 0;
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            PlaceDetail();
+        }
+
+        // The detail grid takes the bottom of the client area, the width of the grid.
+        private void PlaceDetail()
+        {
+            detailPanel?.SetBounds(0, Math.Max(0, ClientSize.Height - detailPanel.Height), ClientSize.Width, detailPanel.Height);
+        }
     }
 }
 
@@ -169,6 +182,18 @@ namespace DevExpress.XtraGrid.Columns
         public int GroupIndex { get; set; } = -1;
 
         public override string ToString() => Caption ?? Name;
+    }
+
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn column, DevExpress.Data.ColumnSortOrder sortOrder)
+        {
+            Column = column;
+            SortOrder = sortOrder;
+        }
+
+        public GridColumn Column { get; }
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; }
     }
 
     public class GridColumnCollection : List<GridColumn>
@@ -199,11 +224,25 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public BaseHitInfo CalcHitInfo(Point point) => CalcHitInfoCore(point);
 
+        public virtual object GetViewInfo() => null;
+
         protected virtual BaseHitInfo CalcHitInfoCore(Point point) => null;
     }
 
     public class BaseHitInfo
     {
+    }
+
+    public delegate void RowEventHandler(object sender, RowEventArgs e);
+
+    public class RowEventArgs : EventArgs
+    {
+        public RowEventArgs(int rowHandle)
+        {
+            RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; }
     }
 
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
@@ -250,6 +289,18 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+
+    public class RowClickEventArgs : MouseEventArgs
+    {
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
+        {
+            RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; }
+    }
+
     public delegate void DragObjectStartEventHandler(object sender, DragObjectStartEventArgs e);
 
     public class DragObjectStartEventArgs : EventArgs
@@ -270,6 +321,32 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event EventHandler DoubleClick;
         public event EventHandler RowCountChanged;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event RowClickEventHandler RowClick;
+        public event KeyEventHandler KeyDown;
+        public event RowEventHandler GroupRowExpanded;
+        public event RowEventHandler GroupRowCollapsed;
+
+        /// <summary>
+        /// The grid lists item rows only: no row is a group row, none is collapsed or expanded.
+        /// </summary>
+        public bool IsGroupRow(int rowHandle) => false;
+
+        public bool IsFirstRow => FocusedRowHandle == 0;
+
+        public bool IsLastVisibleRow => FocusedRowHandle == RowCount - 1;
+
+        public void MoveFirst() => FocusedRowHandle = 0;
+
+        public void MoveLastVisible() => FocusedRowHandle = RowCount - 1;
+
+        public int GroupRowHeight { get; set; }
+
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+
+        /// <summary>
+        /// The columns the rows are sorted by (the rows keep the order of the data source).
+        /// </summary>
+        public List<GridColumnSortInfo> SortInfo { get; } = new List<GridColumnSortInfo>();
         public event CustomDrawEventHandler CustomDrawEmptyForeground;
 
         public int RowCount => GridControl?.Rows.Count ?? 0;
@@ -309,7 +386,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void EndUpdate() => GridControl?.EndUpdate();
 
-        public GridViewInfo GetViewInfo() => GridControl == null ? null : new GridViewInfo(this);
+        public override object GetViewInfo() => GridControl == null ? null : new GridViewInfo(this);
 
         public new GridHitInfo CalcHitInfo(Point point) => (GridHitInfo)CalcHitInfoCore(point);
 
@@ -411,6 +488,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     gridColumn.HeaderText = column.Caption;
                     gridColumn.Visible = column.Visible;
                     gridColumn.Width = column.Width;
+                    gridColumn.FillWeight = column.Width;
                     gridColumn.ReadOnly = true;
                     grid.Columns.Add(gridColumn);
                 }
@@ -421,6 +499,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                     ShowFocusedDetail();
             };
             grid.MouseUp += (sender, e) => source.MouseUp?.Invoke(this, new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
+            grid.CellMouseClick += (sender, e) =>
+            {
+                if (e.RowIndex >= 0)
+                    source.RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex));
+            };
+            grid.KeyDown += (sender, e) => source.KeyDown?.Invoke(this, e);
             grid.MouseWheel += (sender, e) => source.MouseWheel?.Invoke(this, e);
             grid.MouseDoubleClick += (sender, e) => source.DoubleClick?.Invoke(this, new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
             grid.RowsAdded += (sender, e) => source.RowCountChanged?.Invoke(this, EventArgs.Empty);
@@ -432,14 +516,18 @@ namespace DevExpress.XtraGrid.Views.Grid
                 GridColumn column = Columns[grid.Columns[e.ColumnIndex].Name];
                 if (column == null)
                     return;
-                string text = Convert.ToString(e.FormattedValue);
-                var args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, column, e.RowIndex, text);
-                e.Paint(e.CellBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
-                if (text.Length > 0 && args.DisplayText == text)
-                    e.Paint(e.CellBounds, DataGridViewPaintParts.ContentForeground);
+                var args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, column, e.RowIndex, Convert.ToString(e.FormattedValue));
+                bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+                using (var back = new SolidBrush(selected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
+                using (var line = new Pen(grid.GridColor))
+                {
+                    e.Graphics.FillRectangle(back, e.CellBounds);
+                    e.Graphics.DrawLine(line, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+                    e.Graphics.DrawLine(line, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+                }
                 source.CustomDrawCell(this, args);
-                if (args.DisplayText != text)
-                    TextRenderer.DrawText(e.Graphics, args.DisplayText, e.CellStyle.Font, e.CellBounds, e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+                Color foreColor = selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
+                TextRenderer.DrawText(e.Graphics, args.DisplayText, e.CellStyle.Font, e.CellBounds, foreColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
                 e.Handled = true;
             };
             grid.Paint += (sender, e) =>
@@ -452,6 +540,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
             };
         }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridViewAppearances
+    {
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
     }
 }
 
@@ -535,6 +631,7 @@ namespace DevExpress.Utils
         }
 
         public Font Font { get; set; } = DefaultFont;
+        public AppearanceObjectOptions Options { get; } = new AppearanceObjectOptions();
         public Color ForeColor { get; set; } = SystemColors.ControlText;
 
         public SizeF CalcTextSize(GraphicsCache cache, string text, int width)
@@ -549,6 +646,11 @@ namespace DevExpress.Utils
                 cache.Graphics.DrawString(text, Font, brush, bounds);
             }
         }
+    }
+
+    public class AppearanceObjectOptions
+    {
+        public bool UseFont { get; set; }
     }
 
     public class ToolTipControlInfo
@@ -645,5 +747,15 @@ namespace DevExpress.Utils.DragDrop
         public bool Handled { get; set; }
 
         public T GetData<T>() => (T)data;
+    }
+}
+
+namespace DevExpress.Data
+{
+    public enum ColumnSortOrder
+    {
+        None,
+        Ascending,
+        Descending
     }
 }

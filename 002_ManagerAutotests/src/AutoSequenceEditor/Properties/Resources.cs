@@ -13,7 +13,15 @@ namespace AutoSequenceEditor.Properties
 
         internal static Bitmap Settings_black_16 => Blank(16);
 
+        internal static Bitmap cloud_16 => Blank(16);
+
+        internal static Bitmap greydot_8 => Blank(8);
+
         internal static string AutotestNameEmpty => "Enter the name of the autotest.";
+
+        internal static string Cloud => "Cloud";
+
+        internal static string Computer => "Computer";
 
         private static Bitmap Blank(int size)
         {

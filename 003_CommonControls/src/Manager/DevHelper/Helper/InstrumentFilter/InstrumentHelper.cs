@@ -41,5 +41,35 @@ namespace Manager.DevHelper.Helper.InstrumentFilter
                 ? Result.Ok(found)
                 : Result.Fail<FullInstrumentProfile>($"No instrument {name} with profile {profileCode} in region {region?.Id}/{region?.ChildMaskValue}");
         }
+
+        /// <summary>
+        /// The instruments and profiles of the region; null when it has none.
+        /// </summary>
+        public static InstrumnetProfileGroup GetInstrumentsInRegion(SimpleRegion region)
+        {
+            List<FullInstrumentProfile> inRegion = instrumentProfiles?.Where(a => IsInRegion(a, region)).ToList();
+            return inRegion != null && inRegion.Count > 0 ? new InstrumnetProfileGroup(inRegion) : null;
+        }
+
+        /// <summary>
+        /// The instrument and profile the settings keep for the region.
+        /// </summary>
+        public static Result<FullInstrumentProfile> GetInstrumentForRegion(SimpleRegion region)
+        {
+            RegionInstrumentPair entry = ApplicationSettings.GetInstrumentForRegion(region);
+            return entry == null
+                ? Result.Fail<FullInstrumentProfile>($"No instrument for region {region?.Id}/{region?.ChildMaskValue}")
+                : TryGetInstrumentFromNameAndProfile(entry.InstrumentName, entry.InstrumentProfile, region);
+        }
+
+        public static bool IsInRegion(FullInstrumentProfile profile, SimpleRegion region)
+        {
+            return profile.Profile.InRegions.Any(r => RegionHelper.Equal(r, region));
+        }
+
+        public static bool AreInstrumentsSame(FullInstrumentProfile first, FullInstrumentProfile second)
+        {
+            return first.Instrument.Name == second.Instrument.Name && first.Profile.ProfileCode == second.Profile.ProfileCode;
+        }
     }
 }
