@@ -11,7 +11,8 @@ public static class CommonData
     {
         ELSALIX,
         TELVEREN,
-        MELNOMEX
+        MELNOMEX,
+        NEW_ZEALAND
     }
 
     /// <summary>
@@ -52,6 +53,15 @@ public static class CommonData
     public static string GetMyDocumentsFolder()
     {
         return Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+    }
+
+    /// <summary>
+    /// The folder file dialogs open in: the settings' data folder when they use one, else the user's documents.
+    /// </summary>
+    public static string GetDefaultFolder()
+    {
+        string folder = Manager.AppUtility.ApplicationSettings.ApplicationSettingsPoco.DatabasePathFolder;
+        return Manager.AppUtility.ApplicationSettings.ApplicationSettingsPoco.UseDatabasePathFolder && !string.IsNullOrEmpty(folder) ? folder : GetMyDocumentsFolder();
     }
 
     /// <summary>

@@ -46,6 +46,14 @@ namespace Manager.Util
             WriteError(new ErrorHandlerHelper(result.Reasons).ErrorBuilder.ToString().TrimEnd(), writeToStatus);
         }
 
+        /// <summary>
+        /// Writes the message, then the messages of the result's errors (with their causes).
+        /// </summary>
+        public static void WriteError<TResult>(string message, ResultBase<TResult> result) where TResult : ResultBase<TResult>
+        {
+            WriteError(message + Environment.NewLine + new ErrorHandlerHelper(result.Reasons).ErrorBuilder.ToString().TrimEnd());
+        }
+
         public static void WriteTrace(string message)
         {
             Log.Verbose(message);

@@ -21,7 +21,7 @@ namespace DevExpress.XtraBars.Ribbon
         MacOffice
     }
 
-    public class RibbonForm : XtraForm
+    public partial class RibbonForm : XtraForm
     {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public RibbonControl Ribbon { get; set; }
@@ -161,7 +161,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public class RibbonPageGroup : Component
+    public partial class RibbonPageGroup : Component
     {
         internal readonly GroupBox Frame = new GroupBox { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(2), Margin = new Padding(2) };
         private readonly FlowLayoutPanel itemsPanel = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Dock = DockStyle.Fill };
@@ -207,7 +207,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public bool AllowTextClipping { get; set; }
-        public bool CaptionButtonVisible { get; set; }
+        public DefaultBoolean CaptionButtonVisible { get; set; }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public BarItemLinkCollection ItemLinks { get; }

@@ -16,7 +16,7 @@ namespace DevExpress.XtraBars
         OnlyInRuntime
     }
 
-    public class ItemClickEventArgs : EventArgs
+    public partial class ItemClickEventArgs : EventArgs
     {
         public ItemClickEventArgs(BarItem item)
         {
@@ -53,7 +53,7 @@ namespace DevExpress.XtraBars
         public BarItemAppearance Normal { get; } = new BarItemAppearance();
     }
 
-    public abstract class BarItem : Component
+    public abstract partial class BarItem : Component
     {
         protected BarItem()
         {
@@ -119,7 +119,7 @@ namespace DevExpress.XtraBars
         {
             if (enabled)
             {
-                ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+                ItemClick?.Invoke(this, new ItemClickEventArgs(this) { Link = BarItemLink.Create(this) });
             }
         }
 
@@ -132,6 +132,7 @@ namespace DevExpress.XtraBars
 
         internal void Follow(Control control, ToolTip toolTip)
         {
+            LinkControl = control;
             void Apply()
             {
                 control.Name = Name;
@@ -156,7 +157,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarButtonItem : BarItem
+    public partial class BarButtonItem : BarItem
     {
         public BarButtonItem()
         {
@@ -187,7 +188,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarStaticItem : BarItem
+    public partial class BarStaticItem : BarItem
     {
         internal override Control CreateLinkControl()
         {

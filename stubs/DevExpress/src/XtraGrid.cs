@@ -75,7 +75,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public class GridOptionsBehavior
+    public partial class GridOptionsBehavior
     {
         public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
