@@ -973,14 +973,6 @@ namespace Manager.Autotests
             e.Menu.Remove(TabbedViewControllerCommand.NewVerticalDocumentGroup);
         }
 
-        private void barDockingMenuItem1_Popup(object sender, EventArgs e)
-        {
-            using (EventsManager eventsManager = new EventsManager())
-            {
-                eventsManager.barDockingMenuItem_Popup(sender, e);
-            }
-        }
-
         private void btnTileHorz_ItemClick(object sender, ItemClickEventArgs e)
         {
             // BeginUpdate and EndUpdate group the reset, the split and the orientation change into

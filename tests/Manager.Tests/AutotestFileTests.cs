@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Manager.AppUtility.InstrumentFilter;
+using AutoSequenceEditor;
 using Manager.Autotests;
 using InterLayer.BaseClasses.Regions;
 using Manager.AppUtility;
@@ -143,6 +144,54 @@ namespace Manager.Tests
             Assert.IsType<ATCFlowCommand>(read.Steps[1].Commands[0]);
             Assert.IsType<ATCMeasurement>(read.Steps[1].Commands[1]);
             Assert.IsType<ATCOperationAfterEndTest>(read.Steps[1].Commands[2]);
+        }
+
+        [Fact]
+        public void An_empty_autotest_name_is_refused_with_its_message()
+        {
+            Autotest autotest = Autotest.CreateNew(new AutotestTemplate(new SimpleRegion(1000, 1)), "Sequence 1");
+            string shown = null;
+            bool accepted = false;
+            UiThread.Run(() =>
+            {
+                using (var form = new AutotestHeaderForm(autotest))
+                {
+                    form.OkButtonClicked += (sender, e) => accepted = true;
+                    form.Controls.Find("textName", true).Single().Text = "  ";
+                    UiThread.ClickWhenShown("buttonOK", dialog => shown = dialog.Controls.Find("messageText", true).Single().Text);
+                    Raise(form.Controls.Find("buttonOk", true).Single(), "OnClick", EventArgs.Empty);
+                }
+
+                return 0;
+            });
+
+            Assert.False(accepted);
+            Assert.Equal("Enter the name of the autotest.", shown);
+        }
+
+        [Fact]
+        public void An_autotest_file_named_on_the_command_line_opens_in_the_editor()
+        {
+            var template = new AutotestTemplate(new SimpleRegion(1000, 1));
+            template.AutotestItems.Add(Autotest.CreateNew(template, "Sequence 1"));
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + Constants.AUTOTEST_ZIP_FILE_EXTENSION);
+            template.Save(path);
+            var arguments = InputArgumentsParser.Parse(new[] { "/nadstandard", path });
+            string name = null;
+            UiThread.Run(() =>
+            {
+                using (var mainForm = new MainForm())
+                {
+                    AutotestFormContainer container = mainForm.OpenAutotestEditor(arguments.FileName);
+                    Application.DoEvents();
+                    name = container.MdiChildren.OfType<AutotestForm>().Single().GetAutotestTemplate().AutotestItems.Single().Name;
+                    container.Close();
+                }
+
+                return 0;
+            });
+
+            Assert.Equal("Sequence 1", name);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Common;
+using CommonControls;
 using Manager.AppUtility;
 
 namespace Manager.Helpers
@@ -12,6 +14,14 @@ namespace Manager.Helpers
             ApplicationSettings.ApplicationSettingsPoco.RecentlyUsedAutotestFiles.Remove(fileName);
             ApplicationSettings.ApplicationSettingsPoco.RecentlyUsedAutotestFiles.Insert(0, fileName);
             ApplicationSettings.Serialize();
+        }
+
+        /// <summary>
+        /// A cloud file is kept in the same list by its cloud location.
+        /// </summary>
+        public static void AddCloudFileToRecentlyOpenedAutotests(ICloudFileInfo cloudFileInfo)
+        {
+            AddFileToRecentlyOpenedAutotests(cloudFileInfo.GetFriendlyLocation());
         }
     }
 }

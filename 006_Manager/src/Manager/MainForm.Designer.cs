@@ -42,6 +42,7 @@ namespace Manager
             this.iImport = new DevExpress.XtraBars.BarButtonItem();
             this.btnImportStructure = new DevExpress.XtraBars.BarButtonItem();
             this.btnImportFromEUL = new DevExpress.XtraBars.BarButtonItem();
+            this.btnAutotestEditor = new DevExpress.XtraBars.BarButtonItem();
             this.btnPVdbExplorer = new DevExpress.XtraBars.BarButtonItem();
             this.bbiSettings = new DevExpress.XtraBars.BarButtonItem();
             this.bbiExit = new DevExpress.XtraBars.BarButtonItem();
@@ -70,13 +71,14 @@ namespace Manager
             this.iImport,
             this.btnImportStructure,
             this.btnImportFromEUL,
+            this.btnAutotestEditor,
             this.btnPVdbExplorer,
             this.bbiSettings,
             this.bbiExit,
             this.barScopeStaticName,
             this.barItemUpdateAvailable,
             this.barStaticStatus});
-            this.ribbon.MaxItemId = 12;
+            this.ribbon.MaxItemId = 13;
             this.ribbon.Name = "ribbon";
             this.ribbon.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
             this.ribbonPageHome});
@@ -105,6 +107,7 @@ namespace Manager
             this.groupData.ItemLinks.Add(this.iImport);
             this.groupData.ItemLinks.Add(this.btnImportStructure);
             this.groupData.ItemLinks.Add(this.btnImportFromEUL);
+            this.groupData.ItemLinks.Add(this.btnAutotestEditor);
             this.groupData.Name = "groupData";
             this.groupData.Text = "Data";
             // 
@@ -156,6 +159,12 @@ namespace Manager
             this.btnImportFromEUL.Caption = "Import from EUL";
             this.btnImportFromEUL.Id = 6;
             this.btnImportFromEUL.Name = "btnImportFromEUL";
+            // 
+            // btnAutotestEditor
+            // 
+            this.btnAutotestEditor.Caption = "Autotest editor";
+            this.btnAutotestEditor.Id = 13;
+            this.btnAutotestEditor.Name = "btnAutotestEditor";
             // 
             // btnPVdbExplorer
             // 
@@ -295,6 +304,7 @@ namespace Manager
         private DevExpress.XtraBars.BarButtonItem iImport;
         private DevExpress.XtraBars.BarButtonItem btnImportStructure;
         private DevExpress.XtraBars.BarButtonItem btnImportFromEUL;
+        private DevExpress.XtraBars.BarButtonItem btnAutotestEditor;
         private DevExpress.XtraBars.BarButtonItem btnPVdbExplorer;
         private DevExpress.XtraBars.BarButtonItem bbiSettings;
         private DevExpress.XtraBars.BarButtonItem bbiExit;

@@ -7,7 +7,9 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using InterLayer.BaseClasses.Regions;
 using Manager.AppUtility;
+using Manager.Autotests;
 using Manager.Communication;
+using Manager.Database.Autotests;
 using Manager.Main.News;
 using Manager.Main.Rss;
 using Manager.Util;
@@ -37,6 +39,7 @@ namespace Manager
             {
                 { btnConnect, ShowConnect },
                 { bbiMeasurementsOrganizer, () => OpenProject(null) },
+                { btnAutotestEditor, () => OpenAutotestEditor(null) },
                 { bbiSettings, ShowSettings },
                 { bbiExit, Close }
             };
@@ -65,6 +68,7 @@ namespace Manager
             SetVisibility(iImport, dealerSpecificProperties.MainForm_iImportVisibility);
             SetVisibility(btnImportStructure, dealerSpecificProperties.MainForm_btnImportStructureVisibility);
             SetVisibility(btnImportFromEUL, dealerSpecificProperties.MainForm_btnImportFromEULVisibility);
+            SetVisibility(btnAutotestEditor, true);
             SetVisibility(btnConnect, dealerSpecificProperties.MainForm_btnConnectVisibility(Constants.CurrentRegion));
             SetVisibility(btnPVdbExplorer, dealerSpecificProperties.MainForm_groupPVdbExplorerVisibility);
             SetVisibility(bbiSettings, dealerSpecificProperties.MainForm_groupSettingVisible);
@@ -107,6 +111,23 @@ namespace Manager
             }
 
             projectForm.Show(this);
+        }
+
+        /// <summary>
+        /// Opens the autotest editor, with the autotest file when one is named.
+        /// </summary>
+        public AutotestFormContainer OpenAutotestEditor(string fileName)
+        {
+            // The catalogue of autotest commands is filled on the first construction (definitions are loaded by then).
+            new AutotestDataDisplay();
+            AutotestFormContainer container = new AutotestFormContainer();
+            container.Show(this);
+            if (fileName != null)
+            {
+                AutotestFormContainer.OpenFile(fileName, DataStorageType.Local, null, container);
+            }
+
+            return container;
         }
 
         /// <summary>

@@ -86,7 +86,11 @@ namespace Manager
                     RssManager rssManager = new RssManager();
                     mainForm.ShowNews(rssManager);
                     mainForm.Shown += (sender, e) => rssManager.Start();
-                    if (inputArguments.FileName != null)
+                    if (inputArguments.FileName != null && inputArguments.FileName.EndsWith(Constants.AUTOTEST_ZIP_FILE_EXTENSION, StringComparison.OrdinalIgnoreCase))
+                    {
+                        mainForm.Shown += (sender, e) => mainForm.OpenAutotestEditor(inputArguments.FileName);
+                    }
+                    else if (inputArguments.FileName != null)
                     {
                         mainForm.Shown += (sender, e) => mainForm.OpenProject(inputArguments.FileName);
                     }
