@@ -1,15 +1,19 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using AutoSequenceEditor;
+using CommonControls.Helper;
 using DevExpress.XtraEditors;
 using Ion.Tools.Results;
 using Manager.AppUtility;
 using Manager.AppUtility.InstrumentFilter;
+using Manager.Communication;
 using Manager.Database.Autotests;
 using Manager.Database.GUIDataHelper;
 using Manager.DevHelper.Helper.InstrumentFilter;
+using Manager.Main.Communication;
 using Manager.Util;
 using Manager.Util.UndoRedo;
 using Manager.WindowsComponents;
@@ -97,14 +101,28 @@ namespace Manager.Autotests
         }
 
         /// <summary>
-        /// Saves to the template's file; a new template asks for one first.
+        /// Saves to the template's file; a new template asks for one first. A cloud document is then written back
+        /// to its cloud file.
         /// </summary>
         public bool Save()
         {
             if (isNew)
                 return SaveAs();
             autotestTemplate.Save(autotestTemplate.FileArchiveInfo.FileInfo.FullName);
+            if (storageType == DataStorageType.Cloud)
+                _ = SaveToCloud();
             return true;
+        }
+
+        /// <summary>
+        /// Puts the saved local copy back into the cloud file it was opened from (through the cache).
+        /// </summary>
+        private async Task<bool> SaveToCloud()
+        {
+            Result<bool> result = await new CloudCommunication().SaveToCloud(cloudFileInformation, autotestTemplate.FileArchiveInfo.FileInfo);
+            if (result.IsFailed)
+                Prompt.ShowMessageBoxError(Messages.SavingError + Environment.NewLine + string.Join(Environment.NewLine, result.Errors.Select(error => error.Message)), this);
+            return result.IsSuccess;
         }
 
         public bool SaveAs()
@@ -118,6 +136,17 @@ namespace Manager.Autotests
             isNew = false;
             Text = Path.GetFileNameWithoutExtension(autotestTemplate.FileArchiveInfo.FileInfo.FullName);
             return true;
+        }
+
+        /// <summary>
+        /// Saves the template, then uploads its file to the connected instrument.
+        /// </summary>
+        private void Upload()
+        {
+            if (!Save())
+                return;
+            using (var communicationDialog = new CommunicationDialog(new UploadAutotestSequence(autotestTemplate)))
+                communicationDialog.ShowDialog(this);
         }
 
         private void EditHeader()
@@ -144,6 +173,7 @@ namespace Manager.Autotests
             toolStrip = new ToolStrip { Name = "toolStrip" };
             toolStrip.Items.Add(new ToolStripButton("Save", null, (sender, e) => Save()) { Name = "bbiSave" });
             toolStrip.Items.Add(new ToolStripButton("Save as", null, (sender, e) => SaveAs()) { Name = "bbiSaveAs" });
+            toolStrip.Items.Add(new ToolStripButton("Upload", null, (sender, e) => Upload()) { Name = "bbiUpload" });
             toolStrip.Items.Add(new ToolStripButton("Header", null, (sender, e) => EditHeader()) { Name = "bbiHeader" });
             toolStrip.Items.Add(new ToolStripButton("Undo", null, (sender, e) => userActionManager.Undo()) { Name = "bbiUndo" });
             toolStrip.Items.Add(new ToolStripButton("Redo", null, (sender, e) => userActionManager.Redo()) { Name = "bbiRedo" });

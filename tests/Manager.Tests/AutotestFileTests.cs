@@ -9,6 +9,8 @@ using AutoSequenceEditor;
 using Manager.Autotests;
 using InterLayer.BaseClasses.Regions;
 using Manager.AppUtility;
+using Manager.Communication;
+using Manager.Main.Communication;
 using InterLayer.InterLayer;
 using Manager.Database.Autotests;
 using Manager.Database.DataSets;
@@ -192,6 +194,50 @@ namespace Manager.Tests
             });
 
             Assert.Equal("Sequence 1", name);
+        }
+
+        [Fact]
+        public void An_autotest_downloaded_through_the_connect_form_opens_and_its_upload_is_not_licensed_by_the_edition()
+        {
+            CommunicationHelper.LastConnection = ConnectionType.Ethernet;
+            ApplicationSettings.ApplicationSettingsPoco.LastUsedEthernetAddress = "autotest-editor";
+            ApplicationSettings.ApplicationSettingsPoco.LastUsedEthernetPort = 5335;
+            string instrument = Path.Combine(Environment.GetEnvironmentVariable("ION_SIMULATED_INSTRUMENT_FOLDER") ?? Path.Combine(Path.GetTempPath(), "IonSimulatedInstruments"), "autotest-editor_5335");
+            Directory.CreateDirectory(Path.Combine(instrument, "Autotests"));
+            File.WriteAllLines(Path.Combine(instrument, "instrument.txt"), new[] { "Model=PvTester200", "SerialNumber=22110007", "FirmwareVersion=2.1.0:3", "ProfileCode=BACS" });
+            Manager.DevHelper.Helper.InstrumentFilter.InstrumentHelper.InitializeInstrumentGroupManagerAsync().GetAwaiter().GetResult();
+            var read = new ReadInstrumentDataSequence("Read");
+            read.ExecuteAsync().GetAwaiter().GetResult();
+            Constants.AutotestChildRegion = InterlayerUtils.GetInstrumentRegion(read.InstrumentData);
+            var template = new AutotestTemplate(Constants.AutotestChildRegion);
+            template.AutotestItems.Add(Autotest.CreateNew(template, "Stored"));
+            template.Save(Path.Combine(instrument, "Autotests", "Stored" + Constants.AUTOTEST_ZIP_FILE_EXTENSION));
+            string opened = null;
+            UiThread.Run(() =>
+            {
+                using (var form = new ConnectForm { ShowAutotests = true, OpenAutotestForm = value => { opened = (string)value; return 0; } })
+                {
+                    form.Show();
+                    typeof(ConnectForm).GetMethod("ListStoredItems", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    ((ListView)form.Controls.Find("listAutotests", true).Single()).Items[0].Selected = true;
+                    Raise(form.Controls.Find("buttonDownloadAutotest", true).Single(), "OnClick", EventArgs.Empty);
+                }
+
+                return 0;
+            });
+
+            AutotestTemplate downloaded = UiThread.Run(() =>
+            {
+                var form = new AutotestForm(opened, DataStorageType.Local, null, false, false);
+                Assert.True(form.TryApplyInstrumentFilter(read.InstrumentData, null).IsSuccess);
+                Assert.Equal("PvTester200", form.DisplayedInstrument.Instrument.Name);
+                form.Dispose();
+                return form.GetAutotestTemplate();
+            });
+            Assert.Equal("Stored", downloaded.AutotestItems.Single().Name);
+            var upload = new UploadAutotestSequence(downloaded);
+            upload.ExecuteAsync().GetAwaiter().GetResult();
+            Assert.Contains(StepState.FinishedNotLicensed, upload.Steps.OfType<Manager.Main.Communication.Step>().Select(a => a.StepState));
         }
     }
 }

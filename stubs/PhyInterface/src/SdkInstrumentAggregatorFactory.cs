@@ -121,6 +121,27 @@ namespace PhyInterface.StructureTranslator.SdkAggregator
         }
 
         /// <summary>
+        /// Copies a stored file of the instrument, given as a path on the instrument (".\Autotests\Test.atmpx"), to the
+        /// given file.
+        /// </summary>
+        public Result<FileInfo> DownloadFile(string path, FileInfo destination)
+        {
+            return Run(() =>
+            {
+                instrument.Open();
+                string source = instrument.LocalPath(path);
+                if (!File.Exists(source))
+                {
+                    throw new FileNotFoundException("No such file on the instrument: " + path, source);
+                }
+
+                Transfer(FactoryEnumActions.DownloadFile, source, destination.FullName);
+                destination.Refresh();
+                return destination;
+            });
+        }
+
+        /// <summary>
         /// Stores the project file on the instrument as Projects/&lt;file name&gt;.padfx (replacing one of that name).
         /// </summary>
         public Task<Result> UploadProjectAsync(FileInfo project)

@@ -29,6 +29,7 @@ namespace Manager.Communication
             this.groupAutotests = new System.Windows.Forms.GroupBox();
             this.listAutotests = new System.Windows.Forms.ListView();
             this.buttonDeleteAutotests = new DevExpress.XtraEditors.SimpleButton();
+            this.buttonDownloadAutotest = new DevExpress.XtraEditors.SimpleButton();
             this.buttonInstrumentInfo = new DevExpress.XtraEditors.SimpleButton();
             this.SuspendLayout();
             // 
@@ -111,6 +112,7 @@ namespace Manager.Communication
             // 
             this.groupAutotests.Controls.Add(this.listAutotests);
             this.groupAutotests.Controls.Add(this.buttonDeleteAutotests);
+            this.groupAutotests.Controls.Add(this.buttonDownloadAutotest);
             this.groupAutotests.Location = new System.Drawing.Point(210, 150);
             this.groupAutotests.Name = "groupAutotests";
             this.groupAutotests.Size = new System.Drawing.Size(260, 218);
@@ -129,6 +131,13 @@ namespace Manager.Communication
             this.buttonDeleteAutotests.Name = "buttonDeleteAutotests";
             this.buttonDeleteAutotests.Size = new System.Drawing.Size(120, 26);
             this.buttonDeleteAutotests.Text = "Delete";
+            // 
+            // buttonDownloadAutotest
+            // 
+            this.buttonDownloadAutotest.Location = new System.Drawing.Point(132, 184);
+            this.buttonDownloadAutotest.Name = "buttonDownloadAutotest";
+            this.buttonDownloadAutotest.Size = new System.Drawing.Size(120, 26);
+            this.buttonDownloadAutotest.Text = "Download";
             // 
             // buttonInstrumentInfo
             // 
@@ -179,6 +188,7 @@ namespace Manager.Communication
         private System.Windows.Forms.GroupBox groupAutotests;
         private System.Windows.Forms.ListView listAutotests;
         private DevExpress.XtraEditors.SimpleButton buttonDeleteAutotests;
+        private DevExpress.XtraEditors.SimpleButton buttonDownloadAutotest;
         private DevExpress.XtraEditors.SimpleButton buttonInstrumentInfo;
     }
 }

@@ -41,6 +41,7 @@ namespace Manager.Communication
             buttonUploadProject.Click += (sender, e) => UploadProjects();
             buttonUploadAutotests.Click += (sender, e) => UploadAutotests();
             buttonDeleteAutotests.Click += (sender, e) => DeleteAutotests();
+            buttonDownloadAutotest.Click += (sender, e) => DownloadAutotest();
             buttonDownloadLogs.Click += (sender, e) => Run(new DownloadLogsSequence());
             buttonSerialization.Click += (sender, e) => Run(new DownloadSerializationSequence());
             buttonDownloadDelta.Click += (sender, e) => DownloadDeltaGroup();
@@ -200,6 +201,30 @@ namespace Manager.Communication
                 Run(new DeleteAutotestsSequence(blocks));
                 ListStoredItems();
             }
+        }
+
+        /// <summary>
+        /// Copies the selected autotest file of the instrument to the temp folder and opens it in the autotest editor.
+        /// </summary>
+        private void DownloadAutotest()
+        {
+            if (!(listAutotests.SelectedItems.Cast<ListViewItem>().FirstOrDefault()?.Tag is GeneralStorageBlock block))
+            {
+                return;
+            }
+
+            var destination = new FileInfo(Path.Combine(Path.GetTempPath(), block.Name));
+            using (var aggregator = new SdkInstrumentAggregatorFactory(CommunicationHelper.GetConnectionHelper().LoadConnection()))
+            {
+                Ion.Tools.Results.Result<FileInfo> result = aggregator.DownloadFile(block.FullName, destination);
+                if (result.IsFailed)
+                {
+                    Prompt.ShowMessageBox(result);
+                    return;
+                }
+            }
+
+            OpenAutotestForm?.Invoke(destination.FullName);
         }
 
         private void DownloadDeltaGroup()

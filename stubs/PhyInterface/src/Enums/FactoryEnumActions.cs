@@ -9,6 +9,7 @@ namespace PhyInterface.StructureTranslator.Models.Enums
         UploadAutoSequence,
         DeleteDirectoryAndContent,
         DownloadLogs,
+        DownloadFile,
         /// <summary>
         /// Download of the delta instrument's autotest group (Ion.Sdk.Ici BackendAction of the same name).
         /// </summary>
