@@ -34,7 +34,7 @@ namespace Manager.Database
         /// </summary>
         public bool IsVirtual()
         {
-            return Count > 0 && TrueForAll(a => string.IsNullOrEmpty(a.Serial));
+            return Count > 0 && TrueForAll(a => a.IsVirtual);
         }
     }
 

@@ -118,11 +118,9 @@ namespace Manager
             treeProject.Nodes.Clear();
             if (Project != null)
             {
-                var byParent = Project.ToLookup(a => a.ParentID ?? "");
-                var ids = new HashSet<string>(Project.Select(a => a.Id));
-                foreach (var root in Project.Where(a => a.ParentID == null || !ids.Contains(a.ParentID)))
+                foreach (RecursiveTreeViewData root in new RecursiveTreeViewData().FlatObjectsToRecursiveParentObjects(Project))
                 {
-                    treeProject.Nodes.Add(CreateNode(root, byParent));
+                    treeProject.Nodes.Add(CreateNode(root));
                 }
 
                 treeProject.ExpandAll();
@@ -132,10 +130,11 @@ namespace Manager
             ShowValues(null);
         }
 
-        private static TreeNode CreateNode(ITreeViewData data, ILookup<string, ITreeViewData> byParent)
+        private static TreeNode CreateNode(RecursiveTreeViewData item)
         {
+            ITreeViewData data = item.iTVD;
             var node = new TreeNode(data.Name + (data.Status.HasValue ? " [" + data.Status.Value + "]" : "")) { Tag = data };
-            node.Nodes.AddRange(byParent[data.Id].OrderBy(a => (a as TreeViewData)?.ObjectOrder).Select(a => CreateNode(a, byParent)).ToArray());
+            node.Nodes.AddRange(item.Children.OrderBy(a => (a.iTVD as TreeViewData)?.ObjectOrder).Select(CreateNode).ToArray());
             return node;
         }
 

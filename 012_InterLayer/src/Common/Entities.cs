@@ -500,16 +500,6 @@ namespace InterLayer.Instruments
         /// The instrument's product data (&lt;KopaInfoData KopaItemCode="..."/&gt;).
         /// </summary>
         public KopaInfoData KopaInfoData { get; }
-
-        /// <summary>
-        /// The key of one instrument (by serial) that a project's measurements were made with.
-        /// </summary>
-        public string GuId { get; set; }
-
-        /// <summary>
-        /// The serial number of that instrument; none for a virtual instrument (data made on the PC).
-        /// </summary>
-        public string Serial { get; set; }
     }
 
     [Serializable]
