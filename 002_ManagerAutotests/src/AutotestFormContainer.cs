@@ -627,6 +627,8 @@ namespace Manager.Autotests
             Constants.AutotestChildRegionChanged -= Constants_AutotestChildRegionChanged;
             Constants.CurrentChildRegionChanged -= Constants_CurrentChildRegionChanged;
             Constants.CurrentInstrumentChanged -= Constants_CurrentInstrumentChanged;
+            if (logControl != null)
+                CloudAgent.ActivityLog.ListChanged -= CloudActivityLog_ListChanged;
         }
 
         void AutotestFormContainer_FormClosing(object sender, FormClosingEventArgs e)

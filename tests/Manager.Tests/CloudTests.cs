@@ -13,7 +13,11 @@ using CommonControls.Cloud;
 using CommonControls.Helper;
 using Ion.Cloud.Service.Models;
 using Ion.Tools.Results;
+using AutoSequenceEditor;
+using InterLayer.BaseClasses.Regions;
 using Manager.AppUtility;
+using Manager.Autotests;
+using Manager.Database.Autotests;
 using Manager.Cloud;
 using Manager.Database.FileSystemItem;
 using Manager.Database.GUIDataHelper;
@@ -29,34 +33,65 @@ namespace Manager.Tests
     /// cloud communication and read back through the cache, against the stand-in server run as a process on a free
     /// local port.
     /// </summary>
-    public class CloudTests
+    public class CloudTests : IClassFixture<CloudTests.Server>
     {
         static CloudTests()
         {
             TestApplication.Setup();
+            Start.LoadDefinitions(Program.LoadConfiguration(AppDomain.CurrentDomain.BaseDirectory));
+            Start.LoadSettings();
+            new AutotestDataDisplay();
         }
 
-        [Fact]
-        public async Task Signs_in_with_the_saved_key_saves_a_project_to_the_cloud_and_opens_it_back()
+        private readonly Server server;
+
+        public CloudTests(Server server)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "cloud-manager-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(folder, "data", "auth"));
-            File.WriteAllText(Path.Combine(folder, "data", "auth", "keys.json"), "{ \"test-key\": \"tester\" }");
-            string baseUrl = StartServer(folder, out Process server);
-            string savedKey = ApplicationSettings.ApplicationSettingsPoco.CloudPwd;
+            this.server = server;
+        }
+
+        /// <summary>
+        /// One stand-in server for the class: the program's cloud agent is one for the process.
+        /// </summary>
+        public sealed class Server : IDisposable
+        {
+            public readonly string Folder = Path.Combine(Path.GetTempPath(), "cloud-manager-tests-" + Guid.NewGuid().ToString("N"));
+            private readonly Process process;
+            private readonly string savedKey;
+
+            public Server()
+            {
+                Directory.CreateDirectory(Path.Combine(Folder, "data", "auth"));
+                File.WriteAllText(Path.Combine(Folder, "data", "auth", "keys.json"), "{ \"test-key\": \"tester\" }");
+                UseServer(StartServer(Folder, out process));
+                savedKey = ApplicationSettings.ApplicationSettingsPoco.CloudPwd;
+            }
+
+            public void Dispose()
+            {
+                ApplicationSettings.ApplicationSettingsPoco.CloudPwd = savedKey;
+                Constants.Nadstandard = false;
+                process.Kill();
+                process.WaitForExit();
+                Directory.Delete(Folder, true);
+            }
+        }
+
+        private static async Task<Result> SignIn(string key)
+        {
+            ApplicationSettings.ApplicationSettingsPoco.CloudPwd = key;
+            await CloudAgent.Start();
+            return await CloudAgent.Restart();
+        }
+
+        /// <summary>
+        /// Runs the action on a window thread with a form shown, as the program's dialogs run the cloud calls.
+        /// </summary>
+        private static void RunInForm(Func<Form, Task> action)
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             try
             {
-                UseServer(baseUrl);
-                ApplicationSettings.ApplicationSettingsPoco.CloudPwd = "unknown-key";
-                Result refused = await CloudAgent.Start();
-                ApplicationSettings.ApplicationSettingsPoco.CloudPwd = "test-key";
-                Result signedIn = await CloudAgent.Restart();
-
-                string project = ProjectFileTests.WriteProject(folder);
-                Result<bool> saved = null;
-                Result<(string LocalFile, IonFile CloudFile)> opened = null;
-                List<IFileSystemItem> boards = null;
-                WindowsFormsSynchronizationContext.AutoInstall = false;
                 UiThread.Run(() =>
                 {
                     using (Form form = new Form())
@@ -67,13 +102,7 @@ namespace Manager.Tests
                             SynchronizationContext.SetSynchronizationContext(new FormContext(form));
                             try
                             {
-                                CloudFileService files = new CloudFileService(CloudAgent.CloudService);
-                                await files.CreateProject("Site");
-                                IonProject site = (await files.GetProjects()).OfType<CloudProjectItem>().Single().Project;
-                                await files.CreateFolder(site, "", "Boards");
-                                saved = await new CloudCommunication().SaveAsToCloud(new CloudFileInformation("Boards", site.ProjectKey, "site.padfx", site.Name), form, project);
-                                boards = await files.GetFiles(site, "Boards");
-                                opened = await new CloudCommunication().OpenSelectedCloudFile(boards.OfType<CloudFileItem>().Single(), form);
+                                await action(form);
                             }
                             catch (Exception exception)
                             {
@@ -88,25 +117,79 @@ namespace Manager.Tests
 
                     return 0;
                 });
-
-                Assert.True(refused.IsFailed);
-                Assert.True(signedIn.IsSuccess);
-                Assert.True(saved.IsSuccess);
-                Assert.Equal(new[] { "site.padfx" }, boards.Select(item => item.Name));
-                Assert.Equal("/Site/Boards/site.padfx", opened.Value.CloudFile.Path);
-                Assert.StartsWith(Path.Combine(Constants.ApplicationDataFolder, "Cache"), opened.Value.LocalFile);
-                Assert.Equal(File.ReadAllBytes(project), File.ReadAllBytes(opened.Value.LocalFile));
-                Assert.Contains(PadfxParser.OpenPadfx(new FileInfo(opened.Value.LocalFile), true), node => node.Name == "Main board");
             }
             finally
             {
                 WindowsFormsSynchronizationContext.AutoInstall = true;
-                ApplicationSettings.ApplicationSettingsPoco.CloudPwd = savedKey;
-                Constants.Nadstandard = false;
-                server.Kill();
-                server.WaitForExit();
-                Directory.Delete(folder, true);
             }
+        }
+
+        [Fact]
+        public async Task Signs_in_with_the_saved_key_saves_a_project_to_the_cloud_and_opens_it_back()
+        {
+            Result refused = await SignIn("unknown-key");
+            Result signedIn = await SignIn("test-key");
+
+            string project = ProjectFileTests.WriteProject(server.Folder);
+            Result<bool> saved = null;
+            Result<(string LocalFile, IonFile CloudFile)> opened = null;
+            List<IFileSystemItem> boards = null;
+            RunInForm(async form =>
+            {
+                CloudFileService files = new CloudFileService(CloudAgent.CloudService);
+                await files.CreateProject("Site");
+                IonProject site = (await files.GetProjects()).OfType<CloudProjectItem>().Single(item => item.Project.Name == "Site").Project;
+                await files.CreateFolder(site, "", "Boards");
+                saved = await new CloudCommunication().SaveAsToCloud(new CloudFileInformation("Boards", site.ProjectKey, "site.padfx", site.Name), form, project);
+                boards = await files.GetFiles(site, "Boards");
+                opened = await new CloudCommunication().OpenSelectedCloudFile(boards.OfType<CloudFileItem>().Single(), form);
+            });
+
+            Assert.True(refused.IsFailed);
+            Assert.True(signedIn.IsSuccess);
+            Assert.True(saved.IsSuccess);
+            Assert.Equal(new[] { "site.padfx" }, boards.Select(item => item.Name));
+            Assert.Equal("/Site/Boards/site.padfx", opened.Value.CloudFile.Path);
+            Assert.StartsWith(Path.Combine(Constants.ApplicationDataFolder, "Cache"), opened.Value.LocalFile);
+            Assert.Equal(File.ReadAllBytes(project), File.ReadAllBytes(opened.Value.LocalFile));
+            Assert.Contains(PadfxParser.OpenPadfx(new FileInfo(opened.Value.LocalFile), true), node => node.Name == "Main board");
+        }
+
+        [Fact]
+        public async Task An_autotest_opened_from_the_cloud_in_the_editor_is_saved_back_to_it()
+        {
+            Assert.True((await SignIn("test-key")).IsSuccess);
+            var template = new AutotestTemplate(new SimpleRegion(1000, 1));
+            Autotest.CreateNew(template, "Sequence 1");
+            string path = Path.Combine(server.Folder, "check" + Constants.AUTOTEST_ZIP_FILE_EXTENSION);
+            template.Save(path);
+
+            IFileSystemItem saved = null;
+            RunInForm(async form =>
+            {
+                CloudFileService files = new CloudFileService(CloudAgent.CloudService);
+                await files.CreateProject("Autotests");
+                IonProject project = (await files.GetProjects()).OfType<CloudProjectItem>().Single(item => item.Project.Name == "Autotests").Project;
+                await new CloudCommunication().SaveAsToCloud(new CloudFileInformation("", project.ProjectKey, "check.atmpx", project.Name), form, path);
+                // The document as the editor's "Open from cloud" makes it: the cloud file through the cache, then its form.
+                var item = (await files.GetFiles(project, "")).OfType<CloudFileItem>().Single();
+                var opened = await new CloudCommunication().OpenSelectedCloudFile(item, form);
+                var document = new AutotestForm(opened.Value.LocalFile, DataStorageType.Cloud, new CloudFileInformation(item), false, false);
+                document.Show();
+                document.GetAutotestTemplate().AutotestItems[0].Description = "Edited in the editor";
+                ((ToolStrip)document.Controls.Find("toolStrip", true)[0]).Items["bbiSave"].PerformClick();
+                for (int attempt = 0; attempt < 50 && (saved as CloudFileItem)?.IonFile.Version != 2; attempt++)
+                {
+                    await Task.Delay(200);
+                    saved = (await files.GetFiles(project, "")).Single();
+                }
+
+                document.Close();
+            });
+
+            Assert.Equal(2, ((CloudFileItem)saved).IonFile.Version);
+            string stored = Path.Combine(server.Folder, "data", "cloud", "tester", "projects", "Autotests", "check.atmpx");
+            Assert.Equal("Edited in the editor", Assert.Single(new AutotestTemplate(stored).AutotestItems).Description);
         }
 
         /// <summary>

@@ -35,9 +35,12 @@ namespace DevExpress.XtraBars
 
         internal event EventHandler Changed;
 
+        /// <summary>
+        /// The item's font: the default control font until one is set.
+        /// </summary>
         public Font Font
         {
-            get => font;
+            get => font ?? Control.DefaultFont;
             set { font = value; Changed?.Invoke(this, EventArgs.Empty); }
         }
 
@@ -183,7 +186,8 @@ namespace DevExpress.XtraBars
                 Tag = this
             };
             button.FlatAppearance.BorderSize = 0;
-            button.Click += (sender, e) => PerformClick();
+            button.Click += (sender, e) => ClickLink(button);
+            button.Paint += (sender, e) => PaintDropDownArrow(button, e.Graphics);
             return button;
         }
     }

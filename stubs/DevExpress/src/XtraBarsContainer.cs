@@ -30,6 +30,37 @@ namespace DevExpress.XtraBars
         public Guid CategoryGuid { get; set; }
         public bool VisibleInSearchMenu { get; set; } = true;
         public BarItemLinkAlignment Alignment { get; set; }
+
+        private const int ArrowWidth = 14;
+
+        private bool HasDropDown => ButtonStyle == BarButtonStyle.DropDown && DropDownControl != null;
+
+        /// <summary>
+        /// A drop-down button opens its control from the arrow at its right (or from anywhere when it acts as a
+        /// drop-down); elsewhere it is clicked.
+        /// </summary>
+        private void ClickLink(Control button)
+        {
+            if (HasDropDown && (ActAsDropDown || button.PointToClient(Cursor.Position).X >= button.Width - ArrowWidth))
+            {
+                System.Drawing.Point point = button.PointToScreen(new System.Drawing.Point(0, button.Height));
+                if (DropDownControl is PopupMenu menu)
+                    menu.ShowPopup(point);
+                else if (DropDownControl is PopupControlContainer container)
+                    container.ShowPopup(point);
+                return;
+            }
+
+            PerformClick();
+        }
+
+        private void PaintDropDownArrow(Control button, System.Drawing.Graphics graphics)
+        {
+            if (!HasDropDown)
+                return;
+            int x = button.Width - ArrowWidth / 2, y = button.Height - 10;
+            graphics.FillPolygon(System.Drawing.SystemBrushes.ControlText, new[] { new System.Drawing.Point(x - 4, y), new System.Drawing.Point(x + 4, y), new System.Drawing.Point(x, y + 4) });
+        }
     }
 
     public partial class BarStaticItem

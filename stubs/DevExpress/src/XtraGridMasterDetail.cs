@@ -176,7 +176,20 @@ namespace DevExpress.XtraGrid.Columns
     public partial class GridColumn
     {
         public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
+
+        private bool visible = true;
+
+        internal event EventHandler VisibleChanged;
+
+        /// <summary>
+        /// Whether the column shows; a grid already showing the column follows later changes.
+        /// </summary>
+        public bool Visible
+        {
+            get => visible;
+            set { visible = value; VisibleChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
         public int VisibleIndex { get; set; }
         public int Width { get; set; } = 75;
         public int GroupIndex { get; set; } = -1;
@@ -491,6 +504,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                     gridColumn.FillWeight = column.Width;
                     gridColumn.ReadOnly = true;
                     grid.Columns.Add(gridColumn);
+                    EventHandler followVisible = (sender, e) => gridColumn.Visible = column.Visible;
+                    column.VisibleChanged += followVisible;
+                    grid.Disposed += (sender, e) => column.VisibleChanged -= followVisible;
                 }
             }
             grid.CurrentCellChanged += (sender, e) =>
