@@ -15,6 +15,17 @@ namespace Manager.Database
         public object Value { get; set; }
 
         public SelectionFromFileAttributesObject SelectionFromFileObject { get; set; }
+
+        /// <summary>
+        /// The definition's values the stored value selects (by key name); empty for a free value.
+        /// </summary>
+        public IEnumerable<InterLayer.Common.CommonSimpleNodes.SimpleNode> Values =>
+            ParameterDefinition == null || Value == null ? Enumerable.Empty<InterLayer.Common.CommonSimpleNodes.SimpleNode>() : ParameterDefinition.Values.Where(x => x.KeyStringName == Value.ToString());
+
+        /// <summary>
+        /// The caption of the selected definition value, or the stored value itself.
+        /// </summary>
+        public string ValueCaption => Values.FirstOrDefault()?.Caption ?? Value?.ToString();
     }
 
     /// <summary>

@@ -40,6 +40,8 @@ namespace Manager.Database
 
         public List<ITreeViewData> Children { get; set; } = new List<ITreeViewData>();
 
+        public bool IsMeasurementType => this is TVDMeasurement || this is TVDInspection || this is TVDAutotest;
+
         public string OriginalId { get; set; }
 
         public int ObjectID { get; set; }

@@ -4,7 +4,6 @@ namespace Reports.BS7671.IET.MEIWC_18th {
     using System.ComponentModel;
     using System.Drawing;
     using System.Linq;
-    using Errors;
     using Helper;
     using InterLayer.Certificates;
     using InterLayer.InterLayer;
@@ -13,6 +12,7 @@ namespace Reports.BS7671.IET.MEIWC_18th {
     using Manager.Database;
     using Manager.Database.GUIDataHelper;
     using Manager.Database.Interfaces;
+    using Manager.Database.ParameterSets;
     using Manager.Database.Rules;
     using Manager.Database.Rules.Interface;
     using WData;
@@ -509,7 +509,7 @@ namespace Reports.BS7671.IET.MEIWC_18th {
                     resultCol.AddRange(WizardDataHelper.GetRowDataValueObject(data, 7, null, 21));
                     if (resultCol.Count > 0 &&
                         WizardDataHelper.CompareResults(resultCol, new AboveLimitStatusRule()).Status ==
-                        InterLayer.Common.Statuses.GeneralStatus.fail) {
+                        InterLayer.Common.Statuses.GeneralStatus.Fail) {
                         sd = new StoredData(325, "Check");
                         objekt.WizardObjectData.WizardStoredData.Add(sd);
                     }
@@ -520,7 +520,7 @@ namespace Reports.BS7671.IET.MEIWC_18th {
                     resultCol.AddRange(WizardDataHelper.GetRowDataValueObject(data, 7, null, 21));
                     if (resultCol.Count > 0 &&
                         WizardDataHelper.CompareResults(resultCol, new AboveLimitStatusRule()).Status ==
-                        InterLayer.Common.Statuses.GeneralStatus.fail) {
+                        InterLayer.Common.Statuses.GeneralStatus.Fail) {
                         sd = new StoredData(328, "Check");
                         objekt.WizardObjectData.WizardStoredData.Add(sd);
                     }
@@ -531,7 +531,7 @@ namespace Reports.BS7671.IET.MEIWC_18th {
                     resultCol.AddRange(WizardDataHelper.GetRowDataValueObject(data, 7, null, 21));
                     if (resultCol.Count > 0 &&
                         WizardDataHelper.CompareResults(resultCol, new AboveLimitStatusRule()).Status ==
-                        InterLayer.Common.Statuses.GeneralStatus.fail) {
+                        InterLayer.Common.Statuses.GeneralStatus.Fail) {
                         sd = new StoredData(327, "Check");
                         objekt.WizardObjectData.WizardStoredData.Add(sd);
                     }
@@ -542,7 +542,7 @@ namespace Reports.BS7671.IET.MEIWC_18th {
                     resultCol.AddRange(WizardDataHelper.GetRowDataValueObject(data, 7, null, 21));
                     if (resultCol.Count > 0 &&
                         WizardDataHelper.CompareResults(resultCol, new AboveLimitStatusRule()).Status ==
-                        InterLayer.Common.Statuses.GeneralStatus.fail) {
+                        InterLayer.Common.Statuses.GeneralStatus.Fail) {
                         sd = new StoredData(326, "Check");
                         objekt.WizardObjectData.WizardStoredData.Add(sd);
                     }
@@ -553,7 +553,7 @@ namespace Reports.BS7671.IET.MEIWC_18th {
                     resultCol.AddRange(WizardDataHelper.GetRowDataValueObject(data, 7, null, 21));
                     if (resultCol.Count > 0 &&
                         WizardDataHelper.CompareResults(resultCol, new AboveLimitStatusRule()).Status ==
-                        InterLayer.Common.Statuses.GeneralStatus.fail) {
+                        InterLayer.Common.Statuses.GeneralStatus.Fail) {
                         sd = new StoredData(330, "Check");
                         objekt.WizardObjectData.WizardStoredData.Add(sd);
                     }
@@ -564,7 +564,7 @@ namespace Reports.BS7671.IET.MEIWC_18th {
                     resultCol.AddRange(WizardDataHelper.GetRowDataValueObject(data, 7, null, 21));
                     if (resultCol.Count > 0 &&
                         WizardDataHelper.CompareResults(resultCol, new AboveLimitStatusRule()).Status ==
-                        InterLayer.Common.Statuses.GeneralStatus.fail) {
+                        InterLayer.Common.Statuses.GeneralStatus.Fail) {
                         sd = new StoredData(324, "Check");
                         objekt.WizardObjectData.WizardStoredData.Add(sd);
                     }

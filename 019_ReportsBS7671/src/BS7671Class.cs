@@ -1,9 +1,8 @@
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Interfaces;
+using Manager.Database.ParameterSets;
 using Manager.Util;
-using Manager.Util.Versioning;
-using Manager.Util.Versioning.Report;
 
 using ReportPlugin;
 using ReportPlugin.Exceptions;
@@ -335,7 +334,7 @@ namespace Reports.BS7671
                         // ObjectID 11 objects take the Id of their nearest ObjectID 2 ancestor as
                         // MainWizardStructureObjectId, so they are grouped under that object;
                         // MainWizardStructureObjectId otherwise stays the object's own Id.
-                        while (structureObjectNode != null & structureObjectNode.iTVD.ObjectID != 2)
+                        while (structureObjectNode != null && structureObjectNode.iTVD.ObjectID != 2)
                             structureObjectNode = structureObjectNode.Parent;
 
                         newObject.MainWizardStructureObjectId = structureObjectNode.Id;

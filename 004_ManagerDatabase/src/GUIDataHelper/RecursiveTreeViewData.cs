@@ -62,6 +62,11 @@ namespace Manager.Database.GUIDataHelper
         }
 
         /// <summary>
+        /// The children that are structure objects.
+        /// </summary>
+        public IEnumerable<RecursiveTreeViewData> StructureObjectChildren => Children.Where(x => x.iTVD is TVDStructureObject);
+
+        /// <summary>
         /// The nodes of the children (all are shown in a report).
         /// </summary>
         public List<ITreeViewData> TvdVisibleChildren => Children.Select(x => x.iTVD).ToList();

@@ -32,6 +32,11 @@ namespace Manager.Database.Interfaces
         /// </summary>
         List<ITreeViewData> Children { get; set; }
 
+        /// <summary>
+        /// The node is a measurement, an inspection or an autotest (not a structure object).
+        /// </summary>
+        bool IsMeasurementType { get; }
+
         List<string> Attachments { get; }
 
         bool HavingInstrumentData { get; }

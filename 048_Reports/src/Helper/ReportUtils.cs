@@ -11,11 +11,25 @@ using InterLayer.Wizard.WizardParameters;
 using Manager.Util;
 using Reports.Interfaces;
 using WData;
+using WData.Interfaces;
 
 namespace Reports.Helper
 {
     public static class ReportUtils
     {
+        /// <summary>
+        /// Stores the different non-empty parameter values of the rows (in their order, joined by ", ") under the wizard
+        /// parameter; nothing when the rows have none.
+        /// </summary>
+        public static void AddParameterValue(IWizardObject wizardObject, int wizardParameterId, IEnumerable<RowDataValueObject> rows)
+        {
+            var values = rows.Select(x => x.ParameterNameValuePair?.Value).Where(x => !string.IsNullOrEmpty(x)).Distinct().ToList();
+            if (values.Count > 0)
+            {
+                wizardObject.WizardObjectData.WizardStoredData.Add(new StoredData(wizardParameterId, string.Join(", ", values)));
+            }
+        }
+
         /// <summary>
         /// The largest of the rows' parameter values (compared in base units), in the wizard parameter's unit and
         /// prefix when it has one; when no value is a number, the first value given; else an empty value.

@@ -10,6 +10,20 @@ namespace WData
     public static class DataConverter
     {
         /// <summary>
+        /// A value as the wizard parameter stores it: a number with unit in the parameter's unit and prefix when it has
+        /// one, else the value's text; null stays null.
+        /// </summary>
+        public static string ConvertStoredValue(WizardParameter wizardParameter, object value)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+            var stored = new StoredValue(value.ToString());
+            return wizardParameter?.UnitAndPrefix?.Unit != null && stored.IsFloat ? stored.ConvertToNewPrefix(wizardParameter.UnitAndPrefix).ToString() : value.ToString();
+        }
+
+        /// <summary>
         /// A stored date ("dd.MM.yyyy[ HH:mm:ss]") in the current culture: the short date, with the short time when the
         /// value has a time of day. Text that is no stored date is returned as it is.
         /// </summary>

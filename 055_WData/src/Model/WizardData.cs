@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Xml.Linq;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Interfaces;
 using WData.Interfaces;
@@ -32,10 +33,25 @@ namespace WData
         /// Values the user entered on one page only (by page index), used where the object has no value.
         /// </summary>
         public List<SavedByPageParameter> SavedByPageParameters { get; } = new List<SavedByPageParameter>();
+
+        /// <summary>
+        /// The elements of the tree nodes the report was made from.
+        /// </summary>
+        public List<XElement> StructureXML { get; } = new List<XElement>();
+
+        /// <summary>
+        /// Starts a new header for the certificate of that name.
+        /// </summary>
+        public void CreateHeader(string certificateName)
+        {
+            Header = new WizardDataHeader { CertificateName = certificateName };
+        }
     }
 
     public class WizardDataHeader
     {
+        public string CertificateName { get; set; }
+
         /// <summary>
         /// Ids of the tree nodes the report was made from.
         /// </summary>

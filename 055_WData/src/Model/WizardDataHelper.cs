@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
+using InterLayer.Common.Statuses;
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
+using Manager.Database.Rules.Interface;
 using Manager.Util;
 
 namespace WData
@@ -32,6 +34,11 @@ namespace WData
         /// Stored value of the result (e.g. "0.25 Ohm"); null when the measurement does not have it.
         /// </summary>
         public string ResultValue { get; set; }
+
+        /// <summary>
+        /// The measurement's status.
+        /// </summary>
+        public GeneralStatus Status { get; set; }
     }
 
     /// <summary>
@@ -43,13 +50,13 @@ namespace WData
         /// One entry per measurement of the node (its own and those of its autotests) with the given definition id,
         /// carrying the value of the parameter and of the result asked for (null ids are not read).
         /// </summary>
-        public static List<RowDataValueObject> GetRowDataValueObject(RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId)
+        public static List<RowDataValueObject> GetRowDataValueObject(RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId = null)
         {
             var list = new List<RowDataValueObject>();
             foreach (var measurement in Measurements(data).Where(x => x.iTVD.ObjectID == functionId))
             {
                 var element = measurement.iTVD.Element;
-                var row = new RowDataValueObject { MeasurementId = measurement.Id, FunctionId = functionId, ParameterId = parameterId, ResultId = resultId };
+                var row = new RowDataValueObject { MeasurementId = measurement.Id, FunctionId = functionId, ParameterId = parameterId, ResultId = resultId, Status = measurement.iTVD.Status ?? GeneralStatus.Nothing };
                 if (parameterId.HasValue)
                 {
                     var value = StoredText(element, MStructure.MeasurementParameters, MStructure.MeasurementParameter, parameterId.Value);
@@ -66,6 +73,31 @@ namespace WData
                 list.Add(row);
             }
             return list;
+        }
+
+        /// <summary>
+        /// The worst of the rows that have a result value: a row replaces the one kept so far when the rule fails its
+        /// value against the kept value (BelowLimitStatusRule keeps the highest value, AboveLimitStatusRule the lowest);
+        /// values that are no numbers are weighed by the measurements' status (a failed one is worse). An empty row
+        /// when no row has a value.
+        /// </summary>
+        public static RowDataValueObject CompareResults(this IEnumerable<RowDataValueObject> rows, IStatusRule rule)
+        {
+            RowDataValueObject worst = null;
+            foreach (var row in rows.Where(x => x.ResultValue != null))
+            {
+                if (worst == null)
+                {
+                    worst = row;
+                    continue;
+                }
+                GeneralStatus status = rule.GetStatus(worst.ResultValue, row.ResultValue).Status;
+                if (status == GeneralStatus.Fail || (status == GeneralStatus.Nothing && row.Status == GeneralStatus.Fail && worst.Status != GeneralStatus.Fail))
+                {
+                    worst = row;
+                }
+            }
+            return worst ?? new RowDataValueObject();
         }
 
         /// <summary>

@@ -1,0 +1,141 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Xml.Linq;
+using DevExpress.XtraEditors;
+using Manager.Database.Parser;
+using Microsoft.Extensions.Configuration;
+using MlRep.Reader;
+using Reports;
+using Reports.Components;
+using WData.Exceptions;
+using Xunit;
+
+namespace Manager.Tests
+{
+    /// <summary>
+    /// The BS 7671 certificates (plug-ins on the family base Reports.BS7671) made from a project as the project
+    /// window's "Report" makes them: pages and PDF.
+    /// </summary>
+    public class ReportsBS7671Tests
+    {
+        static ReportsBS7671Tests()
+        {
+            TestApplication.Setup();
+            IConfiguration configuration = Program.LoadConfiguration(AppDomain.CurrentDomain.BaseDirectory);
+            Start.LoadDefinitions(configuration);
+            Start.LoadSettings();
+        }
+
+        private static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>
+            new XElement(name, new XAttribute("Id", id), new XElement("ObjectID", objectId), new XElement("Name", nodeName), content);
+
+        private static XElement Values(string container, string item, params (int Id, string Value)[] values) =>
+            new XElement(container, values.Select(a => new XElement(item, new XAttribute("Id", a.Id), new XElement("Value", a.Value))));
+
+        private static XElement Measurement(string id, int objectId, (int Id, string Value)[] parameters, params (int Id, string Value)[] results) =>
+            Node("Measurement", id, objectId, "M" + id,
+                Values("MeasurementParameters", "MeasurementParameter", new[] { (1, "05.03.2024 14:07:09") }.Concat(parameters).ToArray()),
+                Values("MeasurementResults", "MeasurementResult", results));
+
+        private static readonly (int, string)[] None = new (int, string)[0];
+
+        /// <summary>
+        /// A project (1) with an installation (2, TN-C-S) holding a final circuit (9) with two continuity tests, two
+        /// insulation tests, an RCD test and a loop test.
+        /// </summary>
+        private static string WriteProject()
+        {
+            var document = new XElement("Database",
+                new XElement("Header", new XElement("RegionId", 1000), new XElement("ChildRegionId", 1001)),
+                new XElement("Data",
+                    Node("StructureObject", "p1", 1, "Site", new XElement("ParentID", -1)),
+                    Node("StructureObject", "o1", 2, "Board DB1", new XElement("ParentID", "p1"),
+                        Values("Parameters", "Parameter", (1, "Board DB1"), (3, "TN-C-S"))),
+                    Node("StructureObject", "c1", 9, "Kitchen ring", new XElement("ParentID", "o1"),
+                        Values("Parameters", "Parameter", (1, "Kitchen ring"), (6, "B16")),
+                        new XElement("Measurements",
+                            Measurement("m1", 58, None, (97, "0.21 Ohm"), (99, "0.22 Ohm"), (101, "0.35 Ohm"), (105, "0.42 Ohm")),
+                            Measurement("m2", 58, None, (105, "0.57 Ohm")),
+                            Measurement("m3", 171, None, (12, "250 MOhm")),
+                            Measurement("m4", 171, None, (12, "180 MOhm")),
+                            Measurement("m5", 14, None, (116, "18 ms"), (120, "12 ms")),
+                            Measurement("m6", 15, new[] { (108, "B"), (28, "16 A") }, (205, "0.85 Ohm"))))));
+            string folder = Path.Combine(Path.GetTempPath(), "bs7671-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string path = Path.Combine(folder, "circuits.padfx");
+            using (var zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(zip.CreateEntry("DataSource.padf").Open()))
+            {
+                writer.Write(document.ToString());
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// The template of that file name paired with the plug-in of its certificate, from the folders copied beside
+        /// the tests.
+        /// </summary>
+        private static MlReport Template(string zipName, int certificateId)
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            var plugin = new ReportPluginManager(Path.Combine(folder, ReportPluginManager.ReportsFolderName)).ReportPlugins.Single(x => x.CertificateDefinition?.Id == certificateId);
+            string file = Path.Combine(folder, "ReportVariations", zipName);
+            using (var stream = File.OpenRead(file))
+            using (var entity = new MlReportProjectExtractor().GetReportFromArchiveStream(stream))
+            {
+                return new MlReport(entity, file) { IReport = plugin };
+            }
+        }
+
+        private static string Shown(CertificatePage page, int wizardParameterId) =>
+            page.Controls.OfType<ComboBoxEdit>().Single(x => (string)x.Tag == wizardParameterId.ToString()).Text;
+
+        [Fact]
+        public void Minor_works_certificate_of_a_circuit_shows_its_worst_results_and_exports_them()
+        {
+            var project = PadfxParser.OpenPadfx(new FileInfo(WriteProject()), true);
+            string pdf = Path.Combine(Path.GetTempPath(), "meiwc-" + Guid.NewGuid().ToString("N") + ".pdf");
+            string[] shown = null;
+            UiThread.Run(() =>
+            {
+                var pages = ReportMaker.CreatePages(Template("MEIWC_18th_en.zip", 60), project, project.Where(x => x.Id == "c1"));
+                var page = Assert.Single(pages);
+                shown = new[] { 1, 3, 338, 340, 341, 342, 262, 267, 272, 258, 259, 264 }.Select(x => Shown(page, x)).ToArray();
+                using (var stream = File.Create(pdf))
+                {
+                    ReportMaker.ExportPdf(pages, stream);
+                }
+                pages.ForEach(x => x.Dispose());
+                return 0;
+            });
+
+            Assert.Equal(new[] { "Kitchen ring", "TN-C-S", "0.57 Ohm", "0.57 Ohm", "0.22 Ohm", "0.35 Ohm", "180 MOhm", "18 ms", "12 ms", "B", "16 A", "0.85 Ohm" }, shown);
+            string text = PdfText(pdf);
+            Assert.Contains("0.57 Ohm", text);
+            Assert.Contains("180 MOhm", text);
+        }
+
+        [Fact]
+        public void Minor_works_certificate_refuses_a_node_that_is_no_circuit()
+        {
+            var project = PadfxParser.OpenPadfx(new FileInfo(WriteProject()), true);
+
+            var error = Assert.Throws<WizardDataException>(() => UiThread.Run(() => ReportMaker.CreatePages(Template("MEIWC_18th_en.zip", 60), project, project.Where(x => x.Id == "o1"))));
+
+            Assert.Equal(WizardDataErrorType.NoMatchingObjects, error.ErrorType);
+        }
+
+        private static string PdfText(string pdf)
+        {
+            using (var process = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
+            {
+                string text = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return text;
+            }
+        }
+    }
+}
