@@ -13,7 +13,6 @@ using Manager;
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Rules;
-using Manager.Translation;
 using Manager.Util;
 using Reports.BS7671.IET.EICR_18th;
 using Reports.Helper;

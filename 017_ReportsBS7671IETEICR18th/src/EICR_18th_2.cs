@@ -8,9 +8,7 @@ using PdfSharp.Drawing;
 using WData;
 using Manager.DevHelper;
 using Reports.Helper;
-using Manager.Helper;
 using PdfSharp.Pdf;
-using Manager.Interface;
 
 
 namespace Reports.BS7671.IET.EICR_18th

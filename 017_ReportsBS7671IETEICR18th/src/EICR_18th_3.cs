@@ -5,8 +5,8 @@ using System.Data.OleDb;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
-using WizardData;
-using Util;
+using WData;
+using Manager.Util;
 using Reports;
 
 namespace Reports.BS7671.IET.EICR_18th

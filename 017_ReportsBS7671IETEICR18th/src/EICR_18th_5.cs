@@ -27,7 +27,7 @@ namespace Reports.BS7671.IET.EICR_18th
   /// whose row limit and table id come from the t_tablePanel tag ("1;17" gives table 1 and 17
   /// rows).
   /// </summary>
-  public class EICR_18th_5 : PageA4Landscape
+  public class EICR_18th_5C : PageA4Landscape
   {
     private IContainer components;
     private PanelControlEx t_tablePanel;
@@ -94,7 +94,7 @@ namespace Reports.BS7671.IET.EICR_18th
     /// <summary>
     /// The PDF template file and stream number tie this page to its printed counterpart.
     /// </summary>
-    public EICR_18th_5()
+    public EICR_18th_5C()
     {
       this.InitializeComponent();
       base.PdfPageFilePath = "EICR_18th_5.pdf";
@@ -104,7 +104,7 @@ namespace Reports.BS7671.IET.EICR_18th
     /// <summary>
     /// Chains to the parameterless constructor so the controls exist before the page info is set.
     /// </summary>
-    public EICR_18th_5(ReportPageInfo info) : this()
+    public EICR_18th_5C(ReportPageInfo info) : this()
     {
       base.ReportPageInfo = info;
       this.Text = info.WizardObject.Name;
@@ -215,7 +215,7 @@ namespace Reports.BS7671.IET.EICR_18th
     private void InitializeComponent()
     {
       GridLevelNode gridLevelNode1 = new GridLevelNode();
-      ComponentResourceManager resources = new ComponentResourceManager(typeof(EICR_18th_5));
+      ComponentResourceManager resources = new ComponentResourceManager(typeof(EICR_18th_5C));
       this.t_tablePanel = new PanelControlEx();
       this.gridControl1 = new ReportGridControl();
       this.gridView1 = new ReportGridView();

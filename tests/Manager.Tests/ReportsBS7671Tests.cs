@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
@@ -43,26 +44,35 @@ namespace Manager.Tests
         private static readonly (int, string)[] None = new (int, string)[0];
 
         /// <summary>
-        /// A project (1) with an installation (2, TN-C-S) holding a final circuit (9) with two continuity tests, two
-        /// insulation tests, an RCD test and a loop test.
+        /// A final circuit (9) with two continuity tests, two insulation tests, an RCD test and a loop test with its
+        /// limit; k varies the values.
         /// </summary>
-        private static string WriteProject()
+        private static XElement Circuit(string id, string parent, string name, int k) =>
+            Node("StructureObject", id, 9, name, new XElement("ParentID", parent),
+                Values("Parameters", "Parameter", (1, name), (6, "B16")),
+                new XElement("Measurements",
+                    Measurement(id + "m1", 58, None, (97, $"0.2{k} Ohm"), (99, $"0.3{k} Ohm"), (101, $"0.4{k} Ohm"), (105, $"0.4{k} Ohm")),
+                    Measurement(id + "m2", 58, None, (105, $"0.5{k} Ohm")),
+                    Measurement(id + "m3", 171, None, (12, $"2{k}0 MOhm")),
+                    Measurement(id + "m4", 171, None, (12, $"1{k}0 MOhm")),
+                    Measurement(id + "m5", 14, None, (116, $"1{k} ms"), (120, $"{k} ms")),
+                    Measurement(id + "m6", 15, new[] { (108, "B"), (28, "16 A") }, (205, $"0.8{k} Ohm")).WithLimit(14, $"1.{k} Ohm")));
+
+        /// <summary>
+        /// A project (1) with an installation (2, TN-C-S) holding the kitchen circuit (values 7) and the lighting
+        /// circuit (values 3).
+        /// </summary>
+        private static string WriteProject() => WriteProject(
+            Node("StructureObject", "p1", 1, "Site", new XElement("ParentID", -1), Values("Parameters", "Parameter", (1, "Site"), (2, "Workshop extension"))),
+            Node("StructureObject", "o1", 2, "Board DB1", new XElement("ParentID", "p1"), Values("Parameters", "Parameter", (1, "Board DB1"), (3, "TN-C-S"))),
+            Circuit("c1", "o1", "Kitchen ring", 7),
+            Circuit("c2", "o1", "Lighting", 3));
+
+        private static string WriteProject(params XElement[] nodes)
         {
             var document = new XElement("Database",
                 new XElement("Header", new XElement("RegionId", 1000), new XElement("ChildRegionId", 1001)),
-                new XElement("Data",
-                    Node("StructureObject", "p1", 1, "Site", new XElement("ParentID", -1)),
-                    Node("StructureObject", "o1", 2, "Board DB1", new XElement("ParentID", "p1"),
-                        Values("Parameters", "Parameter", (1, "Board DB1"), (3, "TN-C-S"))),
-                    Node("StructureObject", "c1", 9, "Kitchen ring", new XElement("ParentID", "o1"),
-                        Values("Parameters", "Parameter", (1, "Kitchen ring"), (6, "B16")),
-                        new XElement("Measurements",
-                            Measurement("m1", 58, None, (97, "0.21 Ohm"), (99, "0.22 Ohm"), (101, "0.35 Ohm"), (105, "0.42 Ohm")),
-                            Measurement("m2", 58, None, (105, "0.57 Ohm")),
-                            Measurement("m3", 171, None, (12, "250 MOhm")),
-                            Measurement("m4", 171, None, (12, "180 MOhm")),
-                            Measurement("m5", 14, None, (116, "18 ms"), (120, "12 ms")),
-                            Measurement("m6", 15, new[] { (108, "B"), (28, "16 A") }, (205, "0.85 Ohm"))))));
+                new XElement("Data", nodes));
             string folder = Path.Combine(Path.GetTempPath(), "bs7671-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string path = Path.Combine(folder, "circuits.padfx");
@@ -112,10 +122,10 @@ namespace Manager.Tests
                 return 0;
             });
 
-            Assert.Equal(new[] { "Kitchen ring", "TN-C-S", "0.57 Ohm", "0.57 Ohm", "0.22 Ohm", "0.35 Ohm", "180 MOhm", "18 ms", "12 ms", "B", "16 A", "0.85 Ohm" }, shown);
+            Assert.Equal(new[] { "Kitchen ring", "TN-C-S", "0.57 Ohm", "0.57 Ohm", "0.37 Ohm", "0.47 Ohm", "170 MOhm", "17 ms", "7 ms", "B", "16 A", "0.87 Ohm" }, shown);
             string text = PdfText(pdf);
             Assert.Contains("0.57 Ohm", text);
-            Assert.Contains("180 MOhm", text);
+            Assert.Contains("170 MOhm", text);
         }
 
         [Fact]
@@ -128,6 +138,48 @@ namespace Manager.Tests
             Assert.Equal(WizardDataErrorType.NoMatchingObjects, error.ErrorType);
         }
 
+        [Fact]
+        public void Condition_report_of_an_installation_has_four_pages_and_the_circuit_schedule_with_worst_values()
+        {
+            var project = PadfxParser.OpenPadfx(new FileInfo(WriteProject()), true);
+            string pdf = Path.Combine(Path.GetTempPath(), "eicr-" + Guid.NewGuid().ToString("N") + ".pdf");
+            string[] pageTypes = null;
+            string[][] rows = null;
+            UiThread.Run(() =>
+            {
+                var pages = ReportMaker.CreatePages(Template("EICR_18th_en.zip", 58), project, project.Where(x => x.Id == "o1"));
+                pageTypes = pages.Select(x => x.GetType().Name).ToArray();
+                var table = pages.Last().ReportPageInfo.WizardObject.WizardObjectData.WizardTables.Single(x => x.TableId == 1).Table;
+                rows = table.Rows.Cast<DataRow>().Select(x => new[] { "227", "228", "229", "230", "238", "241", "243", "244", "249" }.Select(c => x[c].ToString()).ToArray()).ToArray();
+                using (var stream = File.Create(pdf))
+                {
+                    ReportMaker.ExportPdf(pages, stream);
+                }
+                pages.ForEach(x => x.Dispose());
+                return 0;
+            });
+
+            Assert.Equal(new[] { "EICR_18th_1", "EICR_18th_2", "EICR_18th_3", "EICR_18th_4", "EICR_18th_5C" }, pageTypes);
+            Assert.Equal(new[] { "Kitchen ring", "60898", "B", "16 A", "0.57 Ohm", "170 MOhm", "0.87 Ohm", "17 ms", "1.7 Ohm" }, rows[0]);
+            Assert.Equal("Lighting", rows[1][0]);
+            string text = PdfText(pdf);
+            Assert.Contains("Board DB1", text);
+            Assert.Contains("Lighting", text);
+            Assert.Contains("170", text);
+        }
+
+        [Fact]
+        public void Condition_report_refuses_a_root_whose_first_object_is_no_project()
+        {
+            var project = PadfxParser.OpenPadfx(new FileInfo(WriteProject(
+                Node("StructureObject", "r", 0, "Root", new XElement("ParentID", -1)),
+                Node("StructureObject", "o1", 2, "Board DB1", new XElement("ParentID", "r")))), true);
+
+            var error = Assert.Throws<WizardDataException>(() => UiThread.Run(() => ReportMaker.CreatePages(Template("EICR_18th_en.zip", 58), project, project.Where(x => x.Id == "r"))));
+
+            Assert.Equal(WizardDataErrorType.NoObjectsAvailable, error.ErrorType);
+        }
+
         private static string PdfText(string pdf)
         {
             using (var process = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
@@ -136,6 +188,18 @@ namespace Manager.Tests
                 process.WaitForExit();
                 return text;
             }
+        }
+    }
+
+    internal static class MeasurementElementExtensions
+    {
+        /// <summary>
+        /// The measurement with a limit of that id.
+        /// </summary>
+        public static XElement WithLimit(this XElement measurement, int limitId, string value)
+        {
+            measurement.Add(new XElement("MeasurementLimits", new XElement("MeasurementLimit", new XAttribute("Id", limitId), new XElement("Value", value))));
+            return measurement;
         }
     }
 }

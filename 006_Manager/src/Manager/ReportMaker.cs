@@ -62,7 +62,9 @@ namespace Manager
                 {
                     page.AcceptChanges();
                     page.InitializePdfPage(document);
-                    page.CreateAndFillPdfPages(document.ReferencedPage(page), document, new PdfPrintSettings { CorrX = 595.0 / page.Width, CorrY = 842.0 / page.Height });
+                    // An A4 page in points, across for a landscape page.
+                    bool landscape = page.Width > page.Height;
+                    page.CreateAndFillPdfPages(document.ReferencedPage(page), document, new PdfPrintSettings { CorrX = (landscape ? 842.0 : 595.0) / page.Width, CorrY = (landscape ? 595.0 : 842.0) / page.Height });
                 }
                 document.Save(stream);
             }

@@ -15,6 +15,32 @@ namespace Reports.CustomControls
     }
 
     /// <summary>
+    /// A combo box that shows a value with unit as its number alone ("0.57 Ohm" as "0.57").
+    /// </summary>
+    public class NoUnitComboBoxEdit : ComboBoxEdit
+    {
+        public override object EditValue
+        {
+            get => base.EditValue;
+            set => base.EditValue = value is string text ? new Manager.Util.StoredValue(text).ToStringWithoutUnit() : value;
+        }
+    }
+
+    /// <summary>
+    /// The picture of the signature of the one who signs the page.
+    /// </summary>
+    public class SignaturePictureEdit : PictureEdit
+    {
+    }
+
+    /// <summary>
+    /// The place marked on the page where the signature goes.
+    /// </summary>
+    public class SignaturePlaceholder : BaseEdit
+    {
+    }
+
+    /// <summary>
     /// A memo editor shown on one line.
     /// </summary>
     public class SingleLineMemoExEdit : BaseEdit
@@ -31,6 +57,15 @@ namespace Reports.CustomControls
 
 namespace Reports
 {
+    /// <summary>
+    /// The panel that holds a page's table (grid and row template); with SkipAndSetFirstRow the table's first row is
+    /// its own heading row.
+    /// </summary>
+    public class PanelControlEx : PanelControl
+    {
+        public bool SkipAndSetFirstRow { get; set; }
+    }
+
     /// <summary>
     /// A field of Properties.MaxLength character boxes: each character of the value is one button (its caption),
     /// printed in its own box.

@@ -2,12 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using InterLayer.Certificates;
 using InterLayer.Wizard.WizardParameters;
+using Manager.Database.Rules;
+using Manager.Database.Rules.Interface;
 using Manager.Util;
 using Reports.Interfaces;
 using WData;
@@ -17,6 +20,114 @@ namespace Reports.Helper
 {
     public static class ReportUtils
     {
+        /// <summary>
+        /// Writes the worst result value of the rows into the row's column of the wizard parameter (made when missing),
+        /// in the parameter's unit: worst as the measurement's limit of that result rates it (a value that must stay
+        /// above its limit is worst when lowest), else the highest. Nothing when no row has a value.
+        /// </summary>
+        public static void AddWorstResult(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
+        {
+            var list = rows.ToList();
+            var worst = list.CompareResults(RuleOfResult(list.FirstOrDefault(x => x.ResultValue != null)));
+            if (worst.ResultValue != null)
+            {
+                SetRowValue(row, wizardParameter, DataConverter.ConvertStoredValue(wizardParameter, worst.ResultValue));
+            }
+        }
+
+        /// <summary>
+        /// Writes the strictest limit of the rows into the row's column of the wizard parameter (made when missing): the
+        /// lowest of limits a value must stay below, the highest of those it must stay above.
+        /// </summary>
+        public static void AddWorstLimitValue(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
+        {
+            var limits = rows.Where(x => !string.IsNullOrEmpty(x.LimitValue)).ToList();
+            if (limits.Count == 0)
+            {
+                return;
+            }
+            var rule = RuleOfResult(limits[0]);
+            var asResults = limits.Select(x => new RowDataValueObject { ResultValue = x.LimitValue, Status = x.Status });
+            // The strictest limit is the one the rule of its result rates best: the opposite rule picks it as worst.
+            var strictest = asResults.CompareResults(rule is AboveLimitStatusRule ? (IStatusRule)new BelowLimitStatusRule() : new AboveLimitStatusRule());
+            SetRowValue(row, wizardParameter, DataConverter.ConvertStoredValue(wizardParameter, strictest.ResultValue));
+        }
+
+        /// <summary>
+        /// Writes the different non-empty parameter values of the rows (joined by ", ") into the row's column of the
+        /// wizard parameter (made when missing); nothing when the rows have none.
+        /// </summary>
+        public static void AddRowParameterValue(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
+        {
+            var values = rows.Select(x => x.ParameterNameValuePair?.Value).Where(x => !string.IsNullOrEmpty(x)).Distinct().ToList();
+            if (values.Count > 0)
+            {
+                SetRowValue(row, wizardParameter, string.Join(", ", values));
+            }
+        }
+
+        /// <summary>
+        /// A fuse type without the leading standard's "BS" ("BS 88-3" gives "88-3").
+        /// </summary>
+        public static string Remove_BS_FromFuse(string fuse)
+        {
+            return fuse == null ? null : Regex.Replace(fuse, @"^\s*BS\s*", string.Empty);
+        }
+
+        /// <summary>
+        /// Adds to the table one text column per editor of the row template (named by the editor's Tag).
+        /// </summary>
+        public static void CreateColumnsInDataTable(IReportPlugin report, CertificatePage page, WizardTable wizardTable, PanelControl rowPanel, GridControl gridControl, GridView gridView, Certificate certificate)
+        {
+            foreach (var name in rowPanel.Controls.Cast<Control>().Select(x => x.Tag as string).Where(x => !string.IsNullOrEmpty(x)))
+            {
+                if (!wizardTable.Table.Columns.Contains(name))
+                {
+                    wizardTable.Table.Columns.Add(name);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills the table with as many empty rows as the table panel's Tag "tableId;rowsPerPage" gives.
+        /// </summary>
+        public static void CreateEmptyDataSource(WizardTable wizardTable, PanelControl tablePanel, GridView gridView)
+        {
+            int rows = Convert.ToInt32(tablePanel.Tag.ToString().Split(';')[1]);
+            for (int i = 0; i < rows; i++)
+            {
+                wizardTable.Table.Rows.Add(wizardTable.Table.NewRow());
+            }
+        }
+
+        private static void SetRowValue(DataRow row, WizardParameter wizardParameter, string value)
+        {
+            string column = wizardParameter.Id.ToString();
+            if (!row.Table.Columns.Contains(column))
+            {
+                row.Table.Columns.Add(column);
+            }
+            row[column] = value;
+        }
+
+        /// <summary>
+        /// The rule of the limit the row's measurement definition checks its result with; BelowLimitStatusRule (the
+        /// highest value is worst) when it has none.
+        /// </summary>
+        private static IStatusRule RuleOfResult(RowDataValueObject row)
+        {
+            string comparer = row == null ? null : InterLayer.InterLayer.IntLayer.Measurements.GetById(row.FunctionId)?.ResultLimits
+                .FirstOrDefault(x => x.Result?.Id == row.ResultId)?.Comparer;
+            switch (comparer?.Trim())
+            {
+                case ">":
+                case ">=":
+                    return new AboveLimitStatusRule();
+                default:
+                    return new BelowLimitStatusRule();
+            }
+        }
+
         /// <summary>
         /// Stores the different non-empty parameter values of the rows (in their order, joined by ", ") under the wizard
         /// parameter; nothing when the rows have none.

@@ -11,7 +11,7 @@ namespace WData
     {
         /// <summary>
         /// A value as the wizard parameter stores it: a number with unit in the parameter's unit and prefix when it has
-        /// one, else the value's text; null stays null.
+        /// one (unit 0 is none), else the value's text; null stays null.
         /// </summary>
         public static string ConvertStoredValue(WizardParameter wizardParameter, object value)
         {
@@ -20,7 +20,7 @@ namespace WData
                 return null;
             }
             var stored = new StoredValue(value.ToString());
-            return wizardParameter?.UnitAndPrefix?.Unit != null && stored.IsFloat ? stored.ConvertToNewPrefix(wizardParameter.UnitAndPrefix).ToString() : value.ToString();
+            return wizardParameter?.UnitAndPrefix?.Unit != null && wizardParameter.UnitAndPrefix.Unit.Id != 0 && stored.IsFloat ? stored.ConvertToNewPrefix(wizardParameter.UnitAndPrefix).ToString() : value.ToString();
         }
 
         /// <summary>

@@ -39,6 +39,13 @@ namespace WData
         /// The measurement's status.
         /// </summary>
         public GeneralStatus Status { get; set; }
+
+        public int? LimitId { get; set; }
+
+        /// <summary>
+        /// Stored value of the limit (e.g. "1.44 Ohm"); null when the measurement does not have it.
+        /// </summary>
+        public string LimitValue { get; set; }
     }
 
     /// <summary>
@@ -49,17 +56,21 @@ namespace WData
         /// <summary>
         /// One entry per measurement of the node (its own and those of its autotests) with the given definition id,
         /// carrying the value of the parameter and of the result asked for (null ids are not read).
+        /// With instruments, the instruments of those measurements are added to it (once each); with attributeId, a
+        /// value with several attribute values gives the one of that attribute; with limitId, the limit of that id is
+        /// read too.
         /// </summary>
-        public static List<RowDataValueObject> GetRowDataValueObject(RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId = null)
+        public static List<RowDataValueObject> GetRowDataValueObject(RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId = null,
+            Instruments instruments = null, int? attributeId = null, int? limitId = null)
         {
             var list = new List<RowDataValueObject>();
             foreach (var measurement in Measurements(data).Where(x => x.iTVD.ObjectID == functionId))
             {
                 var element = measurement.iTVD.Element;
-                var row = new RowDataValueObject { MeasurementId = measurement.Id, FunctionId = functionId, ParameterId = parameterId, ResultId = resultId, Status = measurement.iTVD.Status ?? GeneralStatus.Nothing };
+                var row = new RowDataValueObject { MeasurementId = measurement.Id, FunctionId = functionId, ParameterId = parameterId, ResultId = resultId, Status = measurement.iTVD.Status ?? GeneralStatus.Nothing, LimitId = limitId };
                 if (parameterId.HasValue)
                 {
-                    var value = StoredText(element, MStructure.MeasurementParameters, MStructure.MeasurementParameter, parameterId.Value);
+                    var value = StoredText(element, MStructure.MeasurementParameters, MStructure.MeasurementParameter, parameterId.Value, attributeId);
                     if (value != null)
                     {
                         var definition = InterLayer.InterLayer.IntLayer.MeasurementParameters.GetById(parameterId.Value);
@@ -68,7 +79,21 @@ namespace WData
                 }
                 if (resultId.HasValue)
                 {
-                    row.ResultValue = StoredText(element, MStructure.MeasurementResults, MStructure.MeasurementResult, resultId.Value);
+                    row.ResultValue = StoredText(element, MStructure.MeasurementResults, MStructure.MeasurementResult, resultId.Value, attributeId);
+                }
+                if (limitId.HasValue)
+                {
+                    row.LimitValue = StoredText(element, MStructure.MeasurementLimits, MStructure.MeasurementLimit, limitId.Value, attributeId);
+                }
+                if (instruments != null)
+                {
+                    foreach (var instrument in measurement.iTVD.GetInstrumentInfo() ?? new Instruments())
+                    {
+                        if (!instruments.Contains(instrument))
+                        {
+                            instruments.Add(instrument);
+                        }
+                    }
                 }
                 list.Add(row);
             }
@@ -127,15 +152,20 @@ namespace WData
         }
 
         /// <summary>
-        /// The stored text of the item with that id (a value with several attribute values gives its first).
+        /// The stored text of the item with that id (a value with several attribute values gives the one of the attribute
+        /// asked for, else its first).
         /// </summary>
-        private static string StoredText(XElement measurement, MStructure listName, MStructure itemName, int id)
+        private static string StoredText(XElement measurement, MStructure listName, MStructure itemName, int id, int? attributeId = null)
         {
             var item = measurement?.Element(listName.StringValue)?.Elements(itemName.StringValue)
                 .FirstOrDefault(x => (string)x.Attribute(MStructure.Id.StringValue) == id.ToString());
             if (item == null)
             {
                 return null;
+            }
+            if (attributeId.HasValue && item.Element(MStructure.Value.StringValue) == null)
+            {
+                return (string)item.Descendants(MStructure.Value.StringValue).FirstOrDefault(x => (string)x.Attribute("AttributeID") == attributeId.Value.ToString());
             }
             return (string)item.Element(MStructure.Value.StringValue) ?? (string)item.Descendants(MStructure.Value.StringValue).FirstOrDefault();
         }

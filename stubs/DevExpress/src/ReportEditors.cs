@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -55,6 +56,15 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : List<EditorButton>
     {
     }
+
+    /// <summary>
+    /// How a check editor shows a value that is no yes or no.
+    /// </summary>
+    public enum StyleIndeterminate
+    {
+        Unchecked,
+        Inactive
+    }
 }
 
 namespace DevExpress.XtraEditors.Repository
@@ -75,6 +85,8 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
 
         public bool AutoHeight { get; set; } = true;
+
+        public string Name { get; set; }
 
         public void BeginInit()
         {
@@ -103,6 +115,68 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
+        /// <summary>
+        /// The settings of the time part of the drop-down calendar.
+        /// </summary>
+        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+    }
+
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+    }
+
+    /// <summary>
+    /// The settings of a check editor: its caption beside the box and where the box stands.
+    /// </summary>
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        private HorzAlignment glyphAlignment;
+
+        public string Caption
+        {
+            get => Owner?.Controls.OfType<CheckBox>().FirstOrDefault()?.Text ?? string.Empty;
+            set
+            {
+                var box = Owner?.Controls.OfType<CheckBox>().FirstOrDefault();
+                if (box != null)
+                {
+                    box.Text = value;
+                }
+            }
+        }
+
+        public HorzAlignment GlyphAlignment
+        {
+            get => glyphAlignment;
+            set
+            {
+                glyphAlignment = value;
+                var box = Owner?.Controls.OfType<CheckBox>().FirstOrDefault();
+                if (box != null)
+                {
+                    box.CheckAlign = value == HorzAlignment.Center ? ContentAlignment.MiddleCenter
+                        : value == HorzAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
+                }
+            }
+        }
+
+        public StyleIndeterminate NullStyle { get; set; }
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItem
+    {
+        public ScrollBars ScrollBars
+        {
+            get => Owner?.Controls.OfType<TextBox>().FirstOrDefault()?.ScrollBars ?? ScrollBars.None;
+            set
+            {
+                var box = Owner?.Controls.OfType<TextBox>().FirstOrDefault();
+                if (box != null)
+                {
+                    box.ScrollBars = value;
+                }
+            }
+        }
     }
 }
 
@@ -238,6 +312,14 @@ namespace DevExpress.XtraEditors
 
     public class CheckEdit : BaseEdit
     {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemCheckEdit();
+        }
+
         protected override Control CreateInnerControl()
         {
             var box = new CheckBox();
@@ -260,6 +342,14 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : BaseEdit
     {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemMemoEdit();
+        }
+
         protected override Control CreateInnerControl()
         {
             return new TextBox { Multiline = true, BorderStyle = BorderStyle.FixedSingle };

@@ -44,6 +44,14 @@ namespace DevExpress.Utils
         Far
     }
 
+    public enum VertAlignment
+    {
+        Default,
+        Top,
+        Center,
+        Bottom
+    }
+
     /// <summary>
     /// How an appearance places its text; a label takes the horizontal alignment over.
     /// </summary>
@@ -56,6 +64,8 @@ namespace DevExpress.Utils
         {
             this.owner = owner;
         }
+
+        public VertAlignment VAlignment { get; set; }
 
         public HorzAlignment HAlignment
         {

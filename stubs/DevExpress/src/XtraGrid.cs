@@ -28,6 +28,8 @@ namespace DevExpress.XtraGrid
 
         public ViewCollection ViewCollection { get; } = new ViewCollection();
 
+        public List<DevExpress.XtraEditors.Repository.RepositoryItem> RepositoryItems { get; } = new List<DevExpress.XtraEditors.Repository.RepositoryItem>();
+
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
@@ -37,6 +39,11 @@ namespace DevExpress.XtraGrid
                 AllowUserToAddRows = view.OptionsBehavior.AllowAddRows != DefaultBoolean.False && !ReadOnly;
                 AllowUserToDeleteRows = view.OptionsBehavior.AllowDeleteRows != DefaultBoolean.False && !ReadOnly;
                 AllowUserToOrderColumns = view.OptionsCustomization.AllowColumnMoving;
+            }
+
+            if (MainView is GridView filteringView)
+            {
+                filteringView.FilterRows(this);
             }
 
             var table = DataSource as DataTable;
@@ -58,6 +65,23 @@ namespace DevExpress.XtraGrid.Views.Base
         Default,
         Never
     }
+
+    public class RowFilterEventArgs : System.EventArgs
+    {
+        public RowFilterEventArgs(int listSourceRow, bool visible)
+        {
+            ListSourceRow = listSourceRow;
+            Visible = visible;
+        }
+
+        public int ListSourceRow { get; }
+
+        public bool Visible { get; set; }
+
+        public bool Handled { get; set; }
+    }
+
+    public delegate void RowFilterEventHandler(object sender, RowFilterEventArgs e);
 
     public partial class BaseView : System.ComponentModel.ISupportInitialize
     {
@@ -126,6 +150,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowIndicator { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
+        public int BestFitMaxRowCount { get; set; } = -1;
     }
 
     /// <summary>
@@ -143,5 +168,33 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ScrollVisibility HorzScrollVisibility { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
         public ScrollStyleFlags ScrollStyle { get; set; }
+
+        /// <summary>
+        /// Asked for each row of the data source when the grid is bound: a handler that sets Handled decides whether
+        /// the row is shown.
+        /// </summary>
+        public event RowFilterEventHandler CustomRowFilter;
+
+        internal void FilterRows(DataGridView grid)
+        {
+            if (CustomRowFilter == null)
+            {
+                return;
+            }
+            grid.CurrentCell = null;
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                if (row.IsNewRow)
+                {
+                    continue;
+                }
+                var args = new RowFilterEventArgs(row.Index, row.Visible);
+                CustomRowFilter(this, args);
+                if (args.Handled)
+                {
+                    row.Visible = args.Visible;
+                }
+            }
+        }
     }
 }

@@ -548,6 +548,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridViewAppearances
     {
         public AppearanceObject GroupRow { get; } = new AppearanceObject();
+
+        public AppearanceObject Row { get; } = new AppearanceObject();
     }
 }
 
@@ -633,6 +635,7 @@ namespace DevExpress.Utils
         public Font Font { get; set; } = DefaultFont;
         public AppearanceObjectOptions Options { get; } = new AppearanceObjectOptions();
         public Color ForeColor { get; set; } = SystemColors.ControlText;
+        public Color BackColor { get; set; } = Color.Empty;
 
         public SizeF CalcTextSize(GraphicsCache cache, string text, int width)
         {
