@@ -19,7 +19,6 @@ using Reports.Helper;
 using Reports.Interfaces;
 using WData;
 using WData.Interfaces;
-using BaseObject = Manager.Database.BaseObject;
 
 namespace Reports.BS7671.IET.EICRL_18th
 {
@@ -155,7 +154,7 @@ namespace Reports.BS7671.IET.EICRL_18th
                     if (dataValueObjects.Count <= 0) return;
                     // "Check" is written only when the comparison passes. A failed or other status
                     // leaves the field unset, so the mark never appears as a negative.
-                    if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Passed)
+                    if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Pass)
                     {
                         storedData = new StoredData(357,"Check");
                         objekt.WizardObjectData.WizardStoredData.Add(storedData);
@@ -165,7 +164,7 @@ namespace Reports.BS7671.IET.EICRL_18th
                     dataValueObjects.Clear();
                     dataValueObjects.AddRange(data.GetRowDataValueObject(7, null, 21));
                     if (dataValueObjects.Count <= 0) return;
-                    if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Passed)
+                    if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Pass)
                     {
                         storedData = new StoredData(359, "Check");
                         objekt.WizardObjectData.WizardStoredData.Add(storedData);
@@ -177,7 +176,7 @@ namespace Reports.BS7671.IET.EICRL_18th
                     dataValueObjects.Clear();
                     dataValueObjects.AddRange(data.GetRowDataValueObject(7, null, 21));
                     if (dataValueObjects.Count <= 0) return;
-                    if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Passed)
+                    if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Pass)
                     {
                         storedData = new StoredData(361, "Check");
                         objekt.WizardObjectData.WizardStoredData.Add(storedData);
@@ -187,7 +186,7 @@ namespace Reports.BS7671.IET.EICRL_18th
                     dataValueObjects.Clear();
                     dataValueObjects.AddRange(data.GetRowDataValueObject(7, null, 21));
                     if (dataValueObjects.Count <= 0) return;
-                    if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Passed)
+                    if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Pass)
                     {
                         storedData = new StoredData(358, "Check");
                         objekt.WizardObjectData.WizardStoredData.Add(storedData);
@@ -197,7 +196,7 @@ namespace Reports.BS7671.IET.EICRL_18th
                     dataValueObjects.Clear();
                     dataValueObjects.AddRange(data.GetRowDataValueObject(7, null, 21));
                     if (dataValueObjects.Count <= 0) return;
-                    if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Passed)
+                    if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Pass)
                     {
                         storedData = new StoredData(360, "Check");
                         objekt.WizardObjectData.WizardStoredData.Add(storedData);
@@ -208,7 +207,7 @@ namespace Reports.BS7671.IET.EICRL_18th
                     dataValueObjects.Clear();
                     dataValueObjects.AddRange(data.GetRowDataValueObject(7, null, 21));
                     if (dataValueObjects.Count <= 0) return;
-                    if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Passed)
+                    if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Pass)
                     {
                         storedData = new StoredData(362, "Check");
                         objekt.WizardObjectData.WizardStoredData.Add(storedData);
@@ -243,7 +242,7 @@ namespace Reports.BS7671.IET.EICRL_18th
                     // returning early.
                     if (dataValueObjects.Count > 0)
                     {
-                        if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Passed)
+                        if (dataValueObjects.CompareResults(new AboveLimitStatusRule()).Status == GeneralStatus.Pass)
                         {
                             storedData = new StoredData(353, "Check");
                             objekt.WizardObjectData.WizardStoredData.Add(storedData);

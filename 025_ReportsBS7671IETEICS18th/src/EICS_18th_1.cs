@@ -7,7 +7,6 @@ namespace Reports.BS7671.IET.EICS_18th
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Database;
     using DevExpress.Data;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid;

@@ -59,12 +59,15 @@ namespace Manager.Tests
                     Measurement(id + "m6", 15, new[] { (108, "B"), (28, "16 A") }, (205, $"0.8{k} Ohm")).WithLimit(14, $"1.{k} Ohm")));
 
         /// <summary>
-        /// A project (1) with an installation (2, TN-C-S) holding the kitchen circuit (values 7) and the lighting
-        /// circuit (values 3).
+        /// A project (1) with an installation (2, TN-C-S, two loop tests at its origin) holding the kitchen circuit
+        /// (values 7) and the lighting circuit (values 3).
         /// </summary>
         private static string WriteProject() => WriteProject(
             Node("StructureObject", "p1", 1, "Site", new XElement("ParentID", -1), Values("Parameters", "Parameter", (1, "Site"), (2, "Workshop extension"))),
-            Node("StructureObject", "o1", 2, "Board DB1", new XElement("ParentID", "p1"), Values("Parameters", "Parameter", (1, "Board DB1"), (3, "TN-C-S"))),
+            Node("StructureObject", "o1", 2, "Board DB1", new XElement("ParentID", "p1"), Values("Parameters", "Parameter", (1, "Board DB1"), (3, "TN-C-S")),
+                new XElement("Measurements",
+                    Measurement("o1m1", 15, None, (34, "1.6 kA"), (205, "0.35 Ohm")),
+                    Measurement("o1m2", 15, None, (34, "2.1 kA"), (205, "0.28 Ohm")))),
             Circuit("c1", "o1", "Kitchen ring", 7),
             Circuit("c2", "o1", "Lighting", 3));
 
@@ -122,7 +125,8 @@ namespace Manager.Tests
                 return 0;
             });
 
-            Assert.Equal(new[] { "Kitchen ring", "TN-C-S", "0.57 Ohm", "0.57 Ohm", "0.37 Ohm", "0.47 Ohm", "170 MOhm", "17 ms", "7 ms", "B", "16 A", "0.87 Ohm" }, shown);
+            // The loop impedance (264) is the installation's: its values are stored before the circuit's own.
+            Assert.Equal(new[] { "Kitchen ring", "TN-C-S", "0.57 Ohm", "0.57 Ohm", "0.37 Ohm", "0.47 Ohm", "170 MOhm", "17 ms", "7 ms", "B", "16 A", "0.35 Ohm" }, shown);
             string text = PdfText(pdf);
             Assert.Contains("0.57 Ohm", text);
             Assert.Contains("170 MOhm", text);
@@ -166,6 +170,52 @@ namespace Manager.Tests
             Assert.Contains("Board DB1", text);
             Assert.Contains("Lighting", text);
             Assert.Contains("170", text);
+        }
+
+        [Fact]
+        public void Landscape_condition_report_of_an_installation_has_six_pages_and_the_circuit_schedule()
+        {
+            var project = PadfxParser.OpenPadfx(new FileInfo(WriteProject()), true);
+            string pdf = Path.Combine(Path.GetTempPath(), "eicrl-" + Guid.NewGuid().ToString("N") + ".pdf");
+            string[] pageTypes = null;
+            UiThread.Run(() =>
+            {
+                var pages = ReportMaker.CreatePages(Template("EICRL_18th_en.zip", 59), project, project.Where(x => x.Id == "o1"));
+                pageTypes = pages.Select(x => x.GetType().Name).ToArray();
+                using (var stream = File.Create(pdf))
+                {
+                    ReportMaker.ExportPdf(pages, stream);
+                }
+                pages.ForEach(x => x.Dispose());
+                return 0;
+            });
+
+            Assert.Equal(new[] { "EICRL_A3_1", "EICRL_A3_2", "EICRL_A3_3", "EICRL_A3_4", "EICRL_A3_5", "EICRL_A3_6", "EICRL_A3_7C" }, pageTypes);
+            string text = PdfText(pdf);
+            Assert.Contains("Kitchen ring", text);
+            Assert.Contains("0.57 Ohm", text);
+        }
+
+        [Fact]
+        public void Installation_certificate_shows_the_installation_with_its_worst_supply_values()
+        {
+            var project = PadfxParser.OpenPadfx(new FileInfo(WriteProject()), true);
+            string pdf = Path.Combine(Path.GetTempPath(), "eics-" + Guid.NewGuid().ToString("N") + ".pdf");
+            string[] shown = null;
+            UiThread.Run(() =>
+            {
+                var page = Assert.Single(ReportMaker.CreatePages(Template("EICS_18th_en.zip", 72), project, project.Where(x => x.Id == "c1")));
+                shown = new[] { 1, 38, 39 }.Select(id => page.Controls.OfType<BaseEdit>().Single(x => (string)x.Tag == id.ToString()).Text).ToArray();
+                using (var stream = File.Create(pdf))
+                {
+                    ReportMaker.ExportPdf(new[] { page }, stream);
+                }
+                page.Dispose();
+                return 0;
+            });
+
+            Assert.Equal(new[] { "Board DB1", "1.6", "0.35" }, shown);
+            Assert.Contains("Board DB1", PdfText(pdf));
         }
 
         [Fact]

@@ -62,8 +62,7 @@ namespace Manager
                 {
                     page.AcceptChanges();
                     page.InitializePdfPage(document);
-                    // An A4 page in points, across for a landscape page.
-                    bool landscape = page.Width > page.Height;
+                    bool landscape = page is PageA4Landscape;
                     page.CreateAndFillPdfPages(document.ReferencedPage(page), document, new PdfPrintSettings { CorrX = (landscape ? 842.0 : 595.0) / page.Width, CorrY = (landscape ? 595.0 : 842.0) / page.Height });
                 }
                 document.Save(stream);

@@ -12,11 +12,12 @@ using InterLayer.Wizard.WizardParameters;
 using Manager.Database.Rules;
 using Manager.Database.Rules.Interface;
 using Manager.Util;
+using Reports.Helper;
 using Reports.Interfaces;
 using WData;
 using WData.Interfaces;
 
-namespace Reports.Helper
+namespace Reports
 {
     public static class ReportUtils
     {
@@ -97,6 +98,59 @@ namespace Reports.Helper
             for (int i = 0; i < rows; i++)
             {
                 wizardTable.Table.Rows.Add(wizardTable.Table.NewRow());
+            }
+        }
+
+        /// <summary>
+        /// Before a pick list opens from a drop-down button: shows the affiliation records in the list's grid and
+        /// gives the button and the wizard-parameter ids its Tag names ("81;82;...") that a chosen record fills.
+        /// </summary>
+        public static void ShowDropDownControl(object sender, EventArgs e, GridView gridView, GridControl gridControl, Certificate certificate, out DropDownButton activeDropDownButton, out string[] fields)
+        {
+            activeDropDownButton = sender as DropDownButton;
+            fields = ShowAffiliations(sender, gridControl);
+        }
+
+        /// <summary>
+        /// Puts into each of the page's editors whose Tag is one of the fields (wizard-parameter ids) the record's
+        /// value of the structure parameter that wizard parameter shows.
+        /// </summary>
+        public static void fillControlWithAffiliationFromFileRow(Manager.Database.StructureDefinition.Parameters.GenericValueParameter record, string[] fields, ReportPageInfo reportPageInfo, Control.ControlCollection controls)
+        {
+            var certificate = reportPageInfo.IReport.CertificateDefinition;
+            foreach (string field in fields)
+            {
+                var structureParameterId = int.TryParse(field, out int id) ? certificate.WizardParameters.GetById(id)?.StructureParameterId : null;
+                if (structureParameterId == null || !record.Values.TryGetValue(structureParameterId.Value, out string value))
+                {
+                    continue;
+                }
+                foreach (var editor in Descendants(controls).OfType<BaseEdit>().Where(x => x.Tag as string == field))
+                {
+                    editor.EditValue = value;
+                }
+            }
+        }
+
+        private static string[] ShowAffiliations(object sender, GridControl gridControl)
+        {
+            if (gridControl.BindingContext == null)
+            {
+                gridControl.BindingContext = new BindingContext();
+            }
+            gridControl.DataSource = Manager.Database.AffiliationFromFile.AffiliationObjectCollection.AffObjectColl.ToList();
+            return ((sender as Control)?.Tag as string ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        private static IEnumerable<Control> Descendants(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                yield return control;
+                foreach (var inner in Descendants(control.Controls))
+                {
+                    yield return inner;
+                }
             }
         }
 

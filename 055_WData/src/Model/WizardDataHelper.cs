@@ -60,7 +60,7 @@ namespace WData
         /// value with several attribute values gives the one of that attribute; with limitId, the limit of that id is
         /// read too.
         /// </summary>
-        public static List<RowDataValueObject> GetRowDataValueObject(RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId = null,
+        public static List<RowDataValueObject> GetRowDataValueObject(this RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId = null,
             Instruments instruments = null, int? attributeId = null, int? limitId = null)
         {
             var list = new List<RowDataValueObject>();

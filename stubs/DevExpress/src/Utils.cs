@@ -55,3 +55,20 @@ namespace DevExpress.Utils.Drawing.Helpers
     {
     }
 }
+
+namespace DevExpress.Utils.Extensions
+{
+    public static class EnumerableExtensions
+    {
+        /// <summary>
+        /// Runs the action on each item.
+        /// </summary>
+        public static void ForEach<T>(this System.Collections.Generic.IEnumerable<T> items, System.Action<T> action)
+        {
+            foreach (T item in items)
+            {
+                action(item);
+            }
+        }
+    }
+}

@@ -52,6 +52,13 @@ namespace DevExpress.Utils
         Bottom
     }
 
+    public enum WordWrap
+    {
+        Default,
+        Wrap,
+        NoWrap
+    }
+
     /// <summary>
     /// How an appearance places its text; a label takes the horizontal alignment over.
     /// </summary>
@@ -66,6 +73,8 @@ namespace DevExpress.Utils
         }
 
         public VertAlignment VAlignment { get; set; }
+
+        public WordWrap WordWrap { get; set; }
 
         public HorzAlignment HAlignment
         {

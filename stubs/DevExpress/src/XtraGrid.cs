@@ -153,6 +153,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int BestFitMaxRowCount { get; set; } = -1;
     }
 
+    public class GridOptionsSelection
+    {
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+    }
+
     /// <summary>
     /// The options of a grid's rows and columns; the GridControl whose main view it is applies them.
     /// </summary>
@@ -168,6 +173,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ScrollVisibility HorzScrollVisibility { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
         public ScrollStyleFlags ScrollStyle { get; set; }
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
 
         /// <summary>
         /// Asked for each row of the data source when the grid is bound: a handler that sets Handled decides whether
