@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
+using InterLayer.Common.Statuses;
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
+using Manager.Database.Rules.Interface;
 using Manager.Util;
 
 namespace WData
@@ -32,6 +34,18 @@ namespace WData
         /// Stored value of the result (e.g. "0.25 Ohm"); null when the measurement does not have it.
         /// </summary>
         public string ResultValue { get; set; }
+
+        /// <summary>
+        /// The measurement's status.
+        /// </summary>
+        public GeneralStatus Status { get; set; }
+
+        public int? LimitId { get; set; }
+
+        /// <summary>
+        /// Stored value of the limit (e.g. "1.44 Ohm"); null when the measurement does not have it.
+        /// </summary>
+        public string LimitValue { get; set; }
     }
 
     /// <summary>
@@ -42,17 +56,21 @@ namespace WData
         /// <summary>
         /// One entry per measurement of the node (its own and those of its autotests) with the given definition id,
         /// carrying the value of the parameter and of the result asked for (null ids are not read).
+        /// With instruments, the instruments of those measurements are added to it (once each); with attributeId, a
+        /// value with several attribute values gives the one of that attribute; with limitId, the limit of that id is
+        /// read too.
         /// </summary>
-        public static List<RowDataValueObject> GetRowDataValueObject(RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId)
+        public static List<RowDataValueObject> GetRowDataValueObject(this RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId = null,
+            Instruments instruments = null, int? attributeId = null, int? limitId = null)
         {
             var list = new List<RowDataValueObject>();
             foreach (var measurement in Measurements(data).Where(x => x.iTVD.ObjectID == functionId))
             {
                 var element = measurement.iTVD.Element;
-                var row = new RowDataValueObject { MeasurementId = measurement.Id, FunctionId = functionId, ParameterId = parameterId, ResultId = resultId };
+                var row = new RowDataValueObject { MeasurementId = measurement.Id, FunctionId = functionId, ParameterId = parameterId, ResultId = resultId, Status = measurement.iTVD.Status ?? GeneralStatus.Nothing, LimitId = limitId };
                 if (parameterId.HasValue)
                 {
-                    var value = StoredText(element, MStructure.MeasurementParameters, MStructure.MeasurementParameter, parameterId.Value);
+                    var value = StoredText(element, MStructure.MeasurementParameters, MStructure.MeasurementParameter, parameterId.Value, attributeId);
                     if (value != null)
                     {
                         var definition = InterLayer.InterLayer.IntLayer.MeasurementParameters.GetById(parameterId.Value);
@@ -61,11 +79,50 @@ namespace WData
                 }
                 if (resultId.HasValue)
                 {
-                    row.ResultValue = StoredText(element, MStructure.MeasurementResults, MStructure.MeasurementResult, resultId.Value);
+                    row.ResultValue = StoredText(element, MStructure.MeasurementResults, MStructure.MeasurementResult, resultId.Value, attributeId);
+                }
+                if (limitId.HasValue)
+                {
+                    row.LimitValue = StoredText(element, MStructure.MeasurementLimits, MStructure.MeasurementLimit, limitId.Value, attributeId);
+                }
+                if (instruments != null)
+                {
+                    foreach (var instrument in measurement.iTVD.GetInstrumentInfo() ?? new Instruments())
+                    {
+                        if (!instruments.Contains(instrument))
+                        {
+                            instruments.Add(instrument);
+                        }
+                    }
                 }
                 list.Add(row);
             }
             return list;
+        }
+
+        /// <summary>
+        /// The worst of the rows that have a result value: a row replaces the one kept so far when the rule fails its
+        /// value against the kept value (BelowLimitStatusRule keeps the highest value, AboveLimitStatusRule the lowest);
+        /// values that are no numbers are weighed by the measurements' status (a failed one is worse). An empty row
+        /// when no row has a value.
+        /// </summary>
+        public static RowDataValueObject CompareResults(this IEnumerable<RowDataValueObject> rows, IStatusRule rule)
+        {
+            RowDataValueObject worst = null;
+            foreach (var row in rows.Where(x => x.ResultValue != null))
+            {
+                if (worst == null)
+                {
+                    worst = row;
+                    continue;
+                }
+                GeneralStatus status = rule.GetStatus(worst.ResultValue, row.ResultValue).Status;
+                if (status == GeneralStatus.Fail || (status == GeneralStatus.Nothing && row.Status == GeneralStatus.Fail && worst.Status != GeneralStatus.Fail))
+                {
+                    worst = row;
+                }
+            }
+            return worst ?? new RowDataValueObject();
         }
 
         /// <summary>
@@ -95,15 +152,20 @@ namespace WData
         }
 
         /// <summary>
-        /// The stored text of the item with that id (a value with several attribute values gives its first).
+        /// The stored text of the item with that id (a value with several attribute values gives the one of the attribute
+        /// asked for, else its first).
         /// </summary>
-        private static string StoredText(XElement measurement, MStructure listName, MStructure itemName, int id)
+        private static string StoredText(XElement measurement, MStructure listName, MStructure itemName, int id, int? attributeId = null)
         {
             var item = measurement?.Element(listName.StringValue)?.Elements(itemName.StringValue)
                 .FirstOrDefault(x => (string)x.Attribute(MStructure.Id.StringValue) == id.ToString());
             if (item == null)
             {
                 return null;
+            }
+            if (attributeId.HasValue && item.Element(MStructure.Value.StringValue) == null)
+            {
+                return (string)item.Descendants(MStructure.Value.StringValue).FirstOrDefault(x => (string)x.Attribute("AttributeID") == attributeId.Value.ToString());
             }
             return (string)item.Element(MStructure.Value.StringValue) ?? (string)item.Descendants(MStructure.Value.StringValue).FirstOrDefault();
         }

@@ -44,6 +44,21 @@ namespace DevExpress.Utils
         Far
     }
 
+    public enum VertAlignment
+    {
+        Default,
+        Top,
+        Center,
+        Bottom
+    }
+
+    public enum WordWrap
+    {
+        Default,
+        Wrap,
+        NoWrap
+    }
+
     /// <summary>
     /// How an appearance places its text; a label takes the horizontal alignment over.
     /// </summary>
@@ -56,6 +71,10 @@ namespace DevExpress.Utils
         {
             this.owner = owner;
         }
+
+        public VertAlignment VAlignment { get; set; }
+
+        public WordWrap WordWrap { get; set; }
 
         public HorzAlignment HAlignment
         {
