@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using InterLayer.Common.CommonSimpleNodes;
 using InterLayer.DBParameters.DataSets.StructureParameters;
 using Manager.Database.StructureDefinition;
 
@@ -15,6 +16,18 @@ namespace Manager.Database
         public object Value { get; set; }
 
         public SelectionFromFileAttributesObject SelectionFromFileObject { get; set; }
+
+        /// <summary>
+        /// The definition's value nodes the value names (the chosen item of a pick list).
+        /// </summary>
+        public IEnumerable<SimpleNode> Values => ParameterDefinition == null || Value == null
+            ? Enumerable.Empty<SimpleNode>()
+            : ParameterDefinition.Values.Where(x => x.Name == Value.ToString());
+
+        /// <summary>
+        /// The value as shown: the caption of the chosen pick-list item, else the value's text.
+        /// </summary>
+        public string ValueCaption => Values.FirstOrDefault()?.Caption ?? Value?.ToString();
     }
 
     /// <summary>

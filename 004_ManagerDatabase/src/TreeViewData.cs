@@ -82,6 +82,8 @@ namespace Manager.Database
 
         public virtual bool HavingInstrumentData => false;
 
+        public bool IsMeasurementType => !(this is TVDStructureObject);
+
         public abstract int ObjectOrder { get; }
 
         public abstract string ObjectPresenter { get; }

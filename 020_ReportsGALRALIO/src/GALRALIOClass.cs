@@ -6,6 +6,7 @@ using InterLayer.Wizard.WizardParameters;
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Interfaces;
+using Manager.Database.ParameterSets;
 using Manager.Util;
 using System;
 using System.Collections.Generic;

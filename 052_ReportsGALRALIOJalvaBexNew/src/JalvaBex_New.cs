@@ -4,32 +4,21 @@ using System.Linq;
 using System.Data;
 using System.Drawing;
 using InterLayer;
-using InterLayer.Units;
-using InterLayer.MethodTypes;
-using WData = WizardData;
+using WData;
 using InterLayer.DBParameters.DataSets.StructureObjects;
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
-using Manager.Strings;
 using Manager.Util;
 using InterLayer.Wizard.WizardParameters;
 using InterLayer.Core;
 using Manager.Database.Rules;
 using InterLayer.Instruments;
-using InterLayer.Substances;
-using InterLayer.Substances.MedicalSubstances;
-using InterLayer.Suppliers;
 using Manager;
-using InterLayer.Suppliers.Manufacturers;
-using InterLayer.DBParameters.DataSets.Parameters;
-using InterLayer.Wizard.WizardTypes;
-using Manager.Localization;
 using System.ComponentModel;
-using GRFunctions;
-using Manager.Forms;
 using Reports.Helper;
 using Reports.Interfaces;
 using Manager.Database.Interfaces;
+using Manager.Database.ParameterSets;
 
 namespace Reports.GALRALIO.JalvaBex_New
 {

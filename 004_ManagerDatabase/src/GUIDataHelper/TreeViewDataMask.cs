@@ -14,6 +14,7 @@ namespace Manager.Database.GUIDataHelper
     {
         public TreeViewDataMask(ITreeViewData data)
         {
+            this.data = data;
             var parameters = data?.Element?.Element(MStructure.Parameters.StringValue);
             if (parameters == null)
             {
@@ -23,6 +24,20 @@ namespace Manager.Database.GUIDataHelper
             {
                 repeat.Remove();
             }
+        }
+
+        private readonly ITreeViewData data;
+
+        /// <summary>
+        /// The node's stored parameters with their definitions (those of its structure-object definition first).
+        /// </summary>
+        public PropertyParameterCollection GetParameterCollection()
+        {
+            return ParameterSets.ParameterHelper.getParameterCollection(new ParameterSets.SelectedObject
+            {
+                TvData = data,
+                ShownObjectDefinition = InterLayer.InterLayer.IntLayer.StructureObjects.GetById(data.ObjectID)
+            }, false);
         }
 
         public static XElement CreateXMLStructureObject(TVDStructureObject data)

@@ -36,6 +36,11 @@ namespace Manager.Database.Interfaces
 
         bool HavingInstrumentData { get; }
 
+        /// <summary>
+        /// A test node (measurement, autotest or inspection), not a structure object.
+        /// </summary>
+        bool IsMeasurementType { get; }
+
         Instruments GetInstrumentInfo();
 
         UserData GetUserData();

@@ -41,6 +41,26 @@ namespace Manager.Database.Rules
             return new GeneralStatusWraper(holds(measuredValue.ToBaseNumberValue().CompareTo(limitValue.ToBaseNumberValue())) ? GeneralStatus.Pass : GeneralStatus.Fail);
         }
 
+        /// <summary>
+        /// -1 when the first value is the worse by this rule (it fails with the second as the limit), 1 when the second
+        /// is, 0 when they are equal or either is no number.
+        /// </summary>
+        public int CompareResults(object first, object second)
+        {
+            StoredValue a = ToStoredValue(first);
+            StoredValue b = ToStoredValue(second);
+            if (a == null || b == null || !a.IsFloat || !b.IsFloat)
+            {
+                return 0;
+            }
+            int comparison = a.ToBaseNumberValue().CompareTo(b.ToBaseNumberValue());
+            if (comparison == 0)
+            {
+                return 0;
+            }
+            return holds(comparison) ? 1 : -1;
+        }
+
         private static StoredValue ToStoredValue(object value)
         {
             switch (value)

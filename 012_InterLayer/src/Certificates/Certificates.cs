@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Linq;
 using InterLayer.Core;
 using InterLayer.Wizard.WizardParameters;
@@ -57,12 +59,34 @@ namespace InterLayer.Wizard.WizardParameters
         public WizardParameter(XElement element) : base(element)
         {
             StructureParameterId = (int?)element.Attribute("StructureParameterId");
+            DataBaseAttributeId = (int?)element.Attribute("DataBaseAttributeId");
         }
 
         /// <summary>
         /// The structure parameter whose value the report shows in this parameter; none when the report fills it.
         /// </summary>
         public int? StructureParameterId { get; set; }
+
+        /// <summary>
+        /// The value (attribute) of the structure parameter for which alone this parameter is filled; none for any value.
+        /// </summary>
+        public int? DataBaseAttributeId { get; set; }
+    }
+
+    /// <summary>
+    /// A wizard parameter that shows a structure parameter, with the value of it that it is tied to.
+    /// </summary>
+    public class ReferenceWizardData
+    {
+        public ReferenceWizardData(WizardParameter wizardParameter)
+        {
+            WizardParameter = wizardParameter;
+            DataBaseAttributeId = wizardParameter.DataBaseAttributeId;
+        }
+
+        public WizardParameter WizardParameter { get; }
+
+        public int? DataBaseAttributeId { get; }
     }
 
     [Serializable]
@@ -71,6 +95,14 @@ namespace InterLayer.Wizard.WizardParameters
         public override void LoadFromXml(XElement element)
         {
             LoadParametersFromXml(element, "WizardParameters", "WizardParameter", a => new WizardParameter(a));
+        }
+
+        /// <summary>
+        /// The wizard parameters that show the structure parameter of that id.
+        /// </summary>
+        public List<ReferenceWizardData> GetWizardTParameterReferenceById(int structureParameterId)
+        {
+            return this.Where(x => x.StructureParameterId == structureParameterId).Select(x => new ReferenceWizardData(x)).ToList();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using InterLayer.Wizard.WizardParameters;
 using Manager.Util;
 
@@ -20,6 +21,28 @@ namespace WData
                 return value;
             }
             return date.TimeOfDay == TimeSpan.Zero ? date.ToShortDateString() : date.ToShortDateString() + " " + date.ToShortTimeString();
+        }
+
+        /// <summary>
+        /// The text a page shows of a value for that wizard parameter: a number with unit given in the parameter's unit
+        /// and prefix (when it has one), a date in the stored form, anything else as its text.
+        /// </summary>
+        public static string ConvertStoredValue(WizardParameter wizardParameter, object value)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+            if (value is DateTime date)
+            {
+                return date.ToString(MDateTime.PadfxFormats[0], CultureInfo.InvariantCulture);
+            }
+            string text = value is IFormattable formattable ? formattable.ToString(null, CultureInfo.InvariantCulture) : value.ToString();
+            if (wizardParameter?.UnitAndPrefix?.Unit == null)
+            {
+                return text;
+            }
+            return new StoredValue(text).ConvertToNewPrefix(wizardParameter.UnitAndPrefix).ToString();
         }
     }
 }

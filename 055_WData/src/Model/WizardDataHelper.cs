@@ -2,7 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using Manager.Database;
+using InterLayer.Common.Statuses;
+using InterLayer.Wizard.WizardParameters;
 using Manager.Database.GUIDataHelper;
+using Manager.Database.Rules;
 using Manager.Util;
 
 namespace WData
@@ -32,6 +35,16 @@ namespace WData
         /// Stored value of the result (e.g. "0.25 Ohm"); null when the measurement does not have it.
         /// </summary>
         public string ResultValue { get; set; }
+
+        /// <summary>
+        /// Stored value of the result limit asked for; null when not asked for or the measurement does not have it.
+        /// </summary>
+        public string LimitValue { get; set; }
+
+        /// <summary>
+        /// The measurement's status.
+        /// </summary>
+        public GeneralStatus? Status { get; set; }
     }
 
     /// <summary>
@@ -45,11 +58,19 @@ namespace WData
         /// </summary>
         public static List<RowDataValueObject> GetRowDataValueObject(RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId)
         {
+            return GetRowDataValueObject(data, functionId, parameterId, resultId, null);
+        }
+
+        /// <summary>
+        /// As above, each entry also carrying the value of the result limit of that id.
+        /// </summary>
+        public static List<RowDataValueObject> GetRowDataValueObject(RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId, int? limitId)
+        {
             var list = new List<RowDataValueObject>();
             foreach (var measurement in Measurements(data).Where(x => x.iTVD.ObjectID == functionId))
             {
                 var element = measurement.iTVD.Element;
-                var row = new RowDataValueObject { MeasurementId = measurement.Id, FunctionId = functionId, ParameterId = parameterId, ResultId = resultId };
+                var row = new RowDataValueObject { MeasurementId = measurement.Id, FunctionId = functionId, ParameterId = parameterId, ResultId = resultId, Status = measurement.iTVD.Status };
                 if (parameterId.HasValue)
                 {
                     var value = StoredText(element, MStructure.MeasurementParameters, MStructure.MeasurementParameter, parameterId.Value);
@@ -63,6 +84,10 @@ namespace WData
                 {
                     row.ResultValue = StoredText(element, MStructure.MeasurementResults, MStructure.MeasurementResult, resultId.Value);
                 }
+                if (limitId.HasValue)
+                {
+                    row.LimitValue = StoredText(element, MStructure.MeasurementLimits, MStructure.MeasurementLimit, limitId.Value);
+                }
                 list.Add(row);
             }
             return list;
@@ -74,6 +99,31 @@ namespace WData
         public static bool FunctionExists(RecursiveTreeViewData data, int functionId)
         {
             return Measurements(data).Any(x => x.iTVD.ObjectID == functionId);
+        }
+
+        /// <summary>
+        /// The entry whose result is the worst by the rule (the one the rule would fail against the others, e.g. the
+        /// largest for a below-limit rule); an empty entry when no entry has a result.
+        /// </summary>
+        public static RowDataValueObject CompareResults(this IEnumerable<RowDataValueObject> rows, ComparerStatusRule rule)
+        {
+            RowDataValueObject worst = null;
+            foreach (var row in rows.Where(x => !string.IsNullOrEmpty(x.ResultValue)))
+            {
+                if (worst == null || rule.CompareResults(row.ResultValue, worst.ResultValue) < 0)
+                {
+                    worst = row;
+                }
+            }
+            return worst ?? new RowDataValueObject();
+        }
+
+        /// <summary>
+        /// Stores the value under the wizard parameter in the object's values.
+        /// </summary>
+        public static void addStoredData(WizardParameter wizardParameter, WizardStructureObject wizardObject, object value)
+        {
+            wizardObject.WizardObjectData.WizardStoredData.Add(new StoredData(wizardParameter.Id, DataConverter.ConvertStoredValue(wizardParameter, value)));
         }
 
         private static IEnumerable<RecursiveTreeViewData> Measurements(RecursiveTreeViewData data)

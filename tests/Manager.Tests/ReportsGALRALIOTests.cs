@@ -1,0 +1,136 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Xml.Linq;
+using DevExpress.XtraEditors;
+using Manager.Database.Parser;
+using MlRep.Reader;
+using Microsoft.Extensions.Configuration;
+using Reports;
+using Reports.Components;
+using WData.Exceptions;
+using Xunit;
+
+namespace Manager.Tests
+{
+    /// <summary>
+    /// The JalvaBex reports on the family base Reports.GALRALIO (certificates 62, 63 and "JalvaBex") made from a
+    /// project as the project window's "Report" makes them.
+    /// </summary>
+    public class ReportsGALRALIOTests
+    {
+        static ReportsGALRALIOTests()
+        {
+            TestApplication.Setup();
+            IConfiguration configuration = Program.LoadConfiguration(AppDomain.CurrentDomain.BaseDirectory);
+            Start.LoadDefinitions(configuration);
+            Start.LoadSettings();
+        }
+
+        private static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>
+            new XElement(name, new XAttribute("Id", id), new XElement("ObjectID", objectId), new XElement("Name", nodeName), content);
+
+        private static XElement Values(string container, string item, params (int Id, string Value)[] values) =>
+            new XElement(container, values.Select(a => new XElement(item, new XAttribute("Id", a.Id), new XElement("Value", a.Value))));
+
+        private static XElement StructureObject(string id, int objectId, string name, object parentId, params object[] content) =>
+            Node("StructureObject", id, objectId, name, new XElement("ParentID", parentId), content);
+
+        /// <summary>
+        /// A measurement of that definition with one result (and its limit when given).
+        /// </summary>
+        private static XElement Measurement(string id, int objectId, int resultId, string result, int? limitId = null, string limit = null) =>
+            Node("Measurement", id, objectId, "M" + id,
+                Values("MeasurementParameters", "MeasurementParameter", (1, "05.03.2024 14:07:09")),
+                Values("MeasurementResults", "MeasurementResult", (resultId, result)),
+                limitId == null ? null : Values("MeasurementLimits", "MeasurementLimit", (limitId.Value, limit)));
+
+        private static System.Collections.Generic.List<Manager.Database.Interfaces.ITreeViewData> OpenProject(params XElement[] objects)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "galralio-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var document = new XElement("Database",
+                new XElement("Header", new XElement("RegionId", 1000), new XElement("ChildRegionId", 1001)),
+                new XElement("Data", objects));
+            string path = Path.Combine(folder, "samples.padfx");
+            using (var zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(zip.CreateEntry("DataSource.padf").Open()))
+            {
+                writer.Write(document.ToString());
+            }
+            return PadfxParser.OpenPadfx(new FileInfo(path), true).ToList();
+        }
+
+        /// <summary>
+        /// The template of that file paired with the plug-in of that certificate, as the template list pairs them.
+        /// </summary>
+        private static MlReport Template(string templateFile, int certificateId)
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            var plugin = new ReportPluginManager(Path.Combine(folder, ReportPluginManager.ReportsFolderName)).ReportPlugins.Single(x => x.CertificateDefinition?.Id == certificateId);
+            string file = Path.Combine(folder, "ReportVariations", templateFile);
+            using (var stream = File.OpenRead(file))
+            using (var entity = new MlReportProjectExtractor().GetReportFromArchiveStream(stream))
+            {
+                return new MlReport(entity, file) { IReport = plugin };
+            }
+        }
+
+        private static string ExportText(System.Collections.Generic.List<CertificatePage> pages)
+        {
+            string pdf = Path.Combine(Path.GetTempPath(), "galralio-" + Guid.NewGuid().ToString("N") + ".pdf");
+            using (var stream = File.Create(pdf))
+            {
+                ReportMaker.ExportPdf(pages, stream);
+            }
+            using (var process = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
+            {
+                string text = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return text;
+            }
+        }
+
+        private static string Shown(CertificatePage page, int wizardParameterId) =>
+            page.Controls.OfType<ComboBoxEdit>().Single(x => (string)x.Tag == wizardParameterId.ToString()).Text;
+
+        [Fact]
+        public void JalvaBex_new_merges_the_samples_results_on_the_project_page_and_exports_them()
+        {
+            var project = OpenProject(
+                StructureObject("p1", 1, "Order 17", -1, Values("Parameters", "Parameter", (1, "Order 17"), (65, "4711"), (66, "2024"))),
+                StructureObject("s1", 2, "Sample A", "p1", new XElement("Measurements",
+                    Measurement("m1", 15, 34, "12.5", 205, "20"), Measurement("m2", 16, 34, "17.25", 205, "20"), Measurement("m3", 4, 9, "3.5"))),
+                StructureObject("s2", 2, "Sample B", "p1", new XElement("Measurements",
+                    Measurement("m4", 15, 34, "14.0", 205, "20"), Measurement("m5", 4, 9, "2.9"))));
+
+            var (type, shown, text) = UiThread.Run(() =>
+            {
+                var page = Assert.Single(ReportMaker.CreatePages(Template("JalvaBex_New_en.zip", 62), project, project.Where(x => x.Id == "p1")));
+                var result = (page.GetType().Name, (Shown(page, 56), Shown(page, 57), Shown(page, 52)), ExportText(new System.Collections.Generic.List<CertificatePage> { page }));
+                page.Dispose();
+                return result;
+            });
+
+            Assert.Equal("JalvaBex_New_1", type);
+            // The highest distal count of both samples, the worst (smallest) diameter, the order as number/year.
+            Assert.Equal(("17.25", "2.9", "4711/2024"), shown);
+            Assert.Contains("Order 17", text);
+            Assert.Contains("17.25", text);
+        }
+
+        [Fact]
+        public void A_project_root_whose_first_object_is_no_project_is_refused_as_not_valid()
+        {
+            var project = OpenProject(
+                StructureObject("r", 0, "Root", -1),
+                StructureObject("s1", 2, "Sample A", "r"));
+
+            var error = Assert.Throws<WizardDataException>(() => UiThread.Run(() => ReportMaker.CreatePages(Template("JalvaBex_New_en.zip", 62), project, project.Where(x => x.Id == "r"))));
+
+            Assert.Equal(WizardDataErrorType.NodeNotValid, error.ErrorType);
+        }
+    }
+}
