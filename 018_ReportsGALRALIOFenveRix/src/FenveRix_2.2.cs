@@ -7,9 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using Manager;
-using Manager.CustomControls;
-using Manager.Managers;
-using Resources = Reports.GALRALIO.FenveRix.Resources;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.Utils.Menu;

@@ -16,8 +16,9 @@ namespace Reports.GALRALIO.FenveRix
     using Manager.Database;
     using Manager.Database.GUIDataHelper;
     using Manager.Database.Interfaces;
+    using Manager.Database.ParameterSets;
     using Manager.Util;
-    using Manager.Util.Locale;
+    using Reports.Helper;
     using ResourceDealer.Properties;
     using WData;
 

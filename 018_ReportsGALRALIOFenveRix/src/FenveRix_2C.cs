@@ -10,20 +10,14 @@ using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Content;
 using PdfSharp.Pdf.Content.Objects;
-using WData = WizardData;
-using WData2 = WizardData.BaseData;
-using DevExpress.XtraEditors.ButtonPanel;
+using WData;
 using Reports.Helper;
 using Reports;
-using Reports.Wizard;
-using Database;
-using WizardData.BaseData;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Reports.CustomControls;
 using System.Drawing;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace Reports.GALRALIO.FenveRix
 {
@@ -74,14 +68,14 @@ namespace Reports.GALRALIO.FenveRix
         public override void FillAndModifyPageControls()
         {
             base.FillAndModifyPageControls();
-            WizardData.WizardTable wizardTable = ReportPageInfo.WizardObject.WizardObjectData.WizardTables.FirstOrDefault(t => t.TableId == 1);
+            WData.WizardTable wizardTable = ReportPageInfo.WizardObject.WizardObjectData.WizardTables.FirstOrDefault(t => t.TableId == 1);
             // Table 1 is created only on the first fill and is added to the wizard data. Later
             // fills and CreateAndFillPdfPages find it by the same TableId. Its columns must exist
             // before the empty data source is built.
             if (wizardTable == null)
             {
-                wizardTable = new WizardData.WizardTable(1);
-                WizardData.WizardTable.addAutoIncrementColumn(wizardTable.Table);
+                wizardTable = new WData.WizardTable(1);
+                WData.WizardTable.addAutoIncrementColumn(wizardTable.Table);
                 ReportUtils.CreateColumnsInDataTable(ReportPageInfo.IReport, this, wizardTable, _rowPanel, gridControl1, gridView1, base.ReportPageInfo.IReport.CertificateDefinition);
                 ReportUtils.CreateEmptyDataSource(wizardTable, t_tablePanel, gridView1);
                 ReportPageInfo.WizardObject.WizardObjectData.WizardTables.Add(wizardTable);
@@ -99,7 +93,7 @@ namespace Reports.GALRALIO.FenveRix
             {
                 // Both the table text and the header text on the PDF use the grid's font.
                 prSettings.Font = gridControl1.Font;
-                WizardData.WizardTable tableInfo = ReportPageInfo.WizardObject.WizardObjectData.WizardTables.FirstOrDefault(t => t.TableId == 1);
+                WData.WizardTable tableInfo = ReportPageInfo.WizardObject.WizardObjectData.WizardTables.FirstOrDefault(t => t.TableId == 1);
                 // Without table 1, a single page holds only the header fields. If the table exists
                 // but StartIndex is at or past its row count, no page is added.
                 if (tableInfo != null)

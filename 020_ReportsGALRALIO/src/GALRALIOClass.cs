@@ -462,6 +462,6 @@ namespace Reports.GALRALIO
         /// Receives the distinct real instruments for one structure object. The base version
         /// ignores them.
         /// </summary>
-        protected virtual void SetInstruments(WizardStructureObject objekt, List<(string, string)> differentInstrumentsList) { }
+        protected virtual void SetInstruments(WizardStructureObject objekt, List<(string jalvabex, string ventil)> differentInstrumentsList) { }
     }
 }

@@ -122,6 +122,36 @@ namespace Manager.Tests
         }
 
         [Fact]
+        public void FenveRix_puts_a_row_per_tested_part_of_the_sample_into_the_table_page_and_exports_it()
+        {
+            var project = OpenProject(
+                StructureObject("p1", 1, "Order 18", -1),
+                StructureObject("s1", 2, "Sample A", "p1", Values("Parameters", "Parameter", (1, "Sample A")),
+                    new XElement("Measurements", Measurement("m1", 15, 34, "12.5", 205, "20"))),
+                StructureObject("a1", 9, "Aliquot 1", "s1", Values("Parameters", "Parameter", (1, "Aliquot 1")),
+                    new XElement("Measurements", Measurement("m2", 15, 34, "11.0", 205, "20"), Measurement("m3", 15, 34, "14.5", 205, "20"))),
+                StructureObject("a2", 12, "Aliquot 2", "s1", Values("Parameters", "Parameter", (1, "Aliquot 2")),
+                    new XElement("Measurements", Measurement("m4", 15, 34, "9.75", 205, "20"), Measurement("m5", 15, 34, "10.25", 205, "20"))));
+
+            var (types, rows, text) = UiThread.Run(() =>
+            {
+                var pages = ReportMaker.CreatePages(Template("FenveRix_en.zip", 63), project, project.Where(x => x.Id == "s1"));
+                var table = pages[1].ReportPageInfo.WizardObject.WizardObjectData.WizardTables.Single(x => x.TableId == 1).Table;
+                var result = (pages.Select(x => x.GetType().Name).ToArray(),
+                    table.Rows.Cast<System.Data.DataRow>().Select(x => $"{x["186"]}|{x["193"]}|{x["192"]}").ToArray(),
+                    ExportText(pages));
+                pages.ForEach(x => x.Dispose());
+                return result;
+            });
+
+            Assert.Equal(new[] { "FenveRix_2", "FenveRix_2C" }, types);
+            // The sample and its aliquot 1 (object 9) give their highest count, aliquot 2 (object 12) its lowest.
+            Assert.Equal(new[] { "Sample A|12.5|", "Aliquot 1|14.5|", "Aliquot 2||9.75" }, rows);
+            Assert.Contains("Aliquot 2", text);
+            Assert.Contains("9.75", text);
+        }
+
+        [Fact]
         public void A_project_root_whose_first_object_is_no_project_is_refused_as_not_valid()
         {
             var project = OpenProject(

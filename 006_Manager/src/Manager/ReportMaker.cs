@@ -62,7 +62,8 @@ namespace Manager
                 {
                     page.AcceptChanges();
                     page.InitializePdfPage(document);
-                    page.CreateAndFillPdfPages(document.ReferencedPage(page), document, new PdfPrintSettings { CorrX = 595.0 / page.Width, CorrY = 842.0 / page.Height });
+                    bool landscape = page is PageA4Landscape;
+                    page.CreateAndFillPdfPages(document.ReferencedPage(page), document, new PdfPrintSettings { CorrX = (landscape ? 842.0 : 595.0) / page.Width, CorrY = (landscape ? 595.0 : 842.0) / page.Height });
                 }
                 document.Save(stream);
             }

@@ -61,3 +61,34 @@ namespace Reports
     {
     }
 }
+
+namespace Reports.CustomControls
+{
+    /// <summary>
+    /// The picture of the signature, printed where the editor stands.
+    /// </summary>
+    public class SignaturePictureEdit : PictureEdit
+    {
+    }
+
+    /// <summary>
+    /// The place on the page where a signature goes; a text editor.
+    /// </summary>
+    public class SignaturePlaceholder : BaseEdit
+    {
+    }
+}
+
+namespace Reports
+{
+    /// <summary>
+    /// The panel of a page's table; its Tag is "tableId;rowsPerPage".
+    /// </summary>
+    public class PanelControlEx : PanelControl
+    {
+        /// <summary>
+        /// The table's first row stands in the page's printed header and is not drawn again.
+        /// </summary>
+        public bool SkipAndSetFirstRow { get; set; }
+    }
+}

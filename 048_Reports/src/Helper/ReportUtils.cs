@@ -9,10 +9,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using InterLayer.Certificates;
 using InterLayer.Wizard.WizardParameters;
 using Manager.Util;
+using Reports.Helper;
 using Reports.Interfaces;
 using WData;
 
-namespace Reports.Helper
+namespace Reports
 {
     public static class ReportUtils
     {
@@ -72,6 +73,165 @@ namespace Reports.Helper
                 }
             };
             gridControl.DataSource = wizardTable.Table;
+        }
+
+        /// <summary>
+        /// Writes the value of the entry whose measurement has the worst status (a failed one before the others)
+        /// into the row's column of that wizard parameter; nothing when no entry has a result.
+        /// </summary>
+        public static void AddWorstResult(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
+        {
+            var withValue = rows.Where(x => !string.IsNullOrEmpty(x.ResultValue)).ToList();
+            var worst = withValue.FirstOrDefault(x => x.Status == InterLayer.Common.Statuses.GeneralStatus.Fail) ?? withValue.FirstOrDefault();
+            if (worst != null)
+            {
+                SetRowValue(row, wizardParameter, worst.ResultValue);
+            }
+        }
+
+        /// <summary>
+        /// Writes the largest result (compared in base units) into the row's column of that wizard parameter.
+        /// </summary>
+        public static void AddMaxResult(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
+        {
+            var max = NumericResults(rows).OrderByDescending(x => x.ToBaseNumberValue()).FirstOrDefault();
+            if (max != null)
+            {
+                SetRowValue(row, wizardParameter, max.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Writes the smallest result (compared in base units) into the row's column of that wizard parameter.
+        /// </summary>
+        public static void AddMinResult(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
+        {
+            var min = NumericResults(rows).OrderBy(x => x.ToBaseNumberValue()).FirstOrDefault();
+            if (min != null)
+            {
+                SetRowValue(row, wizardParameter, min.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Writes the entries' parameter values (each once, in order, comma separated) into the row's column of that
+        /// wizard parameter; nothing when there are none.
+        /// </summary>
+        public static void AddRowParameterValue(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
+        {
+            var values = rows.Select(x => x.ParameterNameValuePair?.Value).Where(x => !string.IsNullOrEmpty(x)).Distinct().ToList();
+            if (values.Count > 0)
+            {
+                SetRowValue(row, wizardParameter, string.Join(", ", values));
+            }
+        }
+
+        /// <summary>
+        /// Adds to the table a column (named by wizard-parameter id) for each editor of the row template that has
+        /// none yet.
+        /// </summary>
+        public static void CreateColumnsInDataTable(IReportPlugin report, CertificatePage page, WizardTable wizardTable, PanelControl rowPanel, GridControl gridControl, GridView gridView, Certificate certificate)
+        {
+            foreach (Control editor in rowPanel.Controls)
+            {
+                if (editor.Tag is string tag && int.TryParse(tag, out _) && !wizardTable.Table.Columns.Contains(tag))
+                {
+                    wizardTable.Table.Columns.Add(tag);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills a new table with empty rows up to the rows the page's table shows (the table panel's Tag is
+        /// "tableId;rowsPerPage"), for the user to fill in.
+        /// </summary>
+        public static void CreateEmptyDataSource(WizardTable wizardTable, PanelControl tablePanel, GridView gridView)
+        {
+            int rowsPerPage = Convert.ToInt32(tablePanel.Tag.ToString().Split(';')[1]);
+            while (wizardTable.Table.Rows.Count < rowsPerPage)
+            {
+                wizardTable.Table.Rows.Add();
+            }
+        }
+
+        /// <summary>
+        /// Before a pick list opens from a drop-down button: shows the affiliation records in the list's grid and
+        /// gives the button and the wizard-parameter ids its Tag names ("81;82;...") that a chosen record fills.
+        /// </summary>
+        public static void ShowDropDownControl(object sender, EventArgs e, GridView gridView, GridControl gridControl, Certificate certificate, out DropDownButton activeDropDownButton, out string[] fields)
+        {
+            activeDropDownButton = sender as DropDownButton;
+            fields = ShowAffiliations(sender, gridControl);
+        }
+
+        /// <summary>
+        /// As above, for a pick list opened from a combo box's button.
+        /// </summary>
+        public static void ShowDropDownControl(object sender, EventArgs e, GridView gridView, GridControl gridControl, Certificate certificate, out ComboBoxEdit activeComboBoxEdit, out string[] fields)
+        {
+            activeComboBoxEdit = sender as ComboBoxEdit;
+            fields = ShowAffiliations(sender, gridControl);
+        }
+
+        /// <summary>
+        /// Puts into each of the page's editors whose Tag is one of the fields (wizard-parameter ids) the record's
+        /// value of the structure parameter that wizard parameter shows.
+        /// </summary>
+        public static void fillControlWithAffiliationFromFileRow(Manager.Database.StructureDefinition.Parameters.GenericValueParameter record, string[] fields, ReportPageInfo reportPageInfo, Control.ControlCollection controls)
+        {
+            var certificate = reportPageInfo.IReport.CertificateDefinition;
+            foreach (string field in fields)
+            {
+                var structureParameterId = int.TryParse(field, out int id) ? certificate.WizardParameters.GetById(id)?.StructureParameterId : null;
+                if (structureParameterId == null || !record.Values.TryGetValue(structureParameterId.Value, out string value))
+                {
+                    continue;
+                }
+                foreach (var editor in Descendants(controls).OfType<BaseEdit>().Where(x => x.Tag as string == field))
+                {
+                    editor.EditValue = value;
+                }
+            }
+        }
+
+        private static string[] ShowAffiliations(object sender, GridControl gridControl)
+        {
+            if (gridControl.BindingContext == null)
+            {
+                gridControl.BindingContext = new BindingContext();
+            }
+            gridControl.DataSource = Manager.Database.AffiliationFromFile.AffiliationObjectCollection.AffObjectColl.ToList();
+            return ((sender as Control)?.Tag as string ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        private static IEnumerable<Control> Descendants(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                yield return control;
+                foreach (var inner in Descendants(control.Controls))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
+        private static IEnumerable<StoredValue> NumericResults(IEnumerable<RowDataValueObject> rows)
+        {
+            return rows.Where(x => !string.IsNullOrEmpty(x.ResultValue)).Select(x => new StoredValue(x.ResultValue)).Where(x => x.IsFloat);
+        }
+
+        /// <summary>
+        /// The value for the wizard parameter into its column of the row (added when missing).
+        /// </summary>
+        private static void SetRowValue(DataRow row, WizardParameter wizardParameter, string value)
+        {
+            string column = wizardParameter.Id.ToString();
+            if (!row.Table.Columns.Contains(column))
+            {
+                row.Table.Columns.Add(column);
+            }
+            row[column] = DataConverter.ConvertStoredValue(wizardParameter, value);
         }
     }
 }

@@ -55,6 +55,25 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : List<EditorButton>
     {
     }
+
+    public enum StyleIndeterminate
+    {
+        Inactive,
+        Grayed,
+        Unchecked
+    }
+
+    public class ButtonPressedEventArgs : EventArgs
+    {
+        public ButtonPressedEventArgs(EditorButton button)
+        {
+            Button = button;
+        }
+
+        public EditorButton Button { get; }
+    }
+
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Repository
@@ -75,6 +94,8 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
 
         public bool AutoHeight { get; set; } = true;
+
+        public string Name { get; set; }
 
         public void BeginInit()
         {
@@ -103,6 +124,65 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
+        /// <summary>
+        /// The settings of the time part of the calendar.
+        /// </summary>
+        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+    }
+
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+    }
+
+    /// <summary>
+    /// A check editor's settings; the caption is the check box's text.
+    /// </summary>
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        public string Caption
+        {
+            get => Owner?.Text;
+            set
+            {
+                if (Owner != null)
+                {
+                    Owner.Text = value;
+                }
+            }
+        }
+
+        public HorzAlignment GlyphAlignment { get; set; }
+
+        public StyleIndeterminate NullStyle { get; set; }
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItem
+    {
+        public ScrollBars ScrollBars
+        {
+            get => (Owner?.Controls.Count > 0 ? Owner.Controls[0] as TextBox : null)?.ScrollBars ?? ScrollBars.None;
+            set
+            {
+                if (Owner?.Controls.Count > 0 && Owner.Controls[0] is TextBox box)
+                {
+                    box.ScrollBars = value;
+                }
+            }
+        }
+
+        public bool WordWrap
+        {
+            get => (Owner?.Controls.Count > 0 ? Owner.Controls[0] as TextBox : null)?.WordWrap ?? true;
+            set
+            {
+                if (Owner?.Controls.Count > 0 && Owner.Controls[0] is TextBox box)
+                {
+                    box.WordWrap = value;
+                }
+            }
+        }
+
+        public int LinesCount { get; set; }
     }
 }
 
@@ -136,6 +216,11 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public RepositoryItem Properties => properties;
+
+        /// <summary>
+        /// The bar manager whose menus the editor would show; kept only.
+        /// </summary>
+        public object MenuManager { get; set; }
 
         public override string Text
         {
@@ -238,6 +323,14 @@ namespace DevExpress.XtraEditors
 
     public class CheckEdit : BaseEdit
     {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemCheckEdit();
+        }
+
         protected override Control CreateInnerControl()
         {
             var box = new CheckBox();
@@ -260,6 +353,14 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : BaseEdit
     {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemMemoEdit();
+        }
+
         protected override Control CreateInnerControl()
         {
             return new TextBox { Multiline = true, BorderStyle = BorderStyle.FixedSingle };

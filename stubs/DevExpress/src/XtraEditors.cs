@@ -130,6 +130,59 @@ namespace DevExpress.XtraEditors
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
     }
 
+    public class ShowDropDownControlEventArgs : EventArgs
+    {
+        public ShowDropDownControlEventArgs(Control dropDownControl)
+        {
+            DropDownControl = dropDownControl;
+        }
+
+        public Control DropDownControl { get; set; }
+    }
+
+    public delegate void ShowDropDownControlEventHandler(object sender, ShowDropDownControlEventArgs e);
+
+    public enum DropDownArrowStyle
+    {
+        Default,
+        Show,
+        Hide,
+        SplitButton
+    }
+
+    /// <summary>
+    /// A button that opens its drop-down control (a popup container) under itself when clicked, after telling
+    /// ShowDropDownControl.
+    /// </summary>
+    public class DropDownButton : SimpleButton
+    {
+        public XtraBars.PopupControlContainer DropDownControl { get; set; }
+
+        public object MenuManager { get; set; }
+
+        public DropDownArrowStyle DropDownArrowStyle { get; set; }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public AppearanceObject Appearance => appearance ?? (appearance = new AppearanceObject(this));
+
+        private AppearanceObject appearance;
+
+        public event ShowDropDownControlEventHandler ShowDropDownControl;
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            var args = new ShowDropDownControlEventArgs(DropDownControl);
+            ShowDropDownControl?.Invoke(this, args);
+            DropDownControl?.ShowPopup(PointToScreen(new Point(0, Height)));
+        }
+
+        public void HideDropDown()
+        {
+            DropDownControl?.HidePopup();
+        }
+    }
+
     public class ListBoxControl : ListBox
     {
         public ListBoxControl()

@@ -47,8 +47,17 @@ namespace DevExpress.Utils
     /// <summary>
     /// How an appearance places its text; a label takes the horizontal alignment over.
     /// </summary>
+    public enum WordWrap
+    {
+        Default,
+        Wrap,
+        NoWrap
+    }
+
     public class TextOptions
     {
+        public WordWrap WordWrap { get; set; }
+
         private readonly Control owner;
         private HorzAlignment hAlignment;
 

@@ -28,6 +28,11 @@ namespace DevExpress.XtraGrid
 
         public ViewCollection ViewCollection { get; } = new ViewCollection();
 
+        /// <summary>
+        /// The editors the grid's columns use.
+        /// </summary>
+        public List<XtraEditors.Repository.RepositoryItem> RepositoryItems { get; } = new List<XtraEditors.Repository.RepositoryItem>();
+
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
@@ -58,6 +63,26 @@ namespace DevExpress.XtraGrid.Views.Base
         Default,
         Never
     }
+
+    /// <summary>
+    /// Asks whether the row at that place of the data source is shown; Handled makes Visible the answer.
+    /// </summary>
+    public class RowFilterEventArgs : System.EventArgs
+    {
+        public RowFilterEventArgs(int listSourceRow)
+        {
+            ListSourceRow = listSourceRow;
+            Visible = true;
+        }
+
+        public int ListSourceRow { get; }
+
+        public bool Visible { get; set; }
+
+        public bool Handled { get; set; }
+    }
+
+    public delegate void RowFilterEventHandler(object sender, RowFilterEventArgs e);
 
     public partial class BaseView : System.ComponentModel.ISupportInitialize
     {
@@ -143,5 +168,24 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ScrollVisibility HorzScrollVisibility { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
         public ScrollStyleFlags ScrollStyle { get; set; }
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+
+        public object GetRow(int rowHandle) => GridViewRows.GetRow(this, rowHandle);
+
+        /// <summary>
+        /// Asks the page which data-source rows the grid shows (the page's own row limit).
+        /// </summary>
+        public event Base.RowFilterEventHandler CustomRowFilter;
+    }
+
+    public class GridOptionsSelection
+    {
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+    }
+
+    public class GridOptionsDetail
+    {
+        public bool EnableMasterViewMode { get; set; } = true;
     }
 }
