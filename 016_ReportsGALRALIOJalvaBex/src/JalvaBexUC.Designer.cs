@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WData;
-using Manager.Database.DataHelpers;
 using Manager.Database.GUIDataHelper;
 using Reports.Interfaces;
 using InterLayer.Core;
 using WData.Interfaces;
 using Reports.Helper;
-using WizardValidator.Results;
-using static InterLayer.InterLayer;
+using InterLayer.InterLayer;
 
 namespace Reports.GALRALIO.JalvaBex
 {

@@ -1,5 +1,4 @@
 using WData;
-using Manager.Database.DataHelpers;
 
 using System.ComponentModel;
 using Manager.Database.GUIDataHelper;
@@ -7,8 +6,7 @@ using Reports.Interfaces;
 using InterLayer.Core;
 using WData.Interfaces;
 using Reports.Helper;
-using WizardValidator.Results;
-using static InterLayer.InterLayer;
+using InterLayer.InterLayer;
 
 namespace Reports.GALRALIO.JalvaBex
 {

@@ -184,13 +184,12 @@ namespace Reports.GALRALIO
                             case 2:
                                 {
                                     // An ObjectID 2 node gets its own entry in
-                                    // WizardStructureObjectList. Its subtree is still walked with
-                                    // the outer pageObject, so nested results and instruments
-                                    // collect on the enclosing object.
+                                    // WizardStructureObjectList, and its subtree is walked with it,
+                                    // so nested table rows, results and instruments collect on it.
                                     var actdata = createObjektWizardStructureData(childdata);
                                     wizard.WizardStructureObjectList.Add(actdata);
                                     actdata.WizardData = wizard;
-                                    fillStructureCollection(childdata, pageObject);
+                                    fillStructureCollection(childdata, actdata);
                                     continue;
                                 }
                             case 13:

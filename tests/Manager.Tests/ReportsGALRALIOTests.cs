@@ -122,6 +122,39 @@ namespace Manager.Tests
         }
 
         [Fact]
+        public void JalvaBex_old_makes_the_project_page_and_the_sample_pages_with_the_table_going_on_over_its_rows()
+        {
+            var objects = new System.Collections.Generic.List<XElement>
+            {
+                StructureObject("p1", 1, "Order 16", -1, Values("Parameters", "Parameter", (1, "Order 16"))),
+                StructureObject("s1", 2, "Sample A", "p1", new XElement("Measurements",
+                    Measurement("m1", 15, 34, "12.5", 205, "20"), Measurement("m2", 16, 34, "21.5", 205, "20")))
+            };
+            for (int i = 1; i <= 9; i++)
+            {
+                objects.Add(StructureObject("a" + i, 9, "Part " + i, "s1", Values("Parameters", "Parameter", (1, "Part " + i)),
+                    new XElement("Measurements", Measurement("m1" + i, 15, 34, (10 + i) + ".5", 205, "20"))));
+            }
+            var project = OpenProject(objects.ToArray());
+
+            var (types, startIndex, shown, text) = UiThread.Run(() =>
+            {
+                var pages = ReportMaker.CreatePages(Template("JalvaBex_en.zip", 64), project, project.Where(x => x.Id == "s1"));
+                var result = (pages.Select(x => x.GetType().Name).ToArray(), pages[2].StartIndex, Shown(pages[3], 200), ExportText(pages));
+                pages.ForEach(x => x.Dispose());
+                return result;
+            });
+
+            Assert.Equal(new[] { "JalvaBex_1", "JalvaBex_2", "JalvaBex_2C", "JalvaBex_3" }, types);
+            // The sample page shows 8 of the 9 parts; the table page goes on with the ninth.
+            Assert.Equal(8, startIndex);
+            // The sample's highest nuclide result.
+            Assert.Equal("21.5", shown);
+            Assert.Contains("Part 9", text);
+            Assert.Contains("19.5", text);
+        }
+
+        [Fact]
         public void FenveRix_puts_a_row_per_tested_part_of_the_sample_into_the_table_page_and_exports_it()
         {
             var project = OpenProject(

@@ -64,6 +64,12 @@ namespace Reports
                     }
                 }
                 gridControl.CurrentCell = null;
+                // The row at the binding's position cannot be hidden: the position goes to the page's first row.
+                var currency = (CurrencyManager)gridControl.BindingContext[gridControl.DataSource, gridControl.DataMember];
+                if (startIndex < currency.Count)
+                {
+                    currency.Position = startIndex;
+                }
                 for (int i = 0; i < gridControl.Rows.Count; i++)
                 {
                     if (!gridControl.Rows[i].IsNewRow)
@@ -124,6 +130,15 @@ namespace Reports
             {
                 SetRowValue(row, wizardParameter, string.Join(", ", values));
             }
+        }
+
+        /// <summary>
+        /// As AddRowParameterValue, the values following the given text; the text alone when there are none.
+        /// </summary>
+        public static void AddRowParameterValueWithAddText(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows, string text)
+        {
+            var values = rows.Select(x => x.ParameterNameValuePair?.Value).Where(x => !string.IsNullOrEmpty(x)).Distinct();
+            SetRowValue(row, wizardParameter, text + string.Join(", ", values));
         }
 
         /// <summary>

@@ -115,6 +115,11 @@ namespace Reports
                 }
                 if (data?.Value == null)
                 {
+                    // No value: what the designer left in the editor (some layouts hold the Tag) is not shown.
+                    if (!(editor is PictureEdit))
+                    {
+                        editor.EditValue = null;
+                    }
                     continue;
                 }
                 if (editor is DateEdit && MDateTime.TryParsePADFXDateTime(data.Value, out DateTime date))

@@ -145,6 +145,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsView
     {
+        public int BestFitMaxRowCount { get; set; } = -1;
         public bool ShowDetailButtons { get; set; } = true;
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
