@@ -121,8 +121,11 @@ namespace Manager.Tests
             Assert.Contains("17.25", text);
         }
 
-        [Fact]
-        public void JalvaBex_old_makes_the_project_page_and_the_sample_pages_with_the_table_going_on_over_its_rows()
+        /// <summary>
+        /// A project with a sample holding two nuclide results and the given number of tested parts (object 9), part i
+        /// with the result i + 10.5.
+        /// </summary>
+        private static System.Collections.Generic.List<Manager.Database.Interfaces.ITreeViewData> SampleWithParts(int parts)
         {
             var objects = new System.Collections.Generic.List<XElement>
             {
@@ -130,12 +133,18 @@ namespace Manager.Tests
                 StructureObject("s1", 2, "Sample A", "p1", new XElement("Measurements",
                     Measurement("m1", 15, 34, "12.5", 205, "20"), Measurement("m2", 16, 34, "21.5", 205, "20")))
             };
-            for (int i = 1; i <= 9; i++)
+            for (int i = 1; i <= parts; i++)
             {
                 objects.Add(StructureObject("a" + i, 9, "Part " + i, "s1", Values("Parameters", "Parameter", (1, "Part " + i)),
                     new XElement("Measurements", Measurement("m1" + i, 15, 34, (10 + i) + ".5", 205, "20"))));
             }
-            var project = OpenProject(objects.ToArray());
+            return OpenProject(objects.ToArray());
+        }
+
+        [Fact]
+        public void JalvaBex_old_makes_the_project_page_and_the_sample_pages_with_the_table_going_on_over_its_rows()
+        {
+            var project = SampleWithParts(9);
 
             var (types, startIndex, shown, text) = UiThread.Run(() =>
             {
@@ -152,6 +161,22 @@ namespace Manager.Tests
             Assert.Equal("21.5", shown);
             Assert.Contains("Part 9", text);
             Assert.Contains("19.5", text);
+        }
+
+        [Fact]
+        public void JalvaBex_old_adds_no_table_page_when_the_sample_page_holds_all_rows()
+        {
+            var project = SampleWithParts(8);
+
+            var types = UiThread.Run(() =>
+            {
+                var pages = ReportMaker.CreatePages(Template("JalvaBex_en.zip", 64), project, project.Where(x => x.Id == "p1"));
+                var result = pages.Select(x => x.GetType().Name).ToArray();
+                pages.ForEach(x => x.Dispose());
+                return result;
+            });
+
+            Assert.Equal(new[] { "JalvaBex_1", "JalvaBex_2", "JalvaBex_3" }, types);
         }
 
         [Fact]
