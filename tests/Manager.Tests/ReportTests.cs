@@ -34,10 +34,10 @@ namespace Manager.Tests
             Start.LoadSettings();
         }
 
-        private static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>
+        internal static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>
             new XElement(name, new XAttribute("Id", id), new XElement("ObjectID", objectId), new XElement("Name", nodeName), content);
 
-        private static XElement Values(string container, string item, params (int Id, string Value)[] values) =>
+        internal static XElement Values(string container, string item, params (int Id, string Value)[] values) =>
             new XElement(container, values.Select(a => new XElement(item, new XAttribute("Id", a.Id), new XElement("Value", a.Value))));
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace Manager.Tests
         /// <summary>
         /// The PDF's text as poppler's pdftotext reads it.
         /// </summary>
-        private static string PdfText(string pdf)
+        internal static string PdfText(string pdf)
         {
             using (var process = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
             {
