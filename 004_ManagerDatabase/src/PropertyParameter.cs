@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using InterLayer.Common.CommonSimpleNodes;
 using InterLayer.DBParameters.DataSets.StructureParameters;
 using Manager.Database.StructureDefinition;
 

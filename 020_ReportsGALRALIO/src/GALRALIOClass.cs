@@ -6,6 +6,7 @@ using InterLayer.Wizard.WizardParameters;
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Interfaces;
+using Manager.Database.ParameterSets;
 using Manager.Util;
 using System;
 using System.Collections.Generic;
@@ -183,13 +184,12 @@ namespace Reports.GALRALIO
                             case 2:
                                 {
                                     // An ObjectID 2 node gets its own entry in
-                                    // WizardStructureObjectList. Its subtree is still walked with
-                                    // the outer pageObject, so nested results and instruments
-                                    // collect on the enclosing object.
+                                    // WizardStructureObjectList, and its subtree is walked with it,
+                                    // so nested table rows, results and instruments collect on it.
                                     var actdata = createObjektWizardStructureData(childdata);
                                     wizard.WizardStructureObjectList.Add(actdata);
                                     actdata.WizardData = wizard;
-                                    fillStructureCollection(childdata, pageObject);
+                                    fillStructureCollection(childdata, actdata);
                                     continue;
                                 }
                             case 13:
@@ -461,6 +461,6 @@ namespace Reports.GALRALIO
         /// Receives the distinct real instruments for one structure object. The base version
         /// ignores them.
         /// </summary>
-        protected virtual void SetInstruments(WizardStructureObject objekt, List<(string, string)> differentInstrumentsList) { }
+        protected virtual void SetInstruments(WizardStructureObject objekt, List<(string jalvabex, string ventil)> differentInstrumentsList) { }
     }
 }

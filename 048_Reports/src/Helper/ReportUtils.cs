@@ -242,6 +242,12 @@ namespace Reports
                     }
                 }
                 gridControl.CurrentCell = null;
+                // The row at the binding's position cannot be hidden: the position goes to the page's first row.
+                var currency = (CurrencyManager)gridControl.BindingContext[gridControl.DataSource, gridControl.DataMember];
+                if (startIndex < currency.Count)
+                {
+                    currency.Position = startIndex;
+                }
                 for (int i = 0; i < gridControl.Rows.Count; i++)
                 {
                     if (!gridControl.Rows[i].IsNewRow)
@@ -252,5 +258,53 @@ namespace Reports
             };
             gridControl.DataSource = wizardTable.Table;
         }
+
+        /// <summary>
+        /// Writes the largest result (compared in base units) into the row's column of that wizard parameter.
+        /// </summary>
+        public static void AddMaxResult(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
+        {
+            var max = NumericResults(rows).OrderByDescending(x => x.ToBaseNumberValue()).FirstOrDefault();
+            if (max != null)
+            {
+                SetRowValue(row, wizardParameter, DataConverter.ConvertStoredValue(wizardParameter, max.ToString()));
+            }
+        }
+
+        /// <summary>
+        /// Writes the smallest result (compared in base units) into the row's column of that wizard parameter.
+        /// </summary>
+        public static void AddMinResult(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
+        {
+            var min = NumericResults(rows).OrderBy(x => x.ToBaseNumberValue()).FirstOrDefault();
+            if (min != null)
+            {
+                SetRowValue(row, wizardParameter, DataConverter.ConvertStoredValue(wizardParameter, min.ToString()));
+            }
+        }
+
+        /// <summary>
+        /// As AddRowParameterValue, the values following the given text; the text alone when there are none.
+        /// </summary>
+        public static void AddRowParameterValueWithAddText(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows, string text)
+        {
+            var values = rows.Select(x => x.ParameterNameValuePair?.Value).Where(x => !string.IsNullOrEmpty(x)).Distinct();
+            SetRowValue(row, wizardParameter, text + string.Join(", ", values));
+        }
+
+        /// <summary>
+        /// As above, for a pick list opened from a combo box's button.
+        /// </summary>
+        public static void ShowDropDownControl(object sender, EventArgs e, GridView gridView, GridControl gridControl, Certificate certificate, out ComboBoxEdit activeComboBoxEdit, out string[] fields)
+        {
+            activeComboBoxEdit = sender as ComboBoxEdit;
+            fields = ShowAffiliations(sender, gridControl);
+        }
+
+        private static IEnumerable<StoredValue> NumericResults(IEnumerable<RowDataValueObject> rows)
+        {
+            return rows.Where(x => !string.IsNullOrEmpty(x.ResultValue)).Select(x => new StoredValue(x.ResultValue)).Where(x => x.IsFloat);
+        }
+
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using InterLayer.Wizard.WizardParameters;
 using Manager.Util;
 
@@ -10,20 +11,6 @@ namespace WData
     public static class DataConverter
     {
         /// <summary>
-        /// A value as the wizard parameter stores it: a number with unit in the parameter's unit and prefix when it has
-        /// one (unit 0 is none), else the value's text; null stays null.
-        /// </summary>
-        public static string ConvertStoredValue(WizardParameter wizardParameter, object value)
-        {
-            if (value == null)
-            {
-                return null;
-            }
-            var stored = new StoredValue(value.ToString());
-            return wizardParameter?.UnitAndPrefix?.Unit != null && wizardParameter.UnitAndPrefix.Unit.Id != 0 && stored.IsFloat ? stored.ConvertToNewPrefix(wizardParameter.UnitAndPrefix).ToString() : value.ToString();
-        }
-
-        /// <summary>
         /// A stored date ("dd.MM.yyyy[ HH:mm:ss]") in the current culture: the short date, with the short time when the
         /// value has a time of day. Text that is no stored date is returned as it is.
         /// </summary>
@@ -34,6 +21,30 @@ namespace WData
                 return value;
             }
             return date.TimeOfDay == TimeSpan.Zero ? date.ToShortDateString() : date.ToShortDateString() + " " + date.ToShortTimeString();
+        }
+
+        /// <summary>
+        /// The text a page shows of a value for that wizard parameter: a number with unit given in the parameter's unit
+        /// and prefix (when it has one; unit 0 is none), a date in the stored form, anything else as its text.
+        /// </summary>
+        public static string ConvertStoredValue(WizardParameter wizardParameter, object value)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+            if (value is DateTime date)
+            {
+                return date.ToString(MDateTime.PadfxFormats[0], CultureInfo.InvariantCulture);
+            }
+            string text = value is IFormattable formattable ? formattable.ToString(null, CultureInfo.InvariantCulture) : value.ToString();
+            var stored = new StoredValue(text);
+            // Unit 0 is none: such a value, or one that is no number, is shown as it is.
+            if (wizardParameter?.UnitAndPrefix?.Unit == null || wizardParameter.UnitAndPrefix.Unit.Id == 0 || !stored.IsFloat)
+            {
+                return text;
+            }
+            return stored.ConvertToNewPrefix(wizardParameter.UnitAndPrefix).ToString();
         }
     }
 }

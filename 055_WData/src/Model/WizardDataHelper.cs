@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using InterLayer.Common.Statuses;
+using InterLayer.Wizard.WizardParameters;
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Rules.Interface;
@@ -46,6 +47,13 @@ namespace WData
         /// Stored value of the limit (e.g. "1.44 Ohm"); null when the measurement does not have it.
         /// </summary>
         public string LimitValue { get; set; }
+
+        public int? AdditionalResultId { get; set; }
+
+        /// <summary>
+        /// Stored value of a second result of the same measurement, shown beside the first.
+        /// </summary>
+        public string AdditionalResultValue { get; set; }
     }
 
     /// <summary>
@@ -55,22 +63,30 @@ namespace WData
     {
         /// <summary>
         /// One entry per measurement of the node (its own and those of its autotests) with the given definition id,
-        /// carrying the value of the parameter and of the result asked for (null ids are not read).
-        /// With instruments, the instruments of those measurements are added to it (once each); with attributeId, a
-        /// value with several attribute values gives the one of that attribute; with limitId, the limit of that id is
-        /// read too.
+        /// carrying the value of the parameter and of the result asked for (null ids are not read). With instruments,
+        /// the instruments of those measurements are added to it (once each).
         /// </summary>
         public static List<RowDataValueObject> GetRowDataValueObject(this RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId = null,
-            Instruments instruments = null, int? attributeId = null, int? limitId = null)
+            Instruments instruments = null)
+        {
+            return GetRowDataValueObject(data, functionId, parameterId, resultId, null, instruments);
+        }
+
+        /// <summary>
+        /// As above, each entry also carrying the value of a second result of the measurement and, with limitId, the
+        /// limit of that id.
+        /// </summary>
+        public static List<RowDataValueObject> GetRowDataValueObject(this RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId, int? additionalResultId,
+            Instruments instruments = null, int? limitId = null)
         {
             var list = new List<RowDataValueObject>();
             foreach (var measurement in Measurements(data).Where(x => x.iTVD.ObjectID == functionId))
             {
                 var element = measurement.iTVD.Element;
-                var row = new RowDataValueObject { MeasurementId = measurement.Id, FunctionId = functionId, ParameterId = parameterId, ResultId = resultId, Status = measurement.iTVD.Status ?? GeneralStatus.Nothing, LimitId = limitId };
+                var row = new RowDataValueObject { MeasurementId = measurement.Id, FunctionId = functionId, ParameterId = parameterId, ResultId = resultId, Status = measurement.iTVD.Status ?? GeneralStatus.Nothing, LimitId = limitId, AdditionalResultId = additionalResultId };
                 if (parameterId.HasValue)
                 {
-                    var value = StoredText(element, MStructure.MeasurementParameters, MStructure.MeasurementParameter, parameterId.Value, attributeId);
+                    var value = StoredText(element, MStructure.MeasurementParameters, MStructure.MeasurementParameter, parameterId.Value);
                     if (value != null)
                     {
                         var definition = InterLayer.InterLayer.IntLayer.MeasurementParameters.GetById(parameterId.Value);
@@ -79,11 +95,15 @@ namespace WData
                 }
                 if (resultId.HasValue)
                 {
-                    row.ResultValue = StoredText(element, MStructure.MeasurementResults, MStructure.MeasurementResult, resultId.Value, attributeId);
+                    row.ResultValue = StoredText(element, MStructure.MeasurementResults, MStructure.MeasurementResult, resultId.Value);
+                }
+                if (additionalResultId.HasValue)
+                {
+                    row.AdditionalResultValue = StoredText(element, MStructure.MeasurementResults, MStructure.MeasurementResult, additionalResultId.Value);
                 }
                 if (limitId.HasValue)
                 {
-                    row.LimitValue = StoredText(element, MStructure.MeasurementLimits, MStructure.MeasurementLimit, limitId.Value, attributeId);
+                    row.LimitValue = StoredText(element, MStructure.MeasurementLimits, MStructure.MeasurementLimit, limitId.Value);
                 }
                 if (instruments != null)
                 {
@@ -133,6 +153,14 @@ namespace WData
             return Measurements(data).Any(x => x.iTVD.ObjectID == functionId);
         }
 
+        /// <summary>
+        /// Stores the value under the wizard parameter in the object's values.
+        /// </summary>
+        public static void addStoredData(WizardParameter wizardParameter, WizardStructureObject wizardObject, object value)
+        {
+            wizardObject.WizardObjectData.WizardStoredData.Add(new StoredData(wizardParameter.Id, DataConverter.ConvertStoredValue(wizardParameter, value)));
+        }
+
         private static IEnumerable<RecursiveTreeViewData> Measurements(RecursiveTreeViewData data)
         {
             foreach (var child in data.Children)
@@ -152,20 +180,15 @@ namespace WData
         }
 
         /// <summary>
-        /// The stored text of the item with that id (a value with several attribute values gives the one of the attribute
-        /// asked for, else its first).
+        /// The stored text of the item with that id (of a value with several attribute values, its first).
         /// </summary>
-        private static string StoredText(XElement measurement, MStructure listName, MStructure itemName, int id, int? attributeId = null)
+        private static string StoredText(XElement measurement, MStructure listName, MStructure itemName, int id)
         {
             var item = measurement?.Element(listName.StringValue)?.Elements(itemName.StringValue)
                 .FirstOrDefault(x => (string)x.Attribute(MStructure.Id.StringValue) == id.ToString());
             if (item == null)
             {
                 return null;
-            }
-            if (attributeId.HasValue && item.Element(MStructure.Value.StringValue) == null)
-            {
-                return (string)item.Descendants(MStructure.Value.StringValue).FirstOrDefault(x => (string)x.Attribute("AttributeID") == attributeId.Value.ToString());
             }
             return (string)item.Element(MStructure.Value.StringValue) ?? (string)item.Descendants(MStructure.Value.StringValue).FirstOrDefault();
         }

@@ -63,8 +63,21 @@ namespace DevExpress.XtraEditors.Controls
     public enum StyleIndeterminate
     {
         Unchecked,
-        Inactive
+        Inactive,
+        Grayed
     }
+
+    public class ButtonPressedEventArgs : EventArgs
+    {
+        public ButtonPressedEventArgs(EditorButton button)
+        {
+            Button = button;
+        }
+
+        public EditorButton Button { get; }
+    }
+
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Repository
@@ -177,6 +190,21 @@ namespace DevExpress.XtraEditors.Repository
                 }
             }
         }
+
+        public bool WordWrap
+        {
+            get => Owner?.Controls.OfType<TextBox>().FirstOrDefault()?.WordWrap ?? true;
+            set
+            {
+                var box = Owner?.Controls.OfType<TextBox>().FirstOrDefault();
+                if (box != null)
+                {
+                    box.WordWrap = value;
+                }
+            }
+        }
+
+        public int LinesCount { get; set; }
     }
 }
 
@@ -188,6 +216,11 @@ namespace DevExpress.XtraEditors
     public class BaseEdit : Control
     {
         private readonly RepositoryItem properties;
+
+        /// <summary>
+        /// The bar manager whose menus the editor would show; kept only.
+        /// </summary>
+        public object MenuManager { get; set; }
 
         public BaseEdit()
         {

@@ -158,6 +158,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceFocusedCell { get; set; } = true;
     }
 
+    public class GridOptionsDetail
+    {
+        public bool EnableMasterViewMode { get; set; } = true;
+    }
+
     /// <summary>
     /// The options of a grid's rows and columns; the GridControl whose main view it is applies them.
     /// </summary>
@@ -174,6 +179,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ScrollVisibility VertScrollVisibility { get; set; }
         public ScrollStyleFlags ScrollStyle { get; set; }
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+
+        public object GetRow(int rowHandle) => GridViewRows.GetRow(this, rowHandle);
 
         /// <summary>
         /// Asked for each row of the data source when the grid is bound: a handler that sets Handled decides whether
