@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using InterLayer.DBParameters.DataSets.StructureParameters;
+using InterLayer.Common.CommonSimpleNodes;
 using Manager.Database.StructureDefinition;
 
 namespace Manager.Database
@@ -15,6 +16,16 @@ namespace Manager.Database
         public object Value { get; set; }
 
         public SelectionFromFileAttributesObject SelectionFromFileObject { get; set; }
+
+        /// <summary>
+        /// The values the definition offers.
+        /// </summary>
+        public SimpleNodes Values => ParameterDefinition?.Values ?? new SimpleNodes();
+
+        /// <summary>
+        /// The value as shown: the caption of the offered value of that name, else the value itself.
+        /// </summary>
+        public string ValueCaption => Value == null ? null : Values.GetByName(Value.ToString())?.Caption ?? Value.ToString();
     }
 
     /// <summary>

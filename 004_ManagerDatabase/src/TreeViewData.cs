@@ -44,6 +44,8 @@ namespace Manager.Database
 
         public int ObjectID { get; set; }
 
+        public bool IsMeasurementType => this is TVDMeasurement;
+
         public string Id
         {
             get => id;

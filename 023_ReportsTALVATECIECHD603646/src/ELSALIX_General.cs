@@ -8,10 +8,6 @@ using System.Drawing;
 using System.Data;
 using System.ComponentModel;
 
-using DevExpress.XtraPrinting;
-using DevExpress.XtraReports;
-using DevExpress.XtraReports.UI;
-using DevExpress.Utils;
 
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
@@ -25,15 +21,14 @@ using Reports;
 using WData;
 using WData.Interfaces;
 
-using InterLayer;
+using InterLayer.InterLayer;
 using InterLayer.Wizard.WizardParameters;
-using DIN_VDE_0100.Tab_9;
 #endregion
 
 namespace Reports.TALVATEC.IEC_HD_60364_6
 {
     public class ELSALIX_General
-       : VDEClass
+       : TALVATECClass
     {
         public ELSALIX_General()
             : base()

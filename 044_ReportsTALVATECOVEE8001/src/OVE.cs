@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.ComponentModel;
-using DevExpress.XtraBars.Navigation;
 using WObject = WData.WizardStructureObject;
 using WPar = InterLayer.Wizard.WizardParameters.WizardParameter;
 using WData;
@@ -14,11 +13,10 @@ using Manager.Database;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Interfaces;
 using Reports.Interfaces;
+using Reports.Helper;
 using Manager.Util;
-using InterLayer.Types.Wizard;
 using InterLayer.BaseClasses;
 using InterLayer.Common.CommonSimpleNodes;
-using InterLayer.Control;
 using InterLayer.Core;
 using InterLayer.Wizard.WizardParameters;
 using InterLayer.Certificates;
@@ -28,10 +26,9 @@ using Manager.AppUtility;
 using Manager.Util.Exceptions;
 using ResourceDealer;
 using Manager.Util.IO;
-using InterLayer.PropertyParameterSetStrategies.PropertyParameterSet;
 
 namespace Reports.TALVATEC.OVE_E_8001 {
-    public class OVE : VDEClass {
+    public class OVE : TALVATECClass {
 
         public OVE() {
             this.CertificateDefinition = IntLayer.Certificates.GetByName("OVE-E-8001-ZVEH", false);

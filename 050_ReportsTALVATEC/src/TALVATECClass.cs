@@ -7,10 +7,11 @@ namespace Reports.TALVATEC
     using System.Xml.Linq;
     using InterLayer.BaseClasses;
     using InterLayer.Wizard.WizardParameters;
-    using Manager.AppUtility.ApplicationSettings;
+    using static Manager.AppUtility.ApplicationSettings;
     using Manager.Database;
     using Manager.Database.GUIDataHelper;
     using Manager.Database.Interfaces;
+    using Manager.Database.ParameterSets;
     using Manager.Util;
     using WData;
     using WData.Exceptions;

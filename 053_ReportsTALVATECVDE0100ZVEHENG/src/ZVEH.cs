@@ -12,7 +12,7 @@ namespace Reports.TALVATEC.VDE_0100_ZVEH_ENG
     /// inherits the data collection from VDE_ZVEH, overriding only the page selection, the stored
     /// pass/fail statuses and the per-circuit table columns.
     /// </summary>
-    public class ZVEH : VDE_ZVEH
+    public class ZVEH : TALVATECClass
     {
         public ZVEH()
         {
@@ -283,7 +283,7 @@ namespace Reports.TALVATEC.VDE_0100_ZVEH_ENG
         /// limit suffix must already be in the row when those blocks run.
         /// </summary>
         protected override void fillStructureObjectWithResults(WData.WizardTable table, System.Data.DataRow row, Manager.Database.GUIDataHelper.RecursiveTreeViewData viewdata, 
-            Manager.Database.GUIDataHelper.Instruments listInstr, ref int count)
+            Manager.Database.Instruments listInstr, ref int count)
         {
             InterLayer.Wizard.WizardParameters.WizardParameter Wid = null;
             InterLayer.Wizard.WizardParameters.WizardParameter textParameter = null;

@@ -67,6 +67,11 @@ namespace Manager.Database.GUIDataHelper
         public List<ITreeViewData> TvdVisibleChildren => Children.Select(x => x.iTVD).ToList();
 
         /// <summary>
+        /// The children that are structure objects.
+        /// </summary>
+        public IEnumerable<RecursiveTreeViewData> StructureObjectChildren => Children.Where(x => x.iTVD is TVDStructureObject);
+
+        /// <summary>
         /// The roots of the list (nodes whose parent is not in it), each with its subtree.
         /// </summary>
         public List<RecursiveTreeViewData> FlatObjectsToRecursiveParentObjects(IEnumerable<ITreeViewData> list)

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Xml.Linq;
 using Manager.Database.Interfaces;
+using Manager.Database.ParameterSets;
 using Manager.Database.StructureHelper;
 using Manager.Util;
 
@@ -12,8 +13,11 @@ namespace Manager.Database.GUIDataHelper
     /// </summary>
     public class TreeViewDataMask
     {
+        private readonly ITreeViewData data;
+
         public TreeViewDataMask(ITreeViewData data)
         {
+            this.data = data;
             var parameters = data?.Element?.Element(MStructure.Parameters.StringValue);
             if (parameters == null)
             {
@@ -23,6 +27,14 @@ namespace Manager.Database.GUIDataHelper
             {
                 repeat.Remove();
             }
+        }
+
+        /// <summary>
+        /// The parameters the node stores, with the definitions of its structure object.
+        /// </summary>
+        public PropertyParameterCollection GetParameterCollection()
+        {
+            return ParameterHelper.getParameterCollection(new SelectedObject { TvData = data, ShownObjectDefinition = InterLayer.InterLayer.IntLayer.StructureObjects.GetById(data.ObjectID) }, false);
         }
 
         public static XElement CreateXMLStructureObject(TVDStructureObject data)

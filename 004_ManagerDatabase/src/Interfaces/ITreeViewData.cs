@@ -36,6 +36,11 @@ namespace Manager.Database.Interfaces
 
         bool HavingInstrumentData { get; }
 
+        /// <summary>
+        /// The node is a measurement.
+        /// </summary>
+        bool IsMeasurementType { get; }
+
         Instruments GetInstrumentInfo();
 
         UserData GetUserData();

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Linq;
 using InterLayer.Core;
 using InterLayer.Wizard.WizardParameters;
@@ -57,12 +59,28 @@ namespace InterLayer.Wizard.WizardParameters
         public WizardParameter(XElement element) : base(element)
         {
             StructureParameterId = (int?)element.Attribute("StructureParameterId");
+            DataBaseAttributeId = (int?)element.Attribute("DataBaseAttributeId");
         }
 
         /// <summary>
         /// The structure parameter whose value the report shows in this parameter; none when the report fills it.
         /// </summary>
         public int? StructureParameterId { get; set; }
+
+        /// <summary>
+        /// The value (attribute) of the structure parameter for which this parameter is filled; none for every value.
+        /// </summary>
+        public int? DataBaseAttributeId { get; set; }
+    }
+
+    /// <summary>
+    /// A wizard parameter that takes the value of a structure parameter.
+    /// </summary>
+    public class ReferenceWizardData
+    {
+        public WizardParameter WizardParameter { get; set; }
+
+        public int? DataBaseAttributeId => WizardParameter.DataBaseAttributeId;
     }
 
     [Serializable]
@@ -71,6 +89,14 @@ namespace InterLayer.Wizard.WizardParameters
         public override void LoadFromXml(XElement element)
         {
             LoadParametersFromXml(element, "WizardParameters", "WizardParameter", a => new WizardParameter(a));
+        }
+
+        /// <summary>
+        /// The wizard parameters that show the given structure parameter.
+        /// </summary>
+        public List<ReferenceWizardData> GetWizardTParameterReferenceById(int structureParameterId)
+        {
+            return this.Where(x => x.StructureParameterId == structureParameterId).Select(x => new ReferenceWizardData { WizardParameter = x }).ToList();
         }
     }
 }

@@ -69,6 +69,36 @@ namespace Reports
             }
         }
 
+        private readonly System.Collections.Generic.List<Tuple<PanelControl, PanelControl, DevExpress.XtraGrid.GridControl>> tables = new System.Collections.Generic.List<Tuple<PanelControl, PanelControl, DevExpress.XtraGrid.GridControl>>();
+
+        /// <summary>
+        /// For a page that has no designer layout: the report object's table of that id, rowsPerPage rows from the
+        /// page's StartIndex, as a table panel (Tag "tableId;rowsPerPage") whose row template has one editor per
+        /// given column (wizard-parameter id), edited in a grid and printed row by row.
+        /// </summary>
+        protected void AddTableEditors(int tableId, int rowsPerPage, int top, int height, params int[] columnIds)
+        {
+            const int left = 40, width = 714;
+            var tablePanel = new PanelControl { Name = "t_tablePanel" + tableId, Tag = tableId + ";" + rowsPerPage, Location = new Point(left, top), Size = new Size(width, height) };
+            var rowPanel = new PanelControl { Name = "_rowPanel" + tableId, Location = new Point(0, 0), Size = new Size(width, height / rowsPerPage) };
+            int cellWidth = width / Math.Max(1, columnIds.Length);
+            for (int i = 0; i < columnIds.Length; i++)
+            {
+                rowPanel.Controls.Add(new ComboBoxEdit { Name = "comboBoxEdit_t" + columnIds[i], Tag = columnIds[i].ToString(), Location = new Point(i * cellWidth, 0), Size = new Size(cellWidth, rowPanel.Height) });
+            }
+            var grid = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, Visible = false };
+            tablePanel.Controls.Add(grid);
+            tablePanel.Controls.Add(rowPanel);
+            Controls.Add(tablePanel);
+            tables.Add(Tuple.Create(tablePanel, rowPanel, grid));
+        }
+
+        private WizardTable TableOf(PanelControl tablePanel)
+        {
+            int id = Convert.ToInt32(((string)tablePanel.Tag).Split(';')[0]);
+            return ReportPageInfo?.WizardObject?.WizardObjectData.WizardTables.FirstOrDefault(x => x.TableId == id);
+        }
+
         /// <summary>
         /// Opens the page's template PDF for the export.
         /// </summary>
@@ -106,6 +136,14 @@ namespace Reports
         /// </summary>
         public virtual void FillAndModifyPageControls()
         {
+            foreach (var table in tables)
+            {
+                var wizardTable = TableOf(table.Item1);
+                if (wizardTable != null)
+                {
+                    ReportUtils.createAndFillTableForEdit(ReportPageInfo.IReport, this, wizardTable, StartIndex, table.Item1, table.Item2, table.Item3, null, ReportPageInfo.IReport.CertificateDefinition);
+                }
+            }
             foreach (var editor in TaggedEditors(Controls))
             {
                 var data = StoredDataOf(editor);
@@ -163,6 +201,10 @@ namespace Reports
             using (XGraphics gfx = XGraphics.FromPdfPage(pdfInfoDoc.AddPage(referencedPage, this)))
             {
                 pdfHelper.generatePDFTexts(Controls, gfx, prSettings, StartIndex);
+                foreach (var table in tables)
+                {
+                    pdfHelper.generateTableTexts(table.Item1, table.Item2, gfx, prSettings, TableOf(table.Item1), StartIndex);
+                }
             }
         }
 

@@ -21,5 +21,20 @@ namespace WData
             }
             return date.TimeOfDay == TimeSpan.Zero ? date.ToShortDateString() : date.ToShortDateString() + " " + date.ToShortTimeString();
         }
+
+        /// <summary>
+        /// A value as the wizard parameter stores it: a value with unit in the parameter's unit and prefix when it has
+        /// one, anything else as its text; no value gives an empty text.
+        /// </summary>
+        public static string ConvertStoredValue(WizardParameter wizardParameter, object value)
+        {
+            string text = value?.ToString() ?? string.Empty;
+            if (wizardParameter?.UnitAndPrefix?.Unit == null)
+            {
+                return text;
+            }
+            var stored = new StoredValue(text);
+            return stored.IsFloat && stored.UnitPrefix != null ? stored.ConvertToNewPrefix(wizardParameter.UnitAndPrefix).ToString() : text;
+        }
     }
 }

@@ -13,11 +13,4 @@ namespace WData
             return storedData.FirstOrDefault(x => x.WizardParameterId == wizardParameterId);
         }
     }
-
-    /// <summary>
-    /// The choice to show every measurement of a node in a report table.
-    /// </summary>
-    public class ShowAllMeasurementObject
-    {
-    }
 }

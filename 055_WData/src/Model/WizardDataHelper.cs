@@ -4,6 +4,8 @@ using System.Xml.Linq;
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
 using Manager.Util;
+using InterLayer.Wizard.WizardParameters;
+using WData.Interfaces;
 
 namespace WData
 {
@@ -32,6 +34,25 @@ namespace WData
         /// Stored value of the result (e.g. "0.25 Ohm"); null when the measurement does not have it.
         /// </summary>
         public string ResultValue { get; set; }
+
+        /// <summary>
+        /// The measurement node.
+        /// </summary>
+        public Manager.Database.Interfaces.ITreeViewData treeViewData { get; set; }
+
+        public int? AdditionalResultId { get; set; }
+
+        /// <summary>
+        /// Stored value of a second result of the same measurement, shown beside the first.
+        /// </summary>
+        public string AdditionalResultValue { get; set; }
+
+        public int? LimitId { get; set; }
+
+        /// <summary>
+        /// Stored value of the limit asked for; null when the measurement does not have it.
+        /// </summary>
+        public string LimitValue { get; set; }
     }
 
     /// <summary>
@@ -63,9 +84,84 @@ namespace WData
                 {
                     row.ResultValue = StoredText(element, MStructure.MeasurementResults, MStructure.MeasurementResult, resultId.Value);
                 }
+                row.treeViewData = measurement.iTVD;
                 list.Add(row);
             }
             return list;
+        }
+
+        /// <summary>
+        /// As GetRowDataValueObject; the instruments of the measurements found are added to the list (once each).
+        /// </summary>
+        public static List<RowDataValueObject> GetRowDataValueObject(RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId, Instruments instruments)
+        {
+            return GetRowDataValueObject(data, functionId, parameterId, resultId, null, instruments, null);
+        }
+
+        /// <summary>
+        /// As GetRowDataValueObject, also with a second result of each measurement.
+        /// </summary>
+        public static List<RowDataValueObject> GetRowDataValueObject(RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId, int? additionalResultId, Instruments instruments)
+        {
+            return GetRowDataValueObject(data, functionId, parameterId, resultId, additionalResultId, instruments, null);
+        }
+
+        /// <summary>
+        /// As GetRowDataValueObject, also with a second result and a limit of each measurement.
+        /// </summary>
+        public static List<RowDataValueObject> GetRowDataValueObject(RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId, int? additionalResultId, Instruments instruments, int? limitId)
+        {
+            var list = GetRowDataValueObject(data, functionId, parameterId, resultId);
+            foreach (var row in list)
+            {
+                var element = row.treeViewData.Element;
+                if (additionalResultId.HasValue)
+                {
+                    row.AdditionalResultId = additionalResultId;
+                    row.AdditionalResultValue = StoredText(element, MStructure.MeasurementResults, MStructure.MeasurementResult, additionalResultId.Value);
+                }
+                if (limitId.HasValue)
+                {
+                    row.LimitId = limitId;
+                    row.LimitValue = StoredText(element, MStructure.MeasurementLimits, MStructure.MeasurementLimit, limitId.Value);
+                }
+                if (instruments != null)
+                {
+                    foreach (var instrument in row.treeViewData.GetInstrumentInfo() ?? new Instruments())
+                    {
+                        if (!instruments.Contains(instrument, new InstrumentComparer()))
+                        {
+                            instruments.Add(instrument);
+                        }
+                    }
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The entry whose result the rule rates as passing against the others (e.g. the lowest value with
+        /// BelowLimitStatusRule); an empty entry when none has a result.
+        /// </summary>
+        public static RowDataValueObject CompareResults(IEnumerable<RowDataValueObject> rows, Manager.Database.Rules.Interface.IStatusRule rule)
+        {
+            RowDataValueObject chosen = null;
+            foreach (var row in rows.Where(x => !string.IsNullOrEmpty(x.ResultValue)))
+            {
+                if (chosen == null || rule.GetStatus(chosen.ResultValue, row.ResultValue).Status == InterLayer.Common.Statuses.GeneralStatus.Pass)
+                {
+                    chosen = row;
+                }
+            }
+            return chosen ?? rows.FirstOrDefault() ?? new RowDataValueObject();
+        }
+
+        /// <summary>
+        /// Stores the value under the wizard parameter on the report object.
+        /// </summary>
+        public static void addStoredData(WizardParameter wizardParameter, IWizardObject wizardObject, object value)
+        {
+            wizardObject.WizardObjectData.WizardStoredData.Add(new StoredData(wizardParameter.Id, DataConverter.ConvertStoredValue(wizardParameter, value)));
         }
 
         /// <summary>

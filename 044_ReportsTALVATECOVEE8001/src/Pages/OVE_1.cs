@@ -1,0 +1,22 @@
+namespace Reports.TALVATEC.OVE_E_8001
+{
+    /// <summary>
+    /// Page 1 of the protocol, cover (no designer layout in the repository): the project and the instruments as plain editors.
+    /// </summary>
+    public class OVE_1 : PageA4Portrait
+    {
+        public OVE_1()
+        {
+            PdfPageFilePath = "OVE_1.pdf";
+            PageStreamNumber = "1";
+        }
+
+        public OVE_1(Reports.Helper.ReportPageInfo info)
+            : this()
+        {
+            ReportPageInfo = info;
+            Text = info.WizardObject.Name;
+            AddParameterEditors(120, 0, 1, 3, 5, 25, 26, 27, 28, 29, 30);
+        }
+    }
+}
