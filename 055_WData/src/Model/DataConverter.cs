@@ -29,7 +29,7 @@ namespace WData
         public static string ConvertStoredValue(WizardParameter wizardParameter, object value)
         {
             string text = value?.ToString() ?? string.Empty;
-            if (wizardParameter?.UnitAndPrefix?.Unit == null)
+            if (string.IsNullOrEmpty(wizardParameter?.UnitAndPrefix?.Unit?.CodedValue))
             {
                 return text;
             }
