@@ -58,8 +58,8 @@ namespace Manager.Tests
             };
             for (int i = 0; i < circuits.Length; i++)
             {
-                data.Add(Node("StructureObject", "c" + (i + 1), 9, "Circuit " + (i + 1), new XElement("ParentID", "d1"),
-                    Values("Parameters", "Parameter", (1, "Circuit " + (i + 1)), (6, "B16")), new XElement("Measurements", circuits[i])));
+                data.Add(Node("StructureObject", "c" + (i + 1), 9, "C" + (i + 1), new XElement("ParentID", "d1"),
+                    Values("Parameters", "Parameter", (1, "C" + (i + 1)), (6, "B16")), new XElement("Measurements", circuits[i])));
             }
             string folder = Path.Combine(Path.GetTempPath(), "report-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -98,11 +98,16 @@ namespace Manager.Tests
                 pages.ForEach(x => x.Dispose());
                 return types;
             });
+            return (names, PdfText(pdf));
+        }
+
+        private static string PdfText(string pdf)
+        {
             using (var process = Process.Start(new ProcessStartInfo("pdftotext", $"-layout \"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
             {
                 string text = process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
-                return (names, text);
+                return text;
             }
         }
 
@@ -144,6 +149,39 @@ namespace Manager.Tests
             {
                 ApplicationSettings.ApplicationSettingsPoco.ProReportShowAllMeasurementInReports = saved;
             }
+        }
+
+        [Fact]
+        public void Elot_certificate_continues_its_circuit_table_on_further_pages_4_and_takes_an_inserted_page_4()
+        {
+            var circuits = Enumerable.Range(1, 70).Select(i => new[] { Rpe("m" + i, 1, "0.2 Ohm", "900 A") }).ToArray();
+            var project = Project(circuits);
+            string pdf = Path.Combine(Path.GetTempPath(), "elot-" + Guid.NewGuid().ToString("N") + ".pdf");
+
+            var names = UiThread.Run(() =>
+            {
+                var pages = ReportMaker.CreatePages(Template(28, "Greek_ELOT_HD384_el.zip"), project, project.Where(x => x.Id == "b1"));
+                var inserted = ReportMaker.InsertPage(pages, pages.FindIndex(x => x.GetType().Name == "Greek_ELOT_HD384_3"));
+                Assert.NotNull(inserted);
+                using (var stream = File.Create(pdf))
+                {
+                    ReportMaker.ExportPdf(pages, stream);
+                }
+                var types = pages.Select(x => x.GetType().Name).ToList();
+                pages.ForEach(x => x.Dispose());
+                return types;
+            });
+
+            Assert.Equal(new[] { "Greek_ELOT_HD384_1", "Greek_ELOT_HD384_3", "Greek_ELOT_HD384_4", "Greek_ELOT_HD384_4", "Greek_ELOT_HD384_4", "Greek_ELOT_HD384_5" }, names);
+            string[] pageTexts = PdfText(pdf).Split('\f');
+            Assert.Contains("C25 ", pageTexts[1]);
+            Assert.DoesNotContain("C26 ", pageTexts[1]);
+            // The inserted page 4 holds no circuits; the two pages 4 of the report continue the table.
+            Assert.DoesNotContain("C1", pageTexts[2]);
+            Assert.Contains("C26", pageTexts[3]);
+            Assert.Contains("C61", pageTexts[3]);
+            Assert.DoesNotContain("C62", pageTexts[3]);
+            Assert.Contains("C70", pageTexts[4]);
         }
 
         [Fact]

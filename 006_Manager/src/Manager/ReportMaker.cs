@@ -51,6 +51,26 @@ namespace Manager
         }
 
         /// <summary>
+        /// The page the plug-in lets the user insert after the page at that index (its AddPagesList pairs), made
+        /// for the same report object and put in after it with an empty share of its table; null when none may
+        /// follow that page.
+        /// </summary>
+        public static CertificatePage InsertPage(List<CertificatePage> pages, int index)
+        {
+            var info = pages[index].ReportPageInfo;
+            var pair = info.IReport.AddPagesList.FirstOrDefault(x => x.PageType == pages[index].GetType());
+            if (pair == null)
+            {
+                return null;
+            }
+            var page = new ReportPageInfo(info.IReport, info.WizardObject, info.ReportInfoHolder, pair.InsertPageType, info.Pages) { PageIndex = index + 1 }.CreatePage();
+            page.FillAndModifyPageControls();
+            page.CreateAndFillNewTable();
+            pages.Insert(index + 1, page);
+            return page;
+        }
+
+        /// <summary>
         /// Takes the pages' edits and writes one PDF of all pages, each drawn over its template page.
         /// </summary>
         public static void ExportPdf(IEnumerable<CertificatePage> pages, Stream stream)

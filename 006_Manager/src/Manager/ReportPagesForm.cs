@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Reports;
 
@@ -17,6 +18,7 @@ namespace Manager
         private readonly Button buttonBack = new Button { Text = "Back", Name = "buttonBack" };
         private readonly Button buttonNext = new Button { Text = "Next", Name = "buttonNext" };
         private readonly Button buttonExport = new Button { Text = "Export PDF", Name = "buttonExport", Width = 100 };
+        private readonly Button buttonInsert = new Button { Text = "Insert page", Name = "buttonInsert", Width = 100 };
         private readonly Label labelPage = new Label { AutoSize = true, Padding = new Padding(0, 6, 0, 0) };
         private int current;
 
@@ -26,12 +28,19 @@ namespace Manager
             Text = caption;
             Size = new Size(900, 800);
             var bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
-            bar.Controls.AddRange(new Control[] { buttonBack, buttonNext, buttonExport, labelPage });
+            bar.Controls.AddRange(new Control[] { buttonBack, buttonNext, buttonInsert, buttonExport, labelPage });
             Controls.Add(pagePanel);
             Controls.Add(bar);
             buttonBack.Click += (s, e) => ShowPage(current - 1);
             buttonNext.Click += (s, e) => ShowPage(current + 1);
             buttonExport.Click += (s, e) => Export();
+            buttonInsert.Click += (s, e) =>
+            {
+                if (ReportMaker.InsertPage(pages, current) != null)
+                {
+                    ShowPage(current + 1);
+                }
+            };
             ShowPage(0);
         }
 
@@ -47,6 +56,7 @@ namespace Manager
             labelPage.Text = $"Page {index + 1} of {pages.Count}";
             buttonBack.Enabled = index > 0;
             buttonNext.Enabled = index < pages.Count - 1;
+            buttonInsert.Enabled = pages[index].ReportPageInfo?.IReport?.AddPagesList.Any(x => x.PageType == pages[index].GetType()) == true;
         }
 
         private void Export()

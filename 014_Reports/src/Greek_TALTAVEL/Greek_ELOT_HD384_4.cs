@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Interlayer;
 using DevExpress.XtraEditors;
-using MainDriver.Definitions;
 using Manager;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
@@ -56,8 +54,9 @@ namespace Reports.Greek_TALTAVEL
             // The Tag is "tableId;rowsPerPage", so "103" and "36" here. Changing its format breaks
             // this parse and the same parse in CalculateContinuousPage and CreateAndFillNewTable.
             tableId = Convert.ToInt32(t_tablePanel.Tag.ToString().Split(';')[0]);
-            StartIndex = firstRowIndex;
             rowCount = Convert.ToInt32(t_tablePanel.Tag.ToString().Split(';')[1]);
+            // Each page 4 starts after the rows of the pages 4 before it.
+            StartIndex = firstRowIndex + Math.Max(0, info.Pages.Where(x => x.CertificatePageType == GetType()).ToList().IndexOf(info)) * rowCount;
         }
         #endregion
 
@@ -201,9 +200,9 @@ namespace Reports.Greek_TALTAVEL
             var rowcount = Convert.ToInt32(tableParameters[1]);
             // PageCount is updated even when no further page is needed.
             PageCount = nextEntryCount;
-            // Returns true when the rows need another page. For example, 80 rows at 36 per page
-            // with nextEntryCount 2 gives 80 > 72, so another page follows.
-            return table.Table.Rows.Count > rowcount * nextEntryCount;
+            // Returns true when the rows need another page: the rows after page 3 and the pages 4 before it. For
+            // example, 80 rows at 36 per page with nextEntryCount 2 gives 80 > 25 + 36, so another page follows.
+            return table.Table.Rows.Count > firstRowIndex + rowcount * (nextEntryCount - 1);
         }   
 
         #region Component Designer generated code

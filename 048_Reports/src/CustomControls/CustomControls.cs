@@ -9,9 +9,37 @@ namespace Reports.CustomControls
     /// <summary>
     /// A text editor whose value is printed at PdfLocation instead of where the editor stands on the page.
     /// </summary>
-    public class NewLocationToPdfTextEdit : BaseEdit
+    public class NewLocationToPdfTextEdit : ButtonEdit
     {
         public Point PdfLocation { get; set; }
+    }
+
+    /// <summary>
+    /// A picture editor holding a signature image (printed like a logo).
+    /// </summary>
+    public class SignaturePictureEdit : PictureEdit
+    {
+    }
+
+    /// <summary>
+    /// The text shown where a signature has been inserted.
+    /// </summary>
+    public class SignaturePlaceholder : BaseEdit
+    {
+    }
+
+    /// <summary>
+    /// A caption of the page form that is not printed (the printed form carries it).
+    /// </summary>
+    public class NoToPdfLabel : LabelControl
+    {
+    }
+
+    /// <summary>
+    /// A frame of the page form that is not printed (the printed form carries it).
+    /// </summary>
+    public class NoToPdfPanel : PanelControl
+    {
     }
 
     /// <summary>
@@ -59,5 +87,18 @@ namespace Reports
     /// </summary>
     public class RotatedTextEdit : BaseEdit
     {
+        /// <summary>
+        /// The angle the value is turned by on the page.
+        /// </summary>
+        public int RotateAngle { get; set; }
+
+        /// <summary>
+        /// The text the editor shows while it has no value.
+        /// </summary>
+        public string NewText
+        {
+            get => Properties.NullValuePrompt;
+            set => Properties.NullValuePrompt = value;
+        }
     }
 }

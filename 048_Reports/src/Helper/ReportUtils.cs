@@ -66,6 +66,12 @@ namespace Reports
                     }
                 }
                 gridControl.CurrentCell = null;
+                // The row at the binding's position cannot be hidden: the position goes to the page's first row.
+                var currency = (CurrencyManager)gridControl.BindingContext[gridControl.DataSource, gridControl.DataMember];
+                if (startIndex < currency.Count)
+                {
+                    currency.Position = startIndex;
+                }
                 for (int i = 0; i < gridControl.Rows.Count; i++)
                 {
                     if (!gridControl.Rows[i].IsNewRow)
@@ -74,7 +80,49 @@ namespace Reports
                     }
                 }
             };
-            gridControl.DataSource = wizardTable.Table;
+            // A page after the table's last row shows none of them (rows added there still go into the table).
+            gridControl.DataSource = startIndex > 0 && startIndex >= wizardTable.Table.Rows.Count ? (object)new DataView(wizardTable.Table) { RowFilter = "1 = 0" } : wizardTable.Table;
+        }
+
+        /// <summary>
+        /// Adds to the table a column for each editor of the row template whose Tag names one (a wizard-parameter id).
+        /// </summary>
+        public static void CreateColumns(IReportPlugin report, CertificatePage page, WizardTable wizardTable, PanelControl rowPanel, GridControl gridControl, GridView gridView, Certificate certificate)
+        {
+            foreach (string name in rowPanel.Controls.Cast<Control>().Select(x => x.Tag as string).Where(x => !string.IsNullOrEmpty(x)))
+            {
+                if (!wizardTable.Table.Columns.Contains(name))
+                {
+                    wizardTable.Table.Columns.Add(name);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds empty rows until the table fills a page of the table panel ("tableId;rowsPerPage").
+        /// </summary>
+        public static void CreateEmptyDataSource(WizardTable wizardTable, PanelControl tablePanel, GridView gridView)
+        {
+            int rowsPerPage = Convert.ToInt32(tablePanel.Tag.ToString().Split(';')[1]);
+            while (wizardTable.Table.Rows.Count < rowsPerPage)
+            {
+                wizardTable.Table.Rows.Add(wizardTable.Table.NewRow());
+            }
+        }
+
+        /// <summary>
+        /// Shows the page's share of the table from startIndex for editing (as createAndFillTableForEdit); returns
+        /// where the next page's share starts.
+        /// </summary>
+        public static int createAndFillTable(IReportPlugin report, CertificatePage page, WizardTable wizardTable, int startIndex, PanelControl tablePanel, PanelControl rowPanel, GridControl gridControl, GridView gridView, Certificate certificate)
+        {
+            createAndFillTableForEdit(report, page, wizardTable, startIndex, tablePanel, rowPanel, gridControl, gridView, certificate);
+            return startIndex + Convert.ToInt32(tablePanel.Tag.ToString().Split(';')[1]);
+        }
+
+        public static int fillTable(WizardTable wizardTable, int startIndex, PanelControl tablePanel, PanelControl rowPanel, GridControl gridControl, GridView gridView, Certificate certificate)
+        {
+            return createAndFillTable(null, null, wizardTable, startIndex, tablePanel, rowPanel, gridControl, gridView, certificate);
         }
 
         /// <summary>

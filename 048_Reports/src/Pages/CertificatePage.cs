@@ -232,9 +232,11 @@ namespace Reports
             return null;
         }
 
-        public virtual CertificatePage CreateAndFillNewTable()
+        /// <summary>
+        /// Fills the page's table from the rows not yet shown, when the page makes tables of its own; nothing by default.
+        /// </summary>
+        public virtual void CreateAndFillNewTable()
         {
-            return null;
         }
 
         public virtual void ClosePage()

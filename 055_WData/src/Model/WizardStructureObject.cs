@@ -60,6 +60,15 @@ namespace WData
     {
         public const string AutoIncrementColumnName = "Id";
 
+        public WizardTable()
+        {
+        }
+
+        public WizardTable(int tableId)
+        {
+            TableId = tableId;
+        }
+
         public int TableId { get; set; }
 
         public DataTable Table { get; set; } = new DataTable();

@@ -7,7 +7,8 @@ namespace DevExpress.XtraEditors.Controls
     public enum BorderStyles
     {
         Default,
-        NoBorder
+        NoBorder,
+        Simple
     }
 }
 

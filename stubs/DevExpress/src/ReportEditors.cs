@@ -55,6 +55,16 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : List<EditorButton>
     {
     }
+
+    /// <summary>
+    /// How a check editor shows a value that is neither checked nor unchecked.
+    /// </summary>
+    public enum StyleIndeterminate
+    {
+        Inactive,
+        Grayed,
+        Unchecked
+    }
 }
 
 namespace DevExpress.XtraEditors.Repository
@@ -75,6 +85,40 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
 
         public bool AutoHeight { get; set; } = true;
+
+        /// <summary>
+        /// The text shown while the editor is empty.
+        /// </summary>
+        public string NullValuePrompt { get; set; }
+
+        public BorderStyles BorderStyle
+        {
+            get => borderStyle;
+            set
+            {
+                borderStyle = value;
+                if (Owner is BaseEdit edit && edit.Controls.Count > 0 && edit.Controls[0] is TextBox box)
+                {
+                    box.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+                }
+            }
+        }
+
+        private BorderStyles borderStyle;
+
+        public bool ReadOnly
+        {
+            get => Owner is BaseEdit edit && edit.Controls.Count > 0 && edit.Controls[0] is TextBoxBase box && box.ReadOnly;
+            set
+            {
+                if (Owner is BaseEdit edit && edit.Controls.Count > 0 && edit.Controls[0] is TextBoxBase box)
+                {
+                    box.ReadOnly = value;
+                }
+            }
+        }
+
+        public DefaultBoolean AllowHtmlDraw { get; set; } = DefaultBoolean.Default;
 
         public void BeginInit()
         {
@@ -103,6 +147,32 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
+        /// <summary>
+        /// The settings of the time part of the drop-down calendar.
+        /// </summary>
+        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+    }
+
+    /// <summary>
+    /// The settings of a check editor: its caption, where the box stands, and how an empty value shows.
+    /// </summary>
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        public string Caption
+        {
+            get => (Owner as BaseEdit)?.Controls[0].Text;
+            set
+            {
+                if (Owner is BaseEdit edit && edit.Controls.Count > 0)
+                {
+                    edit.Controls[0].Text = value;
+                }
+            }
+        }
+
+        public HorzAlignment GlyphAlignment { get; set; }
+
+        public StyleIndeterminate NullStyle { get; set; }
     }
 }
 
@@ -238,6 +308,14 @@ namespace DevExpress.XtraEditors
 
     public class CheckEdit : BaseEdit
     {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemCheckEdit();
+        }
+
         protected override Control CreateInnerControl()
         {
             var box = new CheckBox();

@@ -59,6 +59,26 @@ namespace DevExpress.XtraGrid.Views.Base
         Never
     }
 
+    /// <summary>
+    /// Lets a handler decide whether a row of the data source is shown.
+    /// </summary>
+    public class RowFilterEventArgs : System.EventArgs
+    {
+        public RowFilterEventArgs(int listSourceRow, bool visible)
+        {
+            ListSourceRow = listSourceRow;
+            Visible = visible;
+        }
+
+        public int ListSourceRow { get; }
+
+        public bool Visible { get; set; }
+
+        public bool Handled { get; set; }
+    }
+
+    public delegate void RowFilterEventHandler(object sender, RowFilterEventArgs e);
+
     public partial class BaseView : System.ComponentModel.ISupportInitialize
     {
         public string Name { get; set; }
@@ -113,6 +133,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean ShowAddNewSummaryItem { get; set; } = DefaultBoolean.Default;
     }
 
+    public class GridOptionsNavigation
+    {
+        public bool UseTabKey { get; set; } = true;
+    }
+
     public class GridOptionsPrint
     {
         public bool AllowCancelPrintExport { get; set; } = true;
@@ -133,6 +158,11 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// </summary>
     public partial class GridView : BaseView
     {
+        /// <summary>
+        /// Raised for a row of the data source to let the page show only its share of the rows.
+        /// </summary>
+        public event DevExpress.XtraGrid.Views.Base.RowFilterEventHandler CustomRowFilter;
+
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
@@ -140,6 +170,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
+
+        /// <summary>
+        /// Height of a data row in pixels (-1: automatic).
+        /// </summary>
+        public int RowHeight { get; set; } = -1;
+
         public ScrollVisibility HorzScrollVisibility { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
         public ScrollStyleFlags ScrollStyle { get; set; }

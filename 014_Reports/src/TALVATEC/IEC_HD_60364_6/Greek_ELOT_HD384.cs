@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using Manager.Database;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Interfaces;
 using Manager.Database.Rules;
@@ -34,8 +35,7 @@ namespace Reports.TALVATEC.IEC_HD_60364_6
 
     public Greek_ELOT_HD384()
     {
-      var DBE = InterLayer.InterLayer.IntLayer;
-      CertificateDefinition = DBE.Certificates.GetById(28);
+      CertificateDefinition = InterLayer.InterLayer.IntLayer.Certificates.GetById(28);
       CertificateName = Manager.Util.MAssembly.GetAssemblyName(this.GetType());
       CertificateCaption = " ELOT HD384";
       CertificateGroup = ResourceDealer.Properties.Resources.CertificateGroup;
