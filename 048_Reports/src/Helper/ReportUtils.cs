@@ -45,6 +45,7 @@ namespace Reports
             int rowsPerPage = Convert.ToInt32(tablePanel.Tag.ToString().Split(';')[1]);
             var editors = rowPanel.Controls.Cast<Control>().Where(x => x.Tag is string tag && wizardTable.Table.Columns.Contains(tag)).OrderBy(x => x.Left).ToList();
 
+            bool byKey = startIndex > 0 && wizardTable.Table.Columns.Contains(WizardTable.AutoIncrementColumnName);
             rowPanel.Visible = false;
             gridControl.Visible = true;
             gridControl.AutoGenerateColumns = true;
@@ -66,22 +67,20 @@ namespace Reports
                     }
                 }
                 gridControl.CurrentCell = null;
-                // The row at the binding's position cannot be hidden: the position goes to the page's first row.
-                var currency = (CurrencyManager)gridControl.BindingContext[gridControl.DataSource, gridControl.DataMember];
-                if (startIndex < currency.Count)
+                if (!byKey)
                 {
-                    currency.Position = startIndex;
-                }
-                for (int i = 0; i < gridControl.Rows.Count; i++)
-                {
-                    if (!gridControl.Rows[i].IsNewRow)
+                    for (int i = 0; i < gridControl.Rows.Count; i++)
                     {
-                        gridControl.Rows[i].Visible = i >= startIndex && i < startIndex + rowsPerPage;
+                        if (!gridControl.Rows[i].IsNewRow)
+                        {
+                            gridControl.Rows[i].Visible = i >= startIndex && i < startIndex + rowsPerPage;
+                        }
                     }
                 }
             };
-            // A page after the table's last row shows none of them (rows added there still go into the table).
-            gridControl.DataSource = startIndex > 0 && startIndex >= wizardTable.Table.Rows.Count ? (object)new DataView(wizardTable.Table) { RowFilter = "1 = 0" } : wizardTable.Table;
+            // A later page's share is shown through a view of the rows by their key (the grid under Mono cannot
+            // start with hidden rows nor hide the row at the binding's position); edits still go into the table.
+            gridControl.DataSource = byKey ? (object)new DataView(wizardTable.Table) { RowFilter = $"[{WizardTable.AutoIncrementColumnName}] > {startIndex} AND [{WizardTable.AutoIncrementColumnName}] <= {startIndex + rowsPerPage}" } : wizardTable.Table;
         }
 
         /// <summary>

@@ -4,14 +4,10 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace Manager.DevHelper.AdvancedGUI
 {
     /// <summary>
-    /// A grid that shows its rows without scroll bars (a report page's table shows a fixed number of rows).
+    /// The grid of a report page's table (the page shows a fixed number of rows; its view turns the scroll bars off).
     /// </summary>
     public class NoScrollGridControl : GridControl
     {
-        public NoScrollGridControl()
-        {
-            ScrollBars = System.Windows.Forms.ScrollBars.None;
-        }
     }
 
     /// <summary>
