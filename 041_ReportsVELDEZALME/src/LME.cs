@@ -6,6 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using InterLayer.Wizard.WizardParameters;
+using Manager.Database;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Rules;
 using Manager.Util;

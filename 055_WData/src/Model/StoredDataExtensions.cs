@@ -12,5 +12,13 @@ namespace WData
         {
             return storedData.FirstOrDefault(x => x.WizardParameterId == wizardParameterId);
         }
+
+        /// <summary>
+        /// Adds the value also when the list already holds one of that wizard parameter (the first one is read).
+        /// </summary>
+        public static void AddEvenIfExists(this List<StoredData> storedData, StoredData data)
+        {
+            storedData.Add(data);
+        }
     }
 }

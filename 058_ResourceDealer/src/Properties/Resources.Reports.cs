@@ -13,6 +13,15 @@ namespace ResourceDealer.Properties {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Lightning protection installations.
+        /// </summary>
+        public static string LightningInstallationReports {
+            get {
+                return ResourceManager.GetString("LightningInstallationReports", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string similar to Single tests.
         /// </summary>
         public static string Singletests {
