@@ -9,7 +9,7 @@ namespace Reports.CustomControls
     /// <summary>
     /// A text editor whose value is printed at PdfLocation instead of where the editor stands on the page.
     /// </summary>
-    public class NewLocationToPdfTextEdit : BaseEdit
+    public class NewLocationToPdfTextEdit : ButtonEdit
     {
         public Point PdfLocation { get; set; }
     }
@@ -37,6 +37,20 @@ namespace Reports.CustomControls
     /// The place marked on the page where the signature goes.
     /// </summary>
     public class SignaturePlaceholder : BaseEdit
+    {
+    }
+
+    /// <summary>
+    /// A caption of the page form that is not printed (the printed form carries it).
+    /// </summary>
+    public class NoToPdfLabel : LabelControl
+    {
+    }
+
+    /// <summary>
+    /// A frame of the page form that is not printed (the printed form carries it).
+    /// </summary>
+    public class NoToPdfPanel : PanelControl
     {
     }
 
@@ -94,5 +108,18 @@ namespace Reports
     /// </summary>
     public class RotatedTextEdit : BaseEdit
     {
+        /// <summary>
+        /// The angle the value is turned by on the page.
+        /// </summary>
+        public int RotateAngle { get; set; }
+
+        /// <summary>
+        /// The text the editor shows while it has no value.
+        /// </summary>
+        public string NewText
+        {
+            get => Properties.NullValuePrompt;
+            set => Properties.NullValuePrompt = value;
+        }
     }
 }

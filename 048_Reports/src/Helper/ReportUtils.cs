@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using InterLayer.Certificates;
+using InterLayer.Common.Statuses;
 using InterLayer.Wizard.WizardParameters;
 using Manager.Database.Rules;
 using Manager.Database.Rules.Interface;
@@ -221,6 +222,7 @@ namespace Reports
             int rowsPerPage = Convert.ToInt32(tablePanel.Tag.ToString().Split(';')[1]);
             var editors = rowPanel.Controls.Cast<Control>().Where(x => x.Tag is string tag && wizardTable.Table.Columns.Contains(tag)).OrderBy(x => x.Left).ToList();
 
+            bool byKey = startIndex > 0 && wizardTable.Table.Columns.Contains(WizardTable.AutoIncrementColumnName);
             rowPanel.Visible = false;
             gridControl.Visible = true;
             gridControl.AutoGenerateColumns = true;
@@ -242,21 +244,26 @@ namespace Reports
                     }
                 }
                 gridControl.CurrentCell = null;
-                // The row at the binding's position cannot be hidden: the position goes to the page's first row.
-                var currency = (CurrencyManager)gridControl.BindingContext[gridControl.DataSource, gridControl.DataMember];
-                if (startIndex < currency.Count)
+                if (!byKey)
                 {
-                    currency.Position = startIndex;
-                }
-                for (int i = 0; i < gridControl.Rows.Count; i++)
-                {
-                    if (!gridControl.Rows[i].IsNewRow)
+                    // The row at the binding's position cannot be hidden: the position goes to the page's first row.
+                    var currency = (CurrencyManager)gridControl.BindingContext[gridControl.DataSource, gridControl.DataMember];
+                    if (startIndex < currency.Count)
                     {
-                        gridControl.Rows[i].Visible = i >= startIndex && i < startIndex + rowsPerPage;
+                        currency.Position = startIndex;
+                    }
+                    for (int i = 0; i < gridControl.Rows.Count; i++)
+                    {
+                        if (!gridControl.Rows[i].IsNewRow)
+                        {
+                            gridControl.Rows[i].Visible = i >= startIndex && i < startIndex + rowsPerPage;
+                        }
                     }
                 }
             };
-            gridControl.DataSource = wizardTable.Table;
+            // A later page's share is shown through a view of the rows by their key (the grid under Mono cannot
+            // start with hidden rows nor hide the row at the binding's position); edits still go into the table.
+            gridControl.DataSource = byKey ? (object)new DataView(wizardTable.Table) { RowFilter = $"[{WizardTable.AutoIncrementColumnName}] > {startIndex} AND [{WizardTable.AutoIncrementColumnName}] <= {startIndex + rowsPerPage}" } : wizardTable.Table;
         }
 
         /// <summary>
@@ -306,5 +313,137 @@ namespace Reports
             return rows.Where(x => !string.IsNullOrEmpty(x.ResultValue)).Select(x => new StoredValue(x.ResultValue)).Where(x => x.IsFloat);
         }
 
+
+        /// <summary>
+        /// Adds to the table a column for each editor of the row template whose Tag names one (a wizard-parameter id).
+        /// </summary>
+        public static void CreateColumns(IReportPlugin report, CertificatePage page, WizardTable wizardTable, PanelControl rowPanel, GridControl gridControl, GridView gridView, Certificate certificate)
+        {
+            foreach (string name in rowPanel.Controls.Cast<Control>().Select(x => x.Tag as string).Where(x => !string.IsNullOrEmpty(x)))
+            {
+                if (!wizardTable.Table.Columns.Contains(name))
+                {
+                    wizardTable.Table.Columns.Add(name);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows the page's share of the table from startIndex for editing (as createAndFillTableForEdit); returns
+        /// where the next page's share starts.
+        /// </summary>
+        public static int createAndFillTable(IReportPlugin report, CertificatePage page, WizardTable wizardTable, int startIndex, PanelControl tablePanel, PanelControl rowPanel, GridControl gridControl, GridView gridView, Certificate certificate)
+        {
+            createAndFillTableForEdit(report, page, wizardTable, startIndex, tablePanel, rowPanel, gridControl, gridView, certificate);
+            return startIndex + Convert.ToInt32(tablePanel.Tag.ToString().Split(';')[1]);
+        }
+
+        public static int fillTable(WizardTable wizardTable, int startIndex, PanelControl tablePanel, PanelControl rowPanel, GridControl gridControl, GridView gridView, Certificate certificate)
+        {
+            return createAndFillTable(null, null, wizardTable, startIndex, tablePanel, rowPanel, gridControl, gridView, certificate);
+        }
+
+        /// <summary>
+        /// As AddWorstResult, the worst measurement's result and its additional result, each in the unit of its own
+        /// wizard parameter, joined by the separator ("--" for a missing part).
+        /// </summary>
+        public static void AddWorstResultWithAdditionResult(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows, WizardParameter resultParameter, WizardParameter additionalResultParameter, string separator)
+        {
+            var worst = Worst(rows.Where(x => !string.IsNullOrEmpty(x.ResultValue) || !string.IsNullOrEmpty(x.AdditionalResultValue)));
+            SetCell(row, wizardParameter, worst == null ? null : CombinedText(worst, resultParameter, additionalResultParameter, separator));
+        }
+
+        /// <summary>
+        /// The result and the additional result of a measurement, each in its wizard parameter's unit, joined by the
+        /// separator; a missing part is "--".
+        /// </summary>
+        public static string CombinedText(RowDataValueObject value, WizardParameter resultParameter, WizardParameter additionalResultParameter, string separator)
+        {
+            string first = DataConverter.ConvertStoredValue(resultParameter, value.ResultValue);
+            string second = DataConverter.ConvertStoredValue(additionalResultParameter, value.AdditionalResultValue);
+            return (string.IsNullOrEmpty(first) ? "--" : first) + separator + (string.IsNullOrEmpty(second) ? "--" : second);
+        }
+
+        /// <summary>
+        /// The result of the measurement with the best status (a pass before one without status before a fail; the
+        /// first of equals) into the row's column of the wizard parameter.
+        /// </summary>
+        public static void AddBestResult(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
+        {
+            var best = rows.Where(x => !string.IsNullOrEmpty(x.ResultValue)).OrderBy(x => StatusRank(x) == 0 ? 1 : 2 - StatusRank(x)).FirstOrDefault();
+            SetCell(row, wizardParameter, best == null ? null : DataConverter.ConvertStoredValue(wizardParameter, best.ResultValue));
+        }
+
+        /// <summary>
+        /// The overall status of the measurements (Fail when one failed, else Pass when one passed) stored on the report
+        /// object under the wizard parameter id; nothing is stored (and the given value returned) when none has a status.
+        /// </summary>
+        public static StoredData AddPFStatusToWizardObject(IWizardObject wizardObject, StoredData storedData, List<RowDataValueObject> rows, int wizardParameterId)
+        {
+            GeneralStatus? status = OverallStatus(rows);
+            if (status == null)
+            {
+                return storedData;
+            }
+            storedData = new StoredData(wizardParameterId, status.Value.ToString());
+            wizardObject.WizardObjectData.WizardStoredData.Add(storedData);
+            return storedData;
+        }
+
+        /// <summary>
+        /// The overall status of the measurements (as AddPFStatusToWizardObject) into the row's column of the wizard
+        /// parameter.
+        /// </summary>
+        public static void AddPFStatusToTableColumn(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
+        {
+            SetCell(row, wizardParameter, OverallStatus(rows)?.ToString());
+        }
+
+        private static string ParameterValues(WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
+        {
+            return string.Join(", ", rows.Select(x => x.ParameterNameValuePair?.Value).Where(x => !string.IsNullOrEmpty(x))
+                .Select(x => DataConverter.ConvertStoredValue(wizardParameter, x)).Distinct());
+        }
+
+        private static RowDataValueObject Worst(IEnumerable<RowDataValueObject> rows)
+        {
+            return rows.Where(x => !string.IsNullOrEmpty(x.ResultValue) || !string.IsNullOrEmpty(x.AdditionalResultValue))
+                .OrderByDescending(StatusRank).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// 2 for a failed measurement, 1 for a passed one, 0 for one without status.
+        /// </summary>
+        private static int StatusRank(RowDataValueObject row)
+        {
+            switch (row.treeViewData?.Status)
+            {
+                case GeneralStatus.Fail:
+                    return 2;
+                case GeneralStatus.Pass:
+                    return 1;
+                default:
+                    return 0;
+            }
+        }
+
+        private static GeneralStatus? OverallStatus(IEnumerable<RowDataValueObject> rows)
+        {
+            int rank = rows.Select(StatusRank).DefaultIfEmpty(0).Max();
+            return rank == 2 ? GeneralStatus.Fail : rank == 1 ? GeneralStatus.Pass : (GeneralStatus?)null;
+        }
+
+        private static void SetCell(DataRow row, WizardParameter wizardParameter, string text)
+        {
+            string column = wizardParameter.Id.ToString();
+            if (!row.Table.Columns.Contains(column))
+            {
+                row.Table.Columns.Add(column);
+            }
+            if (text != null)
+            {
+                row[column] = text;
+            }
+        }
     }
 }

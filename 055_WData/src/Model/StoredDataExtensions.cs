@@ -45,12 +45,13 @@ namespace WData
                 old.Value = data.Value;
             }
         }
-    }
 
-    /// <summary>
-    /// The choice to show every measurement of a node in a report table.
-    /// </summary>
-    public class ShowAllMeasurementObject
-    {
+        /// <summary>
+        /// Adds the value also when the list already holds one of that wizard parameter (the first one is read).
+        /// </summary>
+        public static void AddEvenIfExists(this List<StoredData> storedData, StoredData data)
+        {
+            storedData.Add(data);
+        }
     }
 }

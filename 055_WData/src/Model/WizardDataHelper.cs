@@ -7,6 +7,7 @@ using Manager.Database;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Rules.Interface;
 using Manager.Util;
+using WData.Interfaces;
 
 namespace WData
 {
@@ -48,6 +49,11 @@ namespace WData
         /// </summary>
         public string LimitValue { get; set; }
 
+        /// <summary>
+        /// The measurement node.
+        /// </summary>
+        public Manager.Database.Interfaces.ITreeViewData treeViewData { get; set; }
+
         public int? AdditionalResultId { get; set; }
 
         /// <summary>
@@ -83,7 +89,7 @@ namespace WData
             foreach (var measurement in Measurements(data).Where(x => x.iTVD.ObjectID == functionId))
             {
                 var element = measurement.iTVD.Element;
-                var row = new RowDataValueObject { MeasurementId = measurement.Id, FunctionId = functionId, ParameterId = parameterId, ResultId = resultId, Status = measurement.iTVD.Status ?? GeneralStatus.Nothing, LimitId = limitId, AdditionalResultId = additionalResultId };
+                var row = new RowDataValueObject { MeasurementId = measurement.Id, FunctionId = functionId, ParameterId = parameterId, ResultId = resultId, Status = measurement.iTVD.Status ?? GeneralStatus.Nothing, LimitId = limitId, AdditionalResultId = additionalResultId, treeViewData = measurement.iTVD };
                 if (parameterId.HasValue)
                 {
                     var value = StoredText(element, MStructure.MeasurementParameters, MStructure.MeasurementParameter, parameterId.Value);
@@ -156,7 +162,7 @@ namespace WData
         /// <summary>
         /// Stores the value under the wizard parameter in the object's values.
         /// </summary>
-        public static void addStoredData(WizardParameter wizardParameter, WizardStructureObject wizardObject, object value)
+        public static void addStoredData(WizardParameter wizardParameter, IWizardObject wizardObject, object value)
         {
             wizardObject.WizardObjectData.WizardStoredData.Add(new StoredData(wizardParameter.Id, DataConverter.ConvertStoredValue(wizardParameter, value)));
         }

@@ -101,6 +101,40 @@ namespace DevExpress.XtraEditors.Repository
 
         public string Name { get; set; }
 
+        /// <summary>
+        /// The text shown while the editor is empty.
+        /// </summary>
+        public string NullValuePrompt { get; set; }
+
+        private BorderStyles borderStyle;
+
+        public BorderStyles BorderStyle
+        {
+            get => borderStyle;
+            set
+            {
+                borderStyle = value;
+                if (Owner is BaseEdit edit && edit.Controls.Count > 0 && edit.Controls[0] is TextBox box)
+                {
+                    box.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+                }
+            }
+        }
+
+        public bool ReadOnly
+        {
+            get => Owner is BaseEdit edit && edit.Controls.Count > 0 && edit.Controls[0] is TextBoxBase box && box.ReadOnly;
+            set
+            {
+                if (Owner is BaseEdit edit && edit.Controls.Count > 0 && edit.Controls[0] is TextBoxBase box)
+                {
+                    box.ReadOnly = value;
+                }
+            }
+        }
+
+        public DefaultBoolean AllowHtmlDraw { get; set; } = DefaultBoolean.Default;
+
         public void BeginInit()
         {
         }

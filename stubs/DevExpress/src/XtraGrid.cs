@@ -3,6 +3,7 @@
 // sorted or moved.
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Base;
@@ -158,6 +159,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceFocusedCell { get; set; } = true;
     }
 
+    public class GridOptionsNavigation
+    {
+        public bool UseTabKey { get; set; } = true;
+    }
+
     public class GridOptionsDetail
     {
         public bool EnableMasterViewMode { get; set; } = true;
@@ -180,6 +186,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ScrollStyleFlags ScrollStyle { get; set; }
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
+
+        /// <summary>
+        /// Height of a data row in pixels (-1: automatic).
+        /// </summary>
+        public int RowHeight { get; set; } = -1;
 
         public object GetRow(int rowHandle) => GridViewRows.GetRow(this, rowHandle);
 
@@ -196,6 +208,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
             grid.CurrentCell = null;
+            var shown = new Dictionary<DataGridViewRow, bool>();
             foreach (DataGridViewRow row in grid.Rows)
             {
                 if (row.IsNewRow)
@@ -206,8 +219,25 @@ namespace DevExpress.XtraGrid.Views.Grid
                 CustomRowFilter(this, args);
                 if (args.Handled)
                 {
-                    row.Visible = args.Visible;
+                    shown[row] = args.Visible;
                 }
+            }
+            // The row at the binding's position cannot be hidden: the position goes to the first row shown (with none
+            // shown, that row stays).
+            int position = -1;
+            if (grid.DataSource != null && grid.BindingContext != null)
+            {
+                var currency = grid.BindingContext[grid.DataSource, grid.DataMember];
+                DataGridViewRow first = shown.Where(x => x.Value).Select(x => x.Key).OrderBy(x => x.Index).FirstOrDefault();
+                if (first != null)
+                {
+                    currency.Position = first.Index;
+                }
+                position = currency.Position;
+            }
+            foreach (var row in shown.Where(x => x.Value || x.Key.Index != position))
+            {
+                row.Key.Visible = row.Value;
             }
         }
     }
