@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using InterLayer.DBParameters.DataSets.StructureParameters;
+using Manager.Database.GUIDataHelper;
 using Manager.Database.StructureDefinition;
 
 namespace Manager.Database
@@ -15,6 +16,11 @@ namespace Manager.Database
         public object Value { get; set; }
 
         public SelectionFromFileAttributesObject SelectionFromFileObject { get; set; }
+
+        /// <summary>
+        /// The value as shown.
+        /// </summary>
+        public string ValueCaption => Value.ValueToCaption();
     }
 
     /// <summary>

@@ -11,7 +11,6 @@ using InterLayer.CommonUIElements.Controls;
 using InterLayer.Core;
 using InterLayer.DBParameters.DataSets.StructureObjects;
 using InterLayer.Measurements.DataSets.Inspections;
-using InterLayer.Measurements.DataSets.MeasurementV1;
 using InterLayer.Wizard.WizardParameters;
 using InterLayer.LanguageSupport;
 using Manager.AppUtility;
@@ -19,6 +18,7 @@ using Manager.Database;
 using Manager.Database.DataSets;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Interfaces;
+using Manager.Database.ParameterSets;
 using Reports.Components;
 using ResourceDealer.Properties;
 using WData;
@@ -247,7 +247,7 @@ namespace Reports.EVS
                     var paramCol = ParameterHelper.getParameterCollection(new SelectedObject()
                                                                           {
                                                                               TvData = tvdChild,
-                                                                              ShownObjectDefinition = InterLayer.InterLayer.IntLayer!.StructureObjects!.GetById(tvdChild.ObjectID)!
+                                                                              ShownObjectDefinition = InterLayer.InterLayer.IntLayer.StructureObjects!.GetById(tvdChild.ObjectID)!
                                                                           }, false);
                     this.addPropertiesToStoredDataCollection(pageObject.WizardObjectData.WizardStoredData, paramCol);
 
@@ -281,7 +281,7 @@ namespace Reports.EVS
                         var paramCol = ParameterHelper.getParameterCollection(new SelectedObject()
                                                                               {
                                                                                   TvData = tvdChild,
-                                                                                  ShownObjectDefinition = InterLayer.InterLayer.IntLayer!.StructureObjects!.GetById(tvdChild.ObjectID)!
+                                                                                  ShownObjectDefinition = InterLayer.InterLayer.IntLayer.StructureObjects!.GetById(tvdChild.ObjectID)!
                                                                               }, false);
                         this.addPropertiesToStoredDataCollection(pageObject.WizardObjectData.WizardStoredData, paramCol);
 
@@ -313,7 +313,7 @@ namespace Reports.EVS
             DataRow? dataRow = null;
 
             // Measurement sign
-            var mSign = InterLayer.InterLayer.IntLayer!.MeasurementParameters!.GetById(1)!
+            var mSign = InterLayer.InterLayer.IntLayer.MeasurementParameters!.GetById(1)!
                             .GetCaption(this.MlReport?.Language, false);
 
             var iTVD = recursiveData.iTVD;
@@ -387,8 +387,8 @@ namespace Reports.EVS
                         }
                         else
                         {
-                            var iLayObj = new InspectionInterlayerObject(InterLayer.InterLayer.IntLayer!.Inspections!.FirstOrDefault(f => f.Id == treeVisNodeData.ObjectID)!, treeVisNodeData);
-                            testnames = InterLayer.InterLayer.IntLayer!.Inspections!.GetById(iTVDM.ObjectID)!
+                            var iLayObj = new InspectionInterlayerObject(InterLayer.InterLayer.IntLayer.Inspections!.FirstOrDefault(f => f.Id == treeVisNodeData.ObjectID)!, treeVisNodeData);
+                            testnames = InterLayer.InterLayer.IntLayer.Inspections!.GetById(iTVDM.ObjectID)!
                                             .GetCaption(this.MlReport?.Language, false);
                             machinenames = "(" + mSign + ":" +
                                            DatasourceHelper.ValueToCaption(iLayObj.TestDate) + ")";
@@ -529,8 +529,8 @@ namespace Reports.EVS
                             {
                                 switch (item.CategoryIndex)
                                 {
-                                    case DataHelper.CategoryIndex.MessResults:
-                                    case DataHelper.CategoryIndex.MessParameters:
+                                    case DataHelper.CategoryIndex.Results:
+                                    case DataHelper.CategoryIndex.SubResults:
                                         // An empty or null value is treated as not measured. The
                                         // branch below then writes only the caption against each
                                         // non-empty limit.
@@ -609,7 +609,7 @@ namespace Reports.EVS
                                         }
 
                                         break;
-                                    case DataHelper.CategoryIndex.MessSpecs:
+                                    case DataHelper.CategoryIndex.Parameters:
                                         // Spec values go to the Parameters column, followed by any
                                         // chained child parameters.
                                         if (item.Value != null && item.Value as string != "")
@@ -657,7 +657,7 @@ namespace Reports.EVS
                             this.fillWizardRowData("mid", dataRow, iTVDM.Id);
                             this.fillWizardRowData("ObjectID", dataRow, iTVDM.ObjectID);
                             this.fillWizardRowData("Name", dataRow,
-                                    InterLayer.InterLayer.IntLayer!.Measurements!.GetById(iTVDM.ObjectID)!.Caption + "     " + pathName + application);
+                                    InterLayer.InterLayer.IntLayer.Measurements!.GetById(iTVDM.ObjectID)!.Caption + "     " + pathName + application);
 
                             this.fillWizardRowData("Results", dataRow, sbResults.ToString());
                             this.fillWizardRowData("Limits", dataRow, sbLimits.ToString());

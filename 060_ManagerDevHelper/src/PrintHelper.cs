@@ -12,7 +12,8 @@ namespace Manager.DevHelper
 {
     /// <summary>
     /// Exports a grid or list control to PDF pages of a given size, as a table: a header row with the visible
-    /// columns' captions, then the rows, as many as fit on a page, continued on the next page.
+    /// columns' captions, then the rows (a cell's text on as many lines as it has), as many as fit on a page,
+    /// continued on the next page.
     /// </summary>
     public class PrintHelper : IDisposable
     {
@@ -38,7 +39,6 @@ namespace Manager.DevHelper
                 var font = new XFont(FontName, Math.Max(1f, control.Font.SizeInPoints));
                 double rowHeight = font.GetHeight() + 2 * Margin;
                 double scale = widths.Sum() > 0 ? pageSize.Width / widths.Sum() : 1;
-                int rowsPerPage = Math.Max(1, (int)((pageSize.Height - rowHeight) / rowHeight));
                 int index = 0;
                 do
                 {
@@ -48,9 +48,17 @@ namespace Manager.DevHelper
                     using (var gfx = XGraphics.FromPdfPage(page))
                     {
                         DrawRow(gfx, font, headers.ToArray(), widths, scale, 0, rowHeight, true);
-                        for (int line = 1; line <= rowsPerPage && index < rows.Count; line++, index++)
+                        // A row is as high as its cell with the most lines; a page takes the rows that fit (at least one).
+                        double top = rowHeight;
+                        for (bool first = true; index < rows.Count; first = false, index++)
                         {
-                            DrawRow(gfx, font, rows[index], widths, scale, line * rowHeight, rowHeight, false);
+                            double height = rows[index].Max(x => Lines(x)) * font.GetHeight() + 2 * Margin;
+                            if (!first && top + height > pageSize.Height)
+                            {
+                                break;
+                            }
+                            DrawRow(gfx, font, rows[index], widths, scale, top, height, false);
+                            top += height;
                         }
                     }
                 }
@@ -59,6 +67,11 @@ namespace Manager.DevHelper
             }
             stream.Position = 0;
             return stream;
+        }
+
+        private static int Lines(string text)
+        {
+            return string.IsNullOrEmpty(text) ? 1 : text.Split('\n').Length;
         }
 
         private static void DrawRow(XGraphics gfx, XFont font, string[] cells, List<double> widths, double scale, double top, double height, bool header)
@@ -73,7 +86,11 @@ namespace Manager.DevHelper
                 }
                 gfx.DrawRectangle(XPens.Gray, rect);
                 var text = i < cells.Length ? cells[i] ?? string.Empty : string.Empty;
-                gfx.DrawString(text, font, XBrushes.Black, new XRect(rect.X + Margin, rect.Y + Margin, Math.Max(1, rect.Width - 2 * Margin), Math.Max(1, rect.Height - 2 * Margin)), XStringFormats.TopLeft);
+                string[] lines = text.Replace("\r", string.Empty).Split('\n');
+                for (int n = 0; n < lines.Length; n++)
+                {
+                    gfx.DrawString(lines[n], font, XBrushes.Black, new XRect(rect.X + Margin, rect.Y + Margin + n * font.GetHeight(), Math.Max(1, rect.Width - 2 * Margin), font.GetHeight()), XStringFormats.TopLeft);
+                }
                 x += rect.Width;
             }
         }

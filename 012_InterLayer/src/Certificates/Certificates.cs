@@ -46,6 +46,8 @@ namespace InterLayer.Certificates
 
 namespace InterLayer.Wizard.WizardParameters
 {
+    using System.Collections.Generic;
+    using System.Linq;
     using global::InterLayer.Parameters;
 
     /// <summary>
@@ -57,12 +59,33 @@ namespace InterLayer.Wizard.WizardParameters
         public WizardParameter(XElement element) : base(element)
         {
             StructureParameterId = (int?)element.Attribute("StructureParameterId");
+            DataBaseAttributeId = (int?)element.Attribute("DataBaseAttributeId");
         }
 
         /// <summary>
         /// The structure parameter whose value the report shows in this parameter; none when the report fills it.
         /// </summary>
         public int? StructureParameterId { get; set; }
+
+        /// <summary>
+        /// When set, the parameter takes the structure parameter's value only where that value is the one of this id.
+        /// </summary>
+        public int? DataBaseAttributeId { get; set; }
+    }
+
+    /// <summary>
+    /// A wizard parameter that shows a structure parameter's value (see WizardParameter.DataBaseAttributeId).
+    /// </summary>
+    public class ReferenceWizardData
+    {
+        public ReferenceWizardData(WizardParameter wizardParameter)
+        {
+            WizardParameter = wizardParameter;
+        }
+
+        public WizardParameter WizardParameter { get; }
+
+        public int? DataBaseAttributeId => WizardParameter.DataBaseAttributeId;
     }
 
     [Serializable]
@@ -71,6 +94,14 @@ namespace InterLayer.Wizard.WizardParameters
         public override void LoadFromXml(XElement element)
         {
             LoadParametersFromXml(element, "WizardParameters", "WizardParameter", a => new WizardParameter(a));
+        }
+
+        /// <summary>
+        /// The wizard parameters that show the structure parameter of that id.
+        /// </summary>
+        public List<ReferenceWizardData> GetWizardTParameterReferenceById(int structureParameterId)
+        {
+            return this.Where(x => x.StructureParameterId == structureParameterId).Select(x => new ReferenceWizardData(x)).ToList();
         }
     }
 }

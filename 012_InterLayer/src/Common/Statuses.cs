@@ -1,5 +1,7 @@
 namespace InterLayer.Common.Statuses
 {
+    using global::InterLayer.LanguageSupport;
+
     /// <summary>
     /// Overall status of a measurement, inspection or object.
     /// </summary>
@@ -29,5 +31,31 @@ namespace InterLayer.Common.Statuses
         public static implicit operator GeneralStatus(GeneralStatusWraper wraper) => wraper.Status;
 
         public override string ToString() => Status.ToString();
+
+        /// <summary>
+        /// The status as shown (its name).
+        /// </summary>
+        public string GetCaption(Language language, bool onlyTranslated = true) => Status.ToString();
+    }
+
+    /// <summary>
+    /// A test's state as an instrument reports it; cast to GeneralStatus it is the status it stands for.
+    /// </summary>
+    public enum TestStatus
+    {
+        NotDone = GeneralStatus.Nothing
+    }
+
+    /// <summary>
+    /// Captions of a node's status (none when it has no status).
+    /// </summary>
+    public static class GeneralStatusCaptions
+    {
+        extension(GeneralStatus? status)
+        {
+            public string Caption => status?.ToString() ?? string.Empty;
+        }
+
+        public static string GetCaption(this GeneralStatus? status, Language language, bool onlyTranslated = true) => status?.ToString() ?? string.Empty;
     }
 }

@@ -15,6 +15,20 @@ namespace Reports.CustomControls
     }
 
     /// <summary>
+    /// The signature picture of a page; printed like a picture.
+    /// </summary>
+    public class SignaturePictureEdit : PictureEdit
+    {
+    }
+
+    /// <summary>
+    /// Marks where the signature goes on the page; not a value.
+    /// </summary>
+    public class SignaturePlaceholder : BaseEdit
+    {
+    }
+
+    /// <summary>
     /// A memo editor shown on one line.
     /// </summary>
     public class SingleLineMemoExEdit : BaseEdit

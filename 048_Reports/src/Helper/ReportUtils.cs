@@ -17,6 +17,20 @@ namespace Reports.Helper
     public static class ReportUtils
     {
         /// <summary>
+        /// Releases the pictures a page holds (its background and its picture editors' images).
+        /// </summary>
+        public static void DisposePage(CertificatePage page)
+        {
+            page.BackgroundImage?.Dispose();
+            page.BackgroundImage = null;
+            foreach (var picture in page.Controls.OfType<PictureEdit>())
+            {
+                picture.Image?.Dispose();
+                picture.Image = null;
+            }
+        }
+
+        /// <summary>
         /// The largest of the rows' parameter values (compared in base units), in the wizard parameter's unit and
         /// prefix when it has one; when no value is a number, the first value given; else an empty value.
         /// </summary>

@@ -146,6 +146,32 @@ namespace ReportPlugin.Implementations
             storedDataList.Add(new StoredData(wizardParameter.Id, value?.ToString()));
         }
 
+        /// <summary>
+        /// Writes the value into the row's column of that name (made when missing).
+        /// </summary>
+        protected void fillWizardRowData(string columnName, System.Data.DataRow row, object value)
+        {
+            if (!row.Table.Columns.Contains(columnName))
+            {
+                row.Table.Columns.Add(columnName);
+            }
+            row[columnName] = value?.ToString();
+        }
+
+        /// <summary>
+        /// Writes the value into the row's column named by the wizard parameter's id (made when missing); a value the
+        /// row already has is kept unless overwrite.
+        /// </summary>
+        protected void fillWizardRowData(WizardParameter wizardParameter, System.Data.DataRow row, object value, bool overwrite)
+        {
+            string columnName = wizardParameter.Id.ToString();
+            if (!overwrite && row.Table.Columns.Contains(columnName) && !string.IsNullOrEmpty(row[columnName]?.ToString()))
+            {
+                return;
+            }
+            fillWizardRowData(columnName, row, value);
+        }
+
         public void Dispose()
         {
             Dispose(true);

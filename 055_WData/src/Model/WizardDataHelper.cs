@@ -69,6 +69,14 @@ namespace WData
         }
 
         /// <summary>
+        /// Adds the value of a wizard parameter to the report object's values.
+        /// </summary>
+        public static void addStoredData(InterLayer.Wizard.WizardParameters.WizardParameter wizardParameter, WData.Interfaces.IWizardObject wizardObject, string value)
+        {
+            wizardObject.WizardObjectData.WizardStoredData.Add(new StoredData(wizardParameter.Id, value));
+        }
+
+        /// <summary>
         /// Whether the node has a measurement (of its own or in its autotests) with that definition id.
         /// </summary>
         public static bool FunctionExists(RecursiveTreeViewData data, int functionId)

@@ -29,5 +29,23 @@ namespace ResourceDealer.Properties {
                 return ResourceManager.GetString("VirtualInstrument", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Electrical equipment reports.
+        /// </summary>
+        public static string ElectricalEquipmentReports {
+            get {
+                return ResourceManager.GetString("ElectricalEquipmentReports", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Additional instruments.
+        /// </summary>
+        public static string AdditionalInstruments {
+            get {
+                return ResourceManager.GetString("AdditionalInstruments", resourceCulture);
+            }
+        }
     }
 }

@@ -91,7 +91,7 @@ namespace DevExpress.Pdf
     }
 }
 
-namespace DevExpress.XtraRichEdit
+namespace DevExpress.XtraRichEdit.API.Native
 {
     public class SectionMargins
     {
@@ -146,6 +146,11 @@ namespace DevExpress.XtraRichEdit
             }
         }
     }
+}
+
+namespace DevExpress.XtraRichEdit
+{
+    using DevExpress.XtraRichEdit.API.Native;
 
     public class SimpleView
     {
@@ -157,11 +162,93 @@ namespace DevExpress.XtraRichEdit
         public SimpleView SimpleView { get; } = new SimpleView();
     }
 
+    public enum RichEditViewType
+    {
+        Simple,
+        Draft,
+        PrintLayout
+    }
+
+    public enum DocumentLayoutUnit
+    {
+        Document,
+        Pixel,
+        Twip
+    }
+
+    /// <summary>
+    /// Whether rich text exports to PDF through the printing system; the export here has one way only.
+    /// </summary>
+    public static class RichEditControlCompatibility
+    {
+        public static bool UsePrintingSystemPdfExport { get; set; }
+    }
+
+    public class RichEditAppearanceOptions
+    {
+        public bool UseFont { get; set; }
+    }
+
+    /// <summary>
+    /// The text's appearance: its font is the control's.
+    /// </summary>
+    public class RichEditTextAppearance
+    {
+        private readonly Control owner;
+
+        internal RichEditTextAppearance(Control owner)
+        {
+            this.owner = owner;
+        }
+
+        public System.Drawing.Font Font
+        {
+            get => owner.Font;
+            set => owner.Font = value;
+        }
+
+        public RichEditAppearanceOptions Options { get; } = new RichEditAppearanceOptions();
+    }
+
+    public class RichEditAppearance
+    {
+        internal RichEditAppearance(Control owner)
+        {
+            Text = new RichEditTextAppearance(owner);
+        }
+
+        public RichEditTextAppearance Text { get; }
+    }
+
     public class RichEditControl : RichTextBox
     {
         public RichEditControl()
         {
             Document = new RichEditDocument(this);
+            Appearance = new RichEditAppearance(this);
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public RichEditAppearance Appearance { get; }
+
+        public RichEditViewType ActiveViewType { get; set; }
+
+        public DocumentLayoutUnit LayoutUnit { get; set; }
+
+        /// <summary>
+        /// Sets the vertical scroll position; 0 scrolls to the top.
+        /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public int VerticalScrollValue
+        {
+            set
+            {
+                if (value == 0 && IsHandleCreated)
+                {
+                    SelectionStart = 0;
+                    ScrollToCaret();
+                }
+            }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

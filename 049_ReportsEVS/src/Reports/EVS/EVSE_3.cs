@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 using Reports.Helper;
-using Wizard;
 using Manager.ReportPlugins.EVSE.EVSE_ENG.Customizers;
 
 namespace Reports.EVS 
