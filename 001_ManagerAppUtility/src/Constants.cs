@@ -10,6 +10,10 @@ namespace Manager.AppUtility
     public static partial class Constants
     {
         public const string ZIP_FILE_EXTENSION = ".padfx";
+        /// <summary>
+        /// Height in pixels of a row of a report page's grid.
+        /// </summary>
+        public const int RowLevelHeihght = 20;
         public const string AUTOTEST_ZIP_FILE_EXTENSION = ".atmpx";
         public const string ATTACHMENT_FOLDER = "Attachments";
         public const string ZIP_REPORTS_DIR = "Reports";

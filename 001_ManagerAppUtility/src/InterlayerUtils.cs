@@ -137,7 +137,7 @@ namespace Manager.AppUtility
         /// it. If both fail, getLanguage already returns Languages[0], so a language object is
         /// still returned.
         /// </summary>
-        public static Language GetInterlayerLanguage(CultureInfo cInfo, CultureInfo alternativeCultureInfo)
+        public static Language GetInterlayerLanguage(this CultureInfo cInfo, CultureInfo alternativeCultureInfo)
         {   
             bool succeed = false;
             Language currentLanguage = null;

@@ -8,7 +8,6 @@ using Manager.Database;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Interfaces;
 using Manager.Database.Reports;
-using Manager.TreeViews;
 using PdfSharp.Pdf;
 using Reports.Helper;
 using Reports.Interfaces;
@@ -24,7 +23,7 @@ using System.Text;
 using System.Windows.Forms;
 using WData;
 using WData.Interfaces;
-using WData.WizardDataHelper;
+using static WData.WizardDataHelper;
 
 namespace Reports.PAT
 {

@@ -18,6 +18,7 @@ using DevExpress.XtraBars;
 using InterLayer.Common;
 using Manager.AppUtility;
 using Manager.Database.GUIDataHelper;
+using Manager.DevHelper.Utils;
 using Manager.Util;
 using Manager.WindowsComponents;
 using Reports.Components;

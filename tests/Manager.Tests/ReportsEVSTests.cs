@@ -31,6 +31,8 @@ namespace Manager.Tests
             IConfiguration configuration = Program.LoadConfiguration(AppDomain.CurrentDomain.BaseDirectory);
             Start.LoadDefinitions(configuration);
             Start.LoadSettings();
+            // As the program's start does: the captions of the report's language.
+            InterLayer.InterLayer.IntLayer.LoadAndLockLanguage(InterLayer.InterLayer.IntLayer.Languages.GetByCode("en"));
         }
 
         private static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>

@@ -41,7 +41,7 @@ namespace InterLayer.Core
         /// The items valid in the region (those with no regions are valid everywhere); with
         /// onlyInRegion false, all items.
         /// </summary>
-        public List<TItem> GetByRegion(SimpleRegion region, bool onlyInRegion)
+        public List<TItem> GetByRegion(SimpleRegion region, bool onlyInRegion = true)
         {
             return this.Where(a => !onlyInRegion || a.InRegions.Count == 0 || a.InRegions.ContainsRegion(region)).ToList();
         }

@@ -9,6 +9,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using InterLayer.Certificates;
 using InterLayer.Wizard.WizardParameters;
 using Manager.Util;
+using Reports.Components;
 using Reports.Interfaces;
 using WData;
 
@@ -16,6 +17,82 @@ namespace Reports.Helper
 {
     public static class ReportUtils
     {
+        /// <summary>
+        /// Shows an appliance report's appliances with their measurements in the page's grid, one after the other:
+        /// for each appliance a row with the texts of the appliance template's editors (each editor's Tag
+        /// "column;row;position" names the appliance column and the grid column it goes to), then for each of its
+        /// measurements (the rows of the data set's relation) a row with its name (with its parameters and comment
+        /// below), results, limits and status: the measurement columns are named by the ids of the certificate's
+        /// wizard parameters "Name", "Results", "Limits", "Status", "Parameters" and "Comment".
+        /// </summary>
+        public static void CreateAndFillMasterDetailTable(IReportPlugin report, CertificatePage page, DataSet dataset, Control container, Control applianceTemplate, GridControl gridControl, GridView masterView, GridView detailView, Certificate certificate)
+        {
+            var table = new DataTable("Appliances");
+            string[] captions = { string.Empty, "Results", "Limits", "Status" };
+            foreach (string caption in captions)
+            {
+                table.Columns.Add(new DataColumn("C" + table.Columns.Count) { Caption = ResourceDealer.Properties.Resources.ResourceManager.GetString(caption) ?? caption });
+            }
+            var applianceEditors = applianceTemplate.Controls.Cast<Control>().Where(x => x.Tag is string).ToList();
+            var appliances = dataset.Tables["Appliances"];
+            var relation = dataset.Relations.Count > 0 ? dataset.Relations[0] : null;
+            foreach (DataRow appliance in appliances.Rows.Cast<DataRow>().Where(x => x.RowState != DataRowState.Deleted))
+            {
+                var row = table.NewRow();
+                foreach (var editor in applianceEditors)
+                {
+                    string[] tag = ((string)editor.Tag).Split(';');
+                    if (tag.Length > 2 && appliances.Columns.Contains(tag[0]) && int.TryParse(tag[2], out int position) && position < table.Columns.Count)
+                    {
+                        row[position] = appliance[tag[0]].ToString().Replace("<b>", string.Empty).Replace("</b>", string.Empty);
+                    }
+                }
+                table.Rows.Add(row);
+                foreach (DataRow measurement in relation == null ? new DataRow[0] : appliance.GetChildRows(relation))
+                {
+                    string name = string.Join(Environment.NewLine, new[] { "Name", "Parameters", "Comment" }.Select(x => MeasurementValue(measurement, certificate, x)).Where(x => !string.IsNullOrEmpty(x)));
+                    table.Rows.Add(name.TrimEnd(), MeasurementValue(measurement, certificate, "Results"), MeasurementValue(measurement, certificate, "Limits"), MeasurementValue(measurement, certificate, "Status"));
+                }
+            }
+            if (gridControl.BindingContext == null)
+            {
+                gridControl.BindingContext = new BindingContext();
+            }
+            gridControl.AllowUserToAddRows = false;
+            gridControl.DataSource = table;
+        }
+
+        private static string MeasurementValue(DataRow measurement, Certificate certificate, string wizardParameterName)
+        {
+            string column = certificate?.WizardParameters.GetByName(wizardParameterName)?.Id.ToString();
+            return column != null && measurement.Table.Columns.Contains(column) ? measurement[column].ToString().Trim() : string.Empty;
+        }
+
+        /// <summary>
+        /// The kept rows listed under the relation for the given row (its appliance or measurement), as one table.
+        /// </summary>
+        public static DataTable GetDetailData(List<DataRowDataKeeper> dataKeeper, string relationName, DataRow dataRow)
+        {
+            string applianceId = dataRow.Table.Columns.Contains("applianceid") ? dataRow["applianceid"]?.ToString() : null;
+            string measurementId = dataRow.Table.Columns.Contains("mid") ? dataRow["mid"]?.ToString() : null;
+            var rows = dataKeeper.Where(x => x.RelationName == relationName && x.Row != null
+                && ((measurementId != null && x.MeasurementId == measurementId) || (measurementId == null && applianceId != null && x.ApplianceId == applianceId))).Select(x => x.Row).ToList();
+            var table = rows.Count > 0 ? rows[0].Table.Clone() : new DataTable();
+            foreach (var row in rows)
+            {
+                table.ImportRow(row);
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// Expands the master row and the details under it.
+        /// </summary>
+        public static void RecursExpand(GridView view, int rowHandle)
+        {
+            view.SetMasterRowExpanded(rowHandle, true);
+        }
+
         /// <summary>
         /// Releases the pictures a page holds (its background and its picture editors' images).
         /// </summary>

@@ -34,5 +34,24 @@ namespace Manager.DevHelper.Utils
             double size = Math.Max(minSize, font.Size * width / widest);
             return new XFont(font.FontFamily.Name, size, font.Style, font.PdfOptions);
         }
+
+        /// <summary>
+        /// The size (in points) of the font made smaller until the text fits the width (in pixels), but not below
+        /// minSize; with a separator only its widest part must fit. The font's own size when the text fits or is empty.
+        /// </summary>
+        public static float ScaleFontSize(int width, Font font, string text, char separator, float minSize)
+        {
+            if (string.IsNullOrEmpty(text) || width <= 0)
+            {
+                return font.SizeInPoints;
+            }
+            var parts = separator == '\0' ? new[] { text } : text.Split(separator);
+            double widest = parts.Max(x => System.Windows.Forms.TextRenderer.MeasureText(x, font).Width);
+            if (widest <= width)
+            {
+                return font.SizeInPoints;
+            }
+            return (float)Math.Max(minSize, font.SizeInPoints * width / widest);
+        }
     }
 }

@@ -76,6 +76,26 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool AutoHeight { get; set; } = true;
 
+        /// <summary>
+        /// Whether the text's HTML tags (bold) format it; the text is shown as it is.
+        /// </summary>
+        public DevExpress.Utils.DefaultBoolean AllowHtmlDraw { get; set; }
+
+        /// <summary>
+        /// The text shown for an empty value.
+        /// </summary>
+        public string NullText { get; set; }
+
+        public bool ReadOnly
+        {
+            get => Owner is BaseEdit edit && edit.ReadOnly;
+            set
+            {
+                if (Owner is BaseEdit edit)
+                    edit.ReadOnly = value;
+            }
+        }
+
         public void BeginInit()
         {
         }
@@ -114,6 +134,24 @@ namespace DevExpress.XtraEditors
     public class BaseEdit : Control
     {
         private readonly RepositoryItem properties;
+
+        public object MenuManager { get; set; }
+
+        /// <summary>
+        /// The hosted control takes no typing.
+        /// </summary>
+        public bool ReadOnly
+        {
+            get => readOnly;
+            set
+            {
+                readOnly = value;
+                if (Inner is TextBoxBase box)
+                    box.ReadOnly = value;
+            }
+        }
+
+        private bool readOnly;
 
         public BaseEdit()
         {

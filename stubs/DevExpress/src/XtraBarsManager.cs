@@ -61,7 +61,7 @@ namespace DevExpress.XtraBars
 
     public class BarManager : Component, ISupportInitialize
     {
-        private Form form;
+        private Control form;
 
         public BarManager()
         {
@@ -78,13 +78,19 @@ namespace DevExpress.XtraBars
         public int MaxItemId { get; set; }
         public Bar StatusBar { get; set; }
 
-        public Form Form
+        /// <summary>
+        /// The form or user control the bars stand on.
+        /// </summary>
+        public Control Form
         {
             get => form;
             set
             {
                 form = value;
-                form.Load += (sender, e) => ShowStatusBar();
+                if (form is Form owner)
+                    owner.Load += (sender, e) => ShowStatusBar();
+                else if (form is UserControl control)
+                    control.Load += (sender, e) => ShowStatusBar();
             }
         }
 

@@ -36,6 +36,14 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.Utils
 {
+    public enum VertAlignment
+    {
+        Default,
+        Top,
+        Center,
+        Bottom
+    }
+
     public enum HorzAlignment
     {
         Default,
@@ -56,6 +64,8 @@ namespace DevExpress.Utils
         {
             this.owner = owner;
         }
+
+        public VertAlignment VAlignment { get; set; }
 
         public HorzAlignment HAlignment
         {

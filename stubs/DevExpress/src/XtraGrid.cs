@@ -113,7 +113,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean ShowAddNewSummaryItem { get; set; } = DefaultBoolean.Default;
     }
 
-    public class GridOptionsPrint
+    public partial class GridOptionsPrint
     {
         public bool AllowCancelPrintExport { get; set; } = true;
     }

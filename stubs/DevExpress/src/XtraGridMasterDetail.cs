@@ -21,6 +21,7 @@ namespace DevExpress.XtraGrid
     {
         public string RelationName { get; set; }
         public BaseView LevelTemplate { get; set; }
+        public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
     }
 
     public class GridLevelNodeCollection : List<GridLevelNode>
@@ -224,9 +225,17 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public BaseHitInfo CalcHitInfo(Point point) => CalcHitInfoCore(point);
 
-        public virtual object GetViewInfo() => null;
+        public virtual BaseViewInfo GetViewInfo() => null;
 
         protected virtual BaseHitInfo CalcHitInfoCore(Point point) => null;
+    }
+
+    /// <summary>
+    /// What a view measures of itself.
+    /// </summary>
+    public abstract class BaseViewInfo
+    {
+        public abstract int CalcRealViewHeight(Rectangle bounds, bool includeDetails);
     }
 
     public class BaseHitInfo
@@ -299,6 +308,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public int RowHandle { get; }
+
+        public bool Handled { get; set; }
+    }
+
+    public class RowCellClickEventArgs : RowClickEventArgs
+    {
+        public RowCellClickEventArgs(DXMouseEventArgs e, int rowHandle, GridColumn column) : base(e, rowHandle)
+        {
+            Column = column;
+        }
+
+        public GridColumn Column { get; }
     }
 
     public delegate void DragObjectStartEventHandler(object sender, DragObjectStartEventArgs e);
@@ -386,7 +407,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void EndUpdate() => GridControl?.EndUpdate();
 
-        public override object GetViewInfo() => GridControl == null ? null : new GridViewInfo(this);
+        public override BaseViewInfo GetViewInfo() => GridControl == null ? null : new GridViewInfo(this);
 
         public new GridHitInfo CalcHitInfo(Point point) => (GridHitInfo)CalcHitInfoCore(point);
 
@@ -548,6 +569,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridViewAppearances
     {
         public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject RowSeparator { get; } = new AppearanceObject();
     }
 }
 
@@ -582,9 +605,10 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridColumn Column { get; set; }
         public GridRowInfo RowInfo { get; set; }
         public bool InRowCell => HitTest == GridHitTest.RowCell;
+        public bool InRow => HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell;
     }
 
-    public class GridViewInfo
+    public class GridViewInfo : BaseViewInfo
     {
         private readonly GridView view;
 
@@ -596,7 +620,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         /// <summary>
         /// The height that shows the headers, all rows and the detail grid, at most the bounds' height.
         /// </summary>
-        public int CalcRealViewHeight(Rectangle bounds, bool includeDetails)
+        public override int CalcRealViewHeight(Rectangle bounds, bool includeDetails)
         {
             GridControl grid = view.GridControl;
             int height = (grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0) + grid.Rows.Cast<DataGridViewRow>().Sum(r => r.Height) + 4;
@@ -631,6 +655,7 @@ namespace DevExpress.Utils
         }
 
         public Font Font { get; set; } = DefaultFont;
+        public Color BackColor { get; set; } = Color.Empty;
         public AppearanceObjectOptions Options { get; } = new AppearanceObjectOptions();
         public Color ForeColor { get; set; } = SystemColors.ControlText;
 
@@ -651,6 +676,7 @@ namespace DevExpress.Utils
     public class AppearanceObjectOptions
     {
         public bool UseFont { get; set; }
+        public bool UseBackColor { get; set; }
     }
 
     public class ToolTipControlInfo

@@ -13,6 +13,13 @@ namespace DevExpress.XtraWaitForm
         public virtual void SetDescription(string description)
         {
         }
+
+        /// <summary>
+        /// A command the program sends to the shown wait form (SplashScreenManager.SendCommand).
+        /// </summary>
+        public virtual void ProcessCommand(System.Enum cmd, object arg)
+        {
+        }
     }
 }
 
@@ -30,6 +37,11 @@ namespace DevExpress.XtraSplashScreen
         public void SetWaitFormDescription(string description)
         {
             (splashForm as WaitForm)?.SetDescription(description);
+        }
+
+        public void SendCommand(System.Enum cmd, object arg)
+        {
+            (splashForm as WaitForm)?.ProcessCommand(cmd, arg);
         }
 
         public static void CloseDefaultWaitForm()
