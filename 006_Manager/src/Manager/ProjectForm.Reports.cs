@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -11,13 +13,19 @@ using WData.Exceptions;
 namespace Manager
 {
     /// <summary>
-    /// The project window's report part: "Report" on the selected node lists the templates, runs the chosen one's
-    /// plug-in and shows its pages to edit and export.
+    /// The project window's report part: "Report" on the selected node (and those added with Ctrl+click) lists the
+    /// templates, runs the chosen one's plug-in and shows its pages to edit and export.
     /// </summary>
     public partial class ProjectForm
     {
         private readonly RibbonPageGroup groupReports = new RibbonPageGroup { Name = "groupReports", Text = "Reports" };
         private readonly BarButtonItem bbiReport = new BarButtonItem { Name = "bbiReport", Caption = "Report" };
+
+        /// <summary>
+        /// The nodes a report is made of: the clicked node and those added with Ctrl+click (a report that takes several
+        /// nodes gets them all).
+        /// </summary>
+        private readonly List<TreeNode> reportNodes = new List<TreeNode>();
 
         private void InitializeReports()
         {
@@ -25,6 +33,30 @@ namespace Manager
             groupReports.ItemLinks.Add(bbiReport);
             ribbonPageProject.Groups.Add(groupReports);
             bbiReport.ItemClick += (sender, e) => MakeReport();
+            treeProject.NodeMouseClick += (sender, e) => MarkReportNode(e.Node, (ModifierKeys & Keys.Control) == Keys.Control);
+        }
+
+        /// <summary>
+        /// A click makes the node the report's selection; Ctrl+click adds a node to it (or takes it out), shown
+        /// highlighted.
+        /// </summary>
+        private void MarkReportNode(TreeNode node, bool add)
+        {
+            if (!add)
+            {
+                reportNodes.ForEach(x => x.BackColor = Color.Empty);
+                reportNodes.Clear();
+                reportNodes.Add(node);
+            }
+            else if (reportNodes.Remove(node))
+            {
+                node.BackColor = Color.Empty;
+            }
+            else
+            {
+                reportNodes.Add(node);
+                node.BackColor = Color.LightSteelBlue;
+            }
         }
 
         private void MakeReport()
@@ -34,6 +66,10 @@ namespace Manager
             {
                 return;
             }
+            // The selection made by clicks, unless another node was selected since (e.g. with the keyboard).
+            var nodes = reportNodes.Contains(treeProject.SelectedNode)
+                ? reportNodes.Select(x => x.Tag as ITreeViewData).Where(x => x != null).ToList()
+                : new List<ITreeViewData> { selected };
             var templates = ReportMaker.Templates();
             using (var dialog = new Form { Text = "Report", Size = new System.Drawing.Size(420, 300), StartPosition = FormStartPosition.CenterParent })
             {
@@ -49,7 +85,7 @@ namespace Manager
                 }
                 try
                 {
-                    var pages = ReportMaker.CreatePages(template, Project, new[] { selected });
+                    var pages = ReportMaker.CreatePages(template, Project, nodes);
                     foreach (string message in template.IReport.Messages)
                     {
                         Prompt.ShowMessageBoxWarning(message);

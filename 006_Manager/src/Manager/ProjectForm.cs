@@ -116,6 +116,7 @@ namespace Manager
             bbiSave.Enabled = bbiSaveAs.Enabled = Project != null;
             treeProject.BeginUpdate();
             treeProject.Nodes.Clear();
+            reportNodes.Clear();
             if (Project != null)
             {
                 foreach (RecursiveTreeViewData root in new RecursiveTreeViewData().FlatObjectsToRecursiveParentObjects(Project))

@@ -58,7 +58,7 @@ namespace Reports.Helper
             {
                 gridControl.BindingContext = new BindingContext();
             }
-            gridControl.AllowUserToAddRows = false;
+            masterView.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.False;
             gridControl.DataSource = table;
         }
 
@@ -91,6 +91,72 @@ namespace Reports.Helper
         public static void RecursExpand(GridView view, int rowHandle)
         {
             view.SetMasterRowExpanded(rowHandle, true);
+        }
+
+        /// <summary>
+        /// Writes the worst of the measurements' results into the row's column of the wizard parameter (made when
+        /// missing), in its unit: worst as the limit of the result in the measurement's definition judges (e.g. the
+        /// largest where the value must stay below the limit); with no limit the first result. Nothing when no result
+        /// is given.
+        /// </summary>
+        public static void AddWorstResult(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> results)
+        {
+            var worst = Worst(results);
+            if (worst != null)
+            {
+                SetColumn(row, wizardParameter, DataConverter.ConvertStoredValue(wizardParameter, worst.ResultValue));
+            }
+        }
+
+        /// <summary>
+        /// As AddWorstResult, and the further parameter of the worst measurement into the second wizard parameter's
+        /// column.
+        /// </summary>
+        public static void AddWorstResultAndAnotherResult(DataRow row, WizardParameter wizardParameter, WizardParameter anotherWizardParameter, IEnumerable<RowDataValueObject> results)
+        {
+            var worst = Worst(results);
+            if (worst != null)
+            {
+                SetColumn(row, wizardParameter, DataConverter.ConvertStoredValue(wizardParameter, worst.ResultValue));
+                SetColumn(row, anotherWizardParameter, DataConverter.ConvertStoredValue(anotherWizardParameter, worst.AditionalParameterValue));
+            }
+        }
+
+        /// <summary>
+        /// Numbers the row (from 1, in the order of its table; a row not yet in the table gets the next number) in the
+        /// wizard parameter's column.
+        /// </summary>
+        public static void SetTableRowNumber(DataRow row, WizardParameter wizardParameter)
+        {
+            int index = row.Table.Rows.IndexOf(row);
+            SetColumn(row, wizardParameter, ((index >= 0 ? index : row.Table.Rows.Count) + 1).ToString());
+        }
+
+        private static RowDataValueObject Worst(IEnumerable<RowDataValueObject> results)
+        {
+            var list = results.Where(x => !string.IsNullOrEmpty(x.ResultValue)).ToList();
+            if (list.Count == 0)
+            {
+                return null;
+            }
+            var first = list[0];
+            var comparer = InterLayer.InterLayer.IntLayer.Measurements.GetById(first.FunctionId)?.ResultLimits.FirstOrDefault(x => x.Result?.Id == first.ResultId)?.Comparer;
+            if (comparer == null)
+            {
+                return first;
+            }
+            var worst = WizardDataHelper.CompareResults(list, Manager.Database.Rules.StatusRules.ParseComparer(comparer));
+            return worst.ResultValue == null ? first : worst;
+        }
+
+        private static void SetColumn(DataRow row, WizardParameter wizardParameter, string value)
+        {
+            string column = wizardParameter.Id.ToString();
+            if (!row.Table.Columns.Contains(column))
+            {
+                row.Table.Columns.Add(column);
+            }
+            row[column] = value;
         }
 
         /// <summary>

@@ -32,6 +32,11 @@ namespace WData
         /// Stored value of the result (e.g. "0.25 Ohm"); null when the measurement does not have it.
         /// </summary>
         public string ResultValue { get; set; }
+
+        /// <summary>
+        /// Stored value of a further parameter of the measurement asked for; null when not asked for or missing.
+        /// </summary>
+        public string AditionalParameterValue { get; set; }
     }
 
     /// <summary>
@@ -44,6 +49,14 @@ namespace WData
         /// carrying the value of the parameter and of the result asked for (null ids are not read).
         /// </summary>
         public static List<RowDataValueObject> GetRowDataValueObject(RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId)
+        {
+            return GetRowDataValueObject(data, functionId, parameterId, resultId, null);
+        }
+
+        /// <summary>
+        /// As above, each entry also carrying the value of a further parameter of its measurement.
+        /// </summary>
+        public static List<RowDataValueObject> GetRowDataValueObject(RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId, int? aditionalParameterId)
         {
             var list = new List<RowDataValueObject>();
             foreach (var measurement in Measurements(data).Where(x => x.iTVD.ObjectID == functionId))
@@ -63,6 +76,10 @@ namespace WData
                 {
                     row.ResultValue = StoredText(element, MStructure.MeasurementResults, MStructure.MeasurementResult, resultId.Value);
                 }
+                if (aditionalParameterId.HasValue)
+                {
+                    row.AditionalParameterValue = StoredText(element, MStructure.MeasurementParameters, MStructure.MeasurementParameter, aditionalParameterId.Value);
+                }
                 list.Add(row);
             }
             return list;
@@ -74,6 +91,24 @@ namespace WData
         public static void addStoredData(InterLayer.Wizard.WizardParameters.WizardParameter wizardParameter, WData.Interfaces.IWizardObject wizardObject, string value)
         {
             wizardObject.WizardObjectData.WizardStoredData.Add(new StoredData(wizardParameter.Id, value));
+        }
+
+        /// <summary>
+        /// The entry with the worst result under the rule (the rule fails it against every other result taken as the
+        /// limit: under a below-limit rule the largest, under an above-limit rule the smallest); entries whose result
+        /// is no number are passed over. An empty entry when none has a number.
+        /// </summary>
+        public static RowDataValueObject CompareResults(IEnumerable<RowDataValueObject> rows, Manager.Database.Rules.Interface.IStatusRule rule)
+        {
+            RowDataValueObject worst = null;
+            foreach (var row in rows.Where(x => new StoredValue(x.ResultValue).IsFloat))
+            {
+                if (worst == null || rule.GetStatus(worst.ResultValue, row.ResultValue).Status == InterLayer.Common.Statuses.GeneralStatus.Fail)
+                {
+                    worst = row;
+                }
+            }
+            return worst ?? new RowDataValueObject();
         }
 
         /// <summary>

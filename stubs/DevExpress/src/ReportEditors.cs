@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -123,6 +124,23 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItem
+    {
+        /// <summary>
+        /// The scroll bars of the memo's text box.
+        /// </summary>
+        public ScrollBars ScrollBars
+        {
+            get => (Owner as BaseEdit)?.Controls.OfType<TextBox>().FirstOrDefault()?.ScrollBars ?? ScrollBars.None;
+            set
+            {
+                var box = (Owner as BaseEdit)?.Controls.OfType<TextBox>().FirstOrDefault();
+                if (box != null)
+                    box.ScrollBars = value;
+            }
+        }
     }
 }
 
@@ -298,6 +316,14 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : BaseEdit
     {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemMemoEdit();
+        }
+
         protected override Control CreateInnerControl()
         {
             return new TextBox { Multiline = true, BorderStyle = BorderStyle.FixedSingle };
