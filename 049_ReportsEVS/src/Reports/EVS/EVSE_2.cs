@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using PdfSharp.Pdf;
@@ -33,6 +34,15 @@ namespace Reports.EVS
             gridMeasurements.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             gridMeasurements.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             gridMeasurements.BindingContext = new BindingContext();
+            // Each row as high as its cell with the most lines.
+            gridMeasurements.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewRow row in gridMeasurements.Rows)
+                {
+                    int lines = row.Cells.Cast<DataGridViewCell>().Max(x => (x.Value?.ToString() ?? string.Empty).Split('\n').Length);
+                    row.Height = lines * gridMeasurements.Font.Height + 6;
+                }
+            };
             Controls.Add(gridMeasurements);
             gridMeasurements.DataSource = EVSE.CreateMeasurementTable(info.WizardObject);
         }
