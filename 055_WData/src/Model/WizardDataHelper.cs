@@ -54,6 +54,11 @@ namespace WData
         /// </summary>
         public Manager.Database.Interfaces.ITreeViewData treeViewData { get; set; }
 
+        /// <summary>
+        /// Stored value of a further parameter of the same measurement; null when not asked for or not stored.
+        /// </summary>
+        public string AditionalParameterValue { get; set; }
+
         public int? AdditionalResultId { get; set; }
 
         /// <summary>
@@ -75,15 +80,31 @@ namespace WData
         public static List<RowDataValueObject> GetRowDataValueObject(this RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId = null,
             Instruments instruments = null)
         {
-            return GetRowDataValueObject(data, functionId, parameterId, resultId, null, instruments);
+            return GetRowDataValueObject(data, functionId, parameterId, resultId, null, instruments, null);
         }
 
         /// <summary>
-        /// As above, each entry also carrying the value of a second result of the measurement and, with limitId, the
-        /// limit of that id.
+        /// As above (without instruments), each entry also carrying the value of a further parameter of its measurement.
+        /// </summary>
+        public static List<RowDataValueObject> GetRowDataValueObject(this RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId, int? aditionalParameterId)
+        {
+            var list = data.GetRowDataValueObject(functionId, parameterId, resultId);
+            if (aditionalParameterId.HasValue)
+            {
+                foreach (var row in list)
+                {
+                    row.AditionalParameterValue = StoredText(row.treeViewData.Element, MStructure.MeasurementParameters, MStructure.MeasurementParameter, aditionalParameterId.Value);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// As the first, each entry also carrying the value of a second result of the measurement and, with limitId,
+        /// the limit of that id.
         /// </summary>
         public static List<RowDataValueObject> GetRowDataValueObject(this RecursiveTreeViewData data, int functionId, int? parameterId, int? resultId, int? additionalResultId,
-            Instruments instruments = null, int? limitId = null)
+            Instruments instruments, int? limitId = null)
         {
             var list = new List<RowDataValueObject>();
             foreach (var measurement in Measurements(data).Where(x => x.iTVD.ObjectID == functionId))

@@ -106,6 +106,11 @@ namespace DevExpress.XtraEditors.Repository
         /// </summary>
         public string NullValuePrompt { get; set; }
 
+        /// <summary>
+        /// The text shown for an empty value.
+        /// </summary>
+        public string NullText { get; set; }
+
         private BorderStyles borderStyle;
 
         public BorderStyles BorderStyle

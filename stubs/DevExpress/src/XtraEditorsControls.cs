@@ -36,20 +36,20 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.Utils
 {
-    public enum HorzAlignment
-    {
-        Default,
-        Near,
-        Center,
-        Far
-    }
-
     public enum VertAlignment
     {
         Default,
         Top,
         Center,
         Bottom
+    }
+
+    public enum HorzAlignment
+    {
+        Default,
+        Near,
+        Center,
+        Far
     }
 
     public enum WordWrap

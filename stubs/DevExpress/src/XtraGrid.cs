@@ -138,7 +138,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean ShowAddNewSummaryItem { get; set; } = DefaultBoolean.Default;
     }
 
-    public class GridOptionsPrint
+    public partial class GridOptionsPrint
     {
         public bool AllowCancelPrintExport { get; set; } = true;
     }
@@ -154,7 +154,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int BestFitMaxRowCount { get; set; } = -1;
     }
 
-    public class GridOptionsSelection
+    public partial class GridOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
     }
@@ -164,7 +164,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool UseTabKey { get; set; } = true;
     }
 
-    public class GridOptionsDetail
+    public partial class GridOptionsDetail
     {
         public bool EnableMasterViewMode { get; set; } = true;
     }
