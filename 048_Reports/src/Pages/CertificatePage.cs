@@ -63,7 +63,7 @@ namespace Reports
             var certificate = ReportPageInfo?.IReport?.CertificateDefinition;
             foreach (int id in wizardParameterIds)
             {
-                Controls.Add(new Label { Text = certificate?.WizardParameters.GetById(id)?.Name ?? id.ToString(), Location = new Point(left, y + 3), Size = new Size(captionWidth, rowHeight - 6), BackColor = Color.Transparent });
+                Controls.Add(new Label { Text = certificate?.WizardParameters.GetById(id)?.Caption ?? id.ToString(), Location = new Point(left, y + 3), Size = new Size(captionWidth, rowHeight - 6), BackColor = Color.Transparent });
                 Controls.Add(new ComboBoxEdit { Name = "comboBoxEdit_" + id, Tag = id.ToString(), Location = new Point(left + captionWidth, y), Size = new Size(editorWidth, rowHeight - 4) });
                 y += rowHeight;
             }
