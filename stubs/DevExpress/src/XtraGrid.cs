@@ -33,6 +33,16 @@ namespace DevExpress.XtraGrid
 
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
+            // Headers from the table's captions first, so that a handler of the event can give its own.
+            var table = DataSource as DataTable ?? (DataSource as DataView)?.Table;
+            foreach (DataGridViewColumn column in Columns)
+            {
+                if (table != null && table.Columns.Contains(column.DataPropertyName))
+                    column.HeaderText = table.Columns[column.DataPropertyName].Caption;
+                if (MainView is GridView gridView && !gridView.OptionsCustomization.AllowSort)
+                    column.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+
             base.OnDataBindingComplete(e);
             if (MainView is GridView view)
             {
@@ -45,15 +55,6 @@ namespace DevExpress.XtraGrid
             if (MainView is GridView filteringView)
             {
                 filteringView.FilterRows(this);
-            }
-
-            var table = DataSource as DataTable;
-            foreach (DataGridViewColumn column in Columns)
-            {
-                if (table != null && table.Columns.Contains(column.DataPropertyName))
-                    column.HeaderText = table.Columns[column.DataPropertyName].Caption;
-                if (MainView is GridView gridView && !gridView.OptionsCustomization.AllowSort)
-                    column.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
         }
     }
