@@ -38,9 +38,6 @@ namespace Manager.Tests
         static CloudTests()
         {
             TestApplication.Setup();
-            Start.LoadDefinitions(Program.LoadConfiguration(AppDomain.CurrentDomain.BaseDirectory));
-            Start.LoadSettings();
-            new AutotestDataDisplay();
         }
 
         private readonly Server server;
@@ -61,6 +58,12 @@ namespace Manager.Tests
 
             public Server()
             {
+                // The definitions and saved settings the editor needs (here, not in the class's setup: other tests
+                // start the server through StartServer).
+                TestApplication.Setup();
+                Start.LoadDefinitions(Program.LoadConfiguration(AppDomain.CurrentDomain.BaseDirectory));
+                Start.LoadSettings();
+                new AutotestDataDisplay();
                 Directory.CreateDirectory(Path.Combine(Folder, "data", "auth"));
                 File.WriteAllText(Path.Combine(Folder, "data", "auth", "keys.json"), "{ \"test-key\": \"tester\" }");
                 UseServer(StartServer(Folder, out process));
