@@ -156,6 +156,9 @@ namespace Reports
             }
         }
 
+        /// <summary>
+        /// The value into the row's column of the wizard parameter (made when missing); a null value leaves the cell.
+        /// </summary>
         private static void SetRowValue(DataRow row, WizardParameter wizardParameter, string value)
         {
             string column = wizardParameter.Id.ToString();
@@ -163,7 +166,10 @@ namespace Reports
             {
                 row.Table.Columns.Add(column);
             }
-            row[column] = value;
+            if (value != null)
+            {
+                row[column] = value;
+            }
         }
 
         /// <summary>
@@ -314,19 +320,12 @@ namespace Reports
             return rows.Where(x => !string.IsNullOrEmpty(x.ResultValue)).Select(x => new StoredValue(x.ResultValue)).Where(x => x.IsFloat);
         }
 
-
         /// <summary>
         /// Adds to the table a column for each editor of the row template whose Tag names one (a wizard-parameter id).
         /// </summary>
         public static void CreateColumns(IReportPlugin report, CertificatePage page, WizardTable wizardTable, PanelControl rowPanel, GridControl gridControl, GridView gridView, Certificate certificate)
         {
-            foreach (string name in rowPanel.Controls.Cast<Control>().Select(x => x.Tag as string).Where(x => !string.IsNullOrEmpty(x)))
-            {
-                if (!wizardTable.Table.Columns.Contains(name))
-                {
-                    wizardTable.Table.Columns.Add(name);
-                }
-            }
+            CreateColumnsInDataTable(report, page, wizardTable, rowPanel, gridControl, gridView, certificate);
         }
 
         /// <summary>
@@ -351,7 +350,7 @@ namespace Reports
         public static void AddWorstResultWithAdditionResult(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows, WizardParameter resultParameter, WizardParameter additionalResultParameter, string separator)
         {
             var worst = Worst(rows.Where(x => !string.IsNullOrEmpty(x.ResultValue) || !string.IsNullOrEmpty(x.AdditionalResultValue)));
-            SetCell(row, wizardParameter, worst == null ? null : CombinedText(worst, resultParameter, additionalResultParameter, separator));
+            SetRowValue(row, wizardParameter, worst == null ? null : CombinedText(worst, resultParameter, additionalResultParameter, separator));
         }
 
         /// <summary>
@@ -372,7 +371,7 @@ namespace Reports
         public static void AddBestResult(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
         {
             var best = rows.Where(x => !string.IsNullOrEmpty(x.ResultValue)).OrderBy(x => StatusRank(x) == 0 ? 1 : 2 - StatusRank(x)).FirstOrDefault();
-            SetCell(row, wizardParameter, best == null ? null : DataConverter.ConvertStoredValue(wizardParameter, best.ResultValue));
+            SetRowValue(row, wizardParameter, best == null ? null : DataConverter.ConvertStoredValue(wizardParameter, best.ResultValue));
         }
 
         /// <summary>
@@ -397,13 +396,7 @@ namespace Reports
         /// </summary>
         public static void AddPFStatusToTableColumn(DataRow row, WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
         {
-            SetCell(row, wizardParameter, OverallStatus(rows)?.ToString());
-        }
-
-        private static string ParameterValues(WizardParameter wizardParameter, IEnumerable<RowDataValueObject> rows)
-        {
-            return string.Join(", ", rows.Select(x => x.ParameterNameValuePair?.Value).Where(x => !string.IsNullOrEmpty(x))
-                .Select(x => DataConverter.ConvertStoredValue(wizardParameter, x)).Distinct());
+            SetRowValue(row, wizardParameter, OverallStatus(rows)?.ToString());
         }
 
         private static RowDataValueObject Worst(IEnumerable<RowDataValueObject> rows)
@@ -417,7 +410,7 @@ namespace Reports
         /// </summary>
         private static int StatusRank(RowDataValueObject row)
         {
-            switch (row.treeViewData?.Status)
+            switch (row.Status)
             {
                 case GeneralStatus.Fail:
                     return 2;
@@ -432,19 +425,6 @@ namespace Reports
         {
             int rank = rows.Select(StatusRank).DefaultIfEmpty(0).Max();
             return rank == 2 ? GeneralStatus.Fail : rank == 1 ? GeneralStatus.Pass : (GeneralStatus?)null;
-        }
-
-        private static void SetCell(DataRow row, WizardParameter wizardParameter, string text)
-        {
-            string column = wizardParameter.Id.ToString();
-            if (!row.Table.Columns.Contains(column))
-            {
-                row.Table.Columns.Add(column);
-            }
-            if (text != null)
-            {
-                row[column] = text;
-            }
         }
 
         /// <summary>
