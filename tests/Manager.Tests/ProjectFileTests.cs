@@ -10,6 +10,7 @@ using Manager.Database.Parser;
 using Manager.Util;
 using Microsoft.Extensions.Configuration;
 using Xunit;
+using static Manager.Tests.ProjectXml;
 
 namespace Manager.Tests
 {
@@ -25,12 +26,6 @@ namespace Manager.Tests
             Start.LoadDefinitions(configuration);
             Start.LoadSettings();
         }
-
-        private static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>
-            new XElement(name, new XAttribute("Id", id), new XElement("ObjectID", objectId), new XElement("Name", nodeName), content);
-
-        private static XElement Values(string container, string item, params (int Id, string Value)[] values) =>
-            new XElement(container, values.Select(a => new XElement(item, new XAttribute("Id", a.Id), new XElement("Value", a.Value))));
 
         /// <summary>
         /// A project with an installation holding a loop-impedance measurement, an autotest with a voltage

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -17,6 +16,7 @@ using PhyInterface.StructureTranslator.Models;
 using Reports;
 using Reports.Components;
 using Xunit;
+using static Manager.Tests.ProjectXml;
 
 namespace Manager.Tests
 {
@@ -33,12 +33,6 @@ namespace Manager.Tests
             Start.LoadDefinitions(configuration);
             Start.LoadSettings();
         }
-
-        internal static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>
-            new XElement(name, new XAttribute("Id", id), new XElement("ObjectID", objectId), new XElement("Name", nodeName), content);
-
-        internal static XElement Values(string container, string item, params (int Id, string Value)[] values) =>
-            new XElement(container, values.Select(a => new XElement(item, new XAttribute("Id", a.Id), new XElement("Value", a.Value))));
 
         /// <summary>
         /// A winding-resistance measurement (164) on the H side at a tap position, with the three phase results.
@@ -176,17 +170,5 @@ namespace Manager.Tests
             Assert.Equal(("MI 3152", "21345678", "J. Smith"), (instrument.Name, instrument.Serial, instrument.Users));
         }
 
-        /// <summary>
-        /// The PDF's text as poppler's pdftotext reads it.
-        /// </summary>
-        internal static string PdfText(string pdf)
-        {
-            using (var process = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
-            {
-                string text = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return text;
-            }
-        }
     }
 }

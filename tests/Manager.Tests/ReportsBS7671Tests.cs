@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -13,6 +12,7 @@ using Reports;
 using Reports.Components;
 using WData.Exceptions;
 using Xunit;
+using static Manager.Tests.ProjectXml;
 
 namespace Manager.Tests
 {
@@ -29,12 +29,6 @@ namespace Manager.Tests
             Start.LoadDefinitions(configuration);
             Start.LoadSettings();
         }
-
-        private static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>
-            new XElement(name, new XAttribute("Id", id), new XElement("ObjectID", objectId), new XElement("Name", nodeName), content);
-
-        private static XElement Values(string container, string item, params (int Id, string Value)[] values) =>
-            new XElement(container, values.Select(a => new XElement(item, new XAttribute("Id", a.Id), new XElement("Value", a.Value))));
 
         private static XElement Measurement(string id, int objectId, (int Id, string Value)[] parameters, params (int Id, string Value)[] results) =>
             Node("Measurement", id, objectId, "M" + id,
@@ -230,15 +224,6 @@ namespace Manager.Tests
             Assert.Equal(WizardDataErrorType.NoObjectsAvailable, error.ErrorType);
         }
 
-        private static string PdfText(string pdf)
-        {
-            using (var process = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
-            {
-                string text = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return text;
-            }
-        }
     }
 
     internal static class MeasurementElementExtensions

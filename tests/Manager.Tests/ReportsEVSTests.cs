@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -16,6 +15,7 @@ using Reports;
 using Reports.Components;
 using WData.Exceptions;
 using Xunit;
+using static Manager.Tests.ProjectXml;
 
 namespace Manager.Tests
 {
@@ -34,12 +34,6 @@ namespace Manager.Tests
             // As the program's start does: the captions of the report's language.
             InterLayer.InterLayer.IntLayer.LoadAndLockLanguage(InterLayer.InterLayer.IntLayer.Languages.GetByCode("en"));
         }
-
-        private static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>
-            new XElement(name, new XAttribute("Id", id), new XElement("ObjectID", objectId), new XElement("Name", nodeName), content);
-
-        private static XElement Values(string container, string item, params (int Id, string Value)[] values) =>
-            new XElement(container, values.Select(a => new XElement(item, new XAttribute("Id", a.Id), new XElement("Value", a.Value))));
 
         /// <summary>
         /// A charging station (118) with a DC parameters measurement (322) and a CCS connector (153) holding a DC
@@ -133,17 +127,5 @@ namespace Manager.Tests
             Assert.Equal(WizardDataErrorType.ZeroIdReference, error.ErrorType);
         }
 
-        /// <summary>
-        /// The PDF's text as poppler's pdftotext reads it.
-        /// </summary>
-        internal static string PdfText(string pdf)
-        {
-            using (var process = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
-            {
-                string text = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return text;
-            }
-        }
     }
 }

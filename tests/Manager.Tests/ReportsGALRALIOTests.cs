@@ -11,6 +11,7 @@ using Reports;
 using Reports.Components;
 using WData.Exceptions;
 using Xunit;
+using static Manager.Tests.ProjectXml;
 
 namespace Manager.Tests
 {
@@ -29,16 +30,16 @@ namespace Manager.Tests
         }
 
         private static XElement StructureObject(string id, int objectId, string name, object parentId, params object[] content) =>
-            ReportTests.Node("StructureObject", id, objectId, name, new XElement("ParentID", parentId), content);
+            Node("StructureObject", id, objectId, name, new XElement("ParentID", parentId), content);
 
         /// <summary>
         /// A measurement of that definition with one result (and its limit when given).
         /// </summary>
         private static XElement Measurement(string id, int objectId, int resultId, string result, int? limitId = null, string limit = null) =>
-            ReportTests.Node("Measurement", id, objectId, "M" + id,
-                ReportTests.Values("MeasurementParameters", "MeasurementParameter", (1, "05.03.2024 14:07:09")),
-                ReportTests.Values("MeasurementResults", "MeasurementResult", (resultId, result)),
-                limitId == null ? null : ReportTests.Values("MeasurementLimits", "MeasurementLimit", (limitId.Value, limit)));
+            Node("Measurement", id, objectId, "M" + id,
+                Values("MeasurementParameters", "MeasurementParameter", (1, "05.03.2024 14:07:09")),
+                Values("MeasurementResults", "MeasurementResult", (resultId, result)),
+                limitId == null ? null : Values("MeasurementLimits", "MeasurementLimit", (limitId.Value, limit)));
 
         private static System.Collections.Generic.List<Manager.Database.Interfaces.ITreeViewData> OpenProject(params XElement[] objects)
         {
@@ -78,7 +79,7 @@ namespace Manager.Tests
             {
                 ReportMaker.ExportPdf(pages, stream);
             }
-            return ReportTests.PdfText(pdf);
+            return PdfText(pdf);
         }
 
         private static string Shown(CertificatePage page, int wizardParameterId) =>
@@ -88,7 +89,7 @@ namespace Manager.Tests
         public void JalvaBex_new_merges_the_samples_results_on_the_project_page_and_exports_them()
         {
             var project = OpenProject(
-                StructureObject("p1", 1, "Order 17", -1, ReportTests.Values("Parameters", "Parameter", (1, "Order 17"), (65, "4711"), (66, "2024"))),
+                StructureObject("p1", 1, "Order 17", -1, Values("Parameters", "Parameter", (1, "Order 17"), (65, "4711"), (66, "2024"))),
                 StructureObject("s1", 2, "Sample A", "p1", new XElement("Measurements",
                     Measurement("m1", 15, 34, "12.5", 205, "20"), Measurement("m2", 16, 34, "17.25", 205, "20"), Measurement("m3", 4, 9, "3.5"))),
                 StructureObject("s2", 2, "Sample B", "p1", new XElement("Measurements",
@@ -117,13 +118,13 @@ namespace Manager.Tests
         {
             var objects = new System.Collections.Generic.List<XElement>
             {
-                StructureObject("p1", 1, "Order 16", -1, ReportTests.Values("Parameters", "Parameter", (1, "Order 16"))),
+                StructureObject("p1", 1, "Order 16", -1, Values("Parameters", "Parameter", (1, "Order 16"))),
                 StructureObject("s1", 2, "Sample A", "p1", new XElement("Measurements",
                     Measurement("m1", 15, 34, "12.5", 205, "20"), Measurement("m2", 16, 34, "21.5", 205, "20")))
             };
             for (int i = 1; i <= parts; i++)
             {
-                objects.Add(StructureObject("a" + i, 9, "Part " + i, "s1", ReportTests.Values("Parameters", "Parameter", (1, "Part " + i)),
+                objects.Add(StructureObject("a" + i, 9, "Part " + i, "s1", Values("Parameters", "Parameter", (1, "Part " + i)),
                     new XElement("Measurements", Measurement("m1" + i, 15, 34, (10 + i) + ".5", 205, "20"))));
             }
             return OpenProject(objects.ToArray());
@@ -172,11 +173,11 @@ namespace Manager.Tests
         {
             var project = OpenProject(
                 StructureObject("p1", 1, "Order 18", -1),
-                StructureObject("s1", 2, "Sample A", "p1", ReportTests.Values("Parameters", "Parameter", (1, "Sample A")),
+                StructureObject("s1", 2, "Sample A", "p1", Values("Parameters", "Parameter", (1, "Sample A")),
                     new XElement("Measurements", Measurement("m1", 15, 34, "12.5", 205, "20"))),
-                StructureObject("a1", 9, "Aliquot 1", "s1", ReportTests.Values("Parameters", "Parameter", (1, "Aliquot 1")),
+                StructureObject("a1", 9, "Aliquot 1", "s1", Values("Parameters", "Parameter", (1, "Aliquot 1")),
                     new XElement("Measurements", Measurement("m2", 15, 34, "11.0", 205, "20"), Measurement("m3", 15, 34, "14.5", 205, "20"))),
-                StructureObject("a2", 12, "Aliquot 2", "s1", ReportTests.Values("Parameters", "Parameter", (1, "Aliquot 2")),
+                StructureObject("a2", 12, "Aliquot 2", "s1", Values("Parameters", "Parameter", (1, "Aliquot 2")),
                     new XElement("Measurements", Measurement("m4", 15, 34, "9.75", 205, "20"), Measurement("m5", 15, 34, "10.25", 205, "20"))));
 
             var (types, rows, text) = UiThread.Run(() =>

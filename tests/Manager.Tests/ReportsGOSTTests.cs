@@ -11,6 +11,7 @@ using Microsoft.Extensions.Configuration;
 using WData;
 using WData.Exceptions;
 using Xunit;
+using static Manager.Tests.ProjectXml;
 
 namespace Manager.Tests
 {
@@ -27,12 +28,6 @@ namespace Manager.Tests
             Start.LoadDefinitions(configuration);
             Start.LoadSettings();
         }
-
-        private static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>
-            new XElement(name, new XAttribute("Id", id), new XElement("ObjectID", objectId), new XElement("Name", nodeName), content);
-
-        private static XElement Values(string container, string item, params (int Id, string Value)[] values) =>
-            new XElement(container, values.Select(a => new XElement(item, new XAttribute("Id", a.Id), new XElement("Value", a.Value))));
 
         private static XElement Insulation(string id, string resistance) =>
             Node("Measurement", id, 20, "Riso", Values("MeasurementResults", "MeasurementResult", (43, resistance)));
@@ -93,7 +88,7 @@ namespace Manager.Tests
             Assert.Equal(31, insulation.Rows.Count);
             Assert.Equal(("Circuit 1", "1", "1.5 MOhm"), ((string)insulation.Rows[0]["Name"], (string)insulation.Rows[0]["177"], (string)insulation.Rows[0]["182"]));
             Assert.Equal(("Circuit 31", "31"), ((string)insulation.Rows[30]["Name"], (string)insulation.Rows[30]["177"]));
-            string text = ReportsEVSTests.PdfText(pdf);
+            string text = PdfText(pdf);
             Assert.Contains("Substation 5", text);
             Assert.Contains("231 MOhm", text);
             Assert.Contains("398 V", text);

@@ -8,6 +8,7 @@ using DevExpress.XtraGrid;
 using Manager.Database.Parser;
 using Microsoft.Extensions.Configuration;
 using Xunit;
+using static Manager.Tests.ProjectXml;
 
 namespace Manager.Tests
 {
@@ -26,12 +27,6 @@ namespace Manager.Tests
             // As the program's start does: the captions of the report's language.
             InterLayer.InterLayer.IntLayer.LoadAndLockLanguage(InterLayer.InterLayer.IntLayer.Languages.GetByCode("en"));
         }
-
-        private static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>
-            new XElement(name, new XAttribute("Id", id), new XElement("ObjectID", objectId), new XElement("Name", nodeName), content);
-
-        private static XElement Values(string container, string item, params (int Id, string Value)[] values) =>
-            new XElement(container, values.Select(a => new XElement(item, new XAttribute("Id", a.Id), new XElement("Value", a.Value))));
 
         private static XElement Continuity(string id, string resistance) =>
             Node("Measurement", id, 3, "Continuity",
@@ -92,7 +87,7 @@ namespace Manager.Tests
             Assert.Contains("Resistance = 0.12 Ohm", cells[1]);
             Assert.Contains("APPLIANCE NO.: A-002", cells[2]);
             Assert.Contains("Resistance = 0.31 Ohm", cells[3]);
-            string text = ReportsEVSTests.PdfText(pdf);
+            string text = PdfText(pdf);
             Assert.Contains("A-001", text);
             Assert.Contains("0.31", text);
             Assert.DoesNotContain("A-003", text);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -14,6 +13,7 @@ using Reports;
 using Reports.Components;
 using WData.Exceptions;
 using Xunit;
+using static Manager.Tests.ProjectXml;
 
 namespace Manager.Tests
 {
@@ -30,12 +30,6 @@ namespace Manager.Tests
             Start.LoadDefinitions(configuration);
             Start.LoadSettings();
         }
-
-        private static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>
-            new XElement(name, new XAttribute("Id", id), new XElement("ObjectID", objectId), new XElement("Name", nodeName), content);
-
-        private static XElement Values(string container, string item, params (int Id, string Value)[] values) =>
-            new XElement(container, values.Select(a => new XElement(item, new XAttribute("Id", a.Id), new XElement("Value", a.Value))));
 
         /// <summary>
         /// A protective-conductor measurement (16: R in 205, fault current in 34) with its status.
@@ -98,17 +92,7 @@ namespace Manager.Tests
                 pages.ForEach(x => x.Dispose());
                 return types;
             });
-            return (names, PdfText(pdf));
-        }
-
-        private static string PdfText(string pdf)
-        {
-            using (var process = Process.Start(new ProcessStartInfo("pdftotext", $"-layout \"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
-            {
-                string text = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return text;
-            }
+            return (names, PdfText(pdf, true));
         }
 
         [Theory]
@@ -173,7 +157,7 @@ namespace Manager.Tests
             });
 
             Assert.Equal(new[] { "Greek_ELOT_HD384_1", "Greek_ELOT_HD384_3", "Greek_ELOT_HD384_4", "Greek_ELOT_HD384_4", "Greek_ELOT_HD384_4", "Greek_ELOT_HD384_5" }, names);
-            string[] pageTexts = PdfText(pdf).Split('\f');
+            string[] pageTexts = PdfText(pdf, true).Split('\f');
             Assert.Contains("C25 ", pageTexts[1]);
             Assert.DoesNotContain("C26 ", pageTexts[1]);
             // The inserted page 4 holds no circuits; the two pages 4 of the report continue the table.

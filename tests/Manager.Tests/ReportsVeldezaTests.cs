@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -12,6 +11,7 @@ using Reports;
 using Reports.Components;
 using WData.Exceptions;
 using Xunit;
+using static Manager.Tests.ProjectXml;
 
 namespace Manager.Tests
 {
@@ -28,12 +28,6 @@ namespace Manager.Tests
             Start.LoadDefinitions(configuration);
             Start.LoadSettings();
         }
-
-        private static XElement Node(string name, string id, int objectId, string nodeName, params object[] content) =>
-            new XElement(name, new XAttribute("Id", id), new XElement("ObjectID", objectId), new XElement("Name", nodeName), content);
-
-        private static XElement Values(string container, string item, params (int Id, string Value)[] values) =>
-            new XElement(container, values.Select(a => new XElement(item, new XAttribute("Id", a.Id), new XElement("Value", a.Value))));
 
         private static XElement Structure(string id, int objectId, string name, string parent, params XElement[] measurements) =>
             Node("StructureObject", id, objectId, name, new XElement("ParentID", parent), Values("Parameters", "Parameter", (1, name)), new XElement("Measurements", measurements));
@@ -101,7 +95,7 @@ namespace Manager.Tests
             });
 
             Assert.Equal(new[] { "LME_1", "LME_2", "LME_3", "LME_4", "LME_5", "LME_6", "LME_3", "LME_4", "LME_7", "LME_6" }, names);
-            string[] pageTexts = PdfText(pdf).Split('\f');
+            string[] pageTexts = PdfText(pdf, true).Split('\f');
             // Stress table: sample number, name, the worst electrical result and the overall status.
             Assert.Contains("Rod 2", pageTexts[4]);
             Assert.Contains("Fail", pageTexts[4]);
@@ -127,14 +121,5 @@ namespace Manager.Tests
             Assert.Equal(WizardDataErrorType.FocusedTreeError, fromBuilding.ErrorType);
         }
 
-        private static string PdfText(string pdf)
-        {
-            using (var process = Process.Start(new ProcessStartInfo("pdftotext", $"-layout \"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
-            {
-                string text = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return text;
-            }
-        }
     }
 }
