@@ -24,20 +24,6 @@ namespace Manager.Database
             Element = TreeViewDataMask.CreateXMLAutotest(this);
         }
 
-        public override void Update(ITreeViewData data)
-        {
-            IsLoading = true;
-            Element = new XElement(data.Element);
-            Name = data.Name;
-            Id = data.Id;
-            OriginalId = data.OriginalId;
-            ObjectID = data.ObjectID;
-            ParentID = data.ParentID;
-            Comment = data.Comment;
-            Status = data.Status;
-            IsLoading = false;
-        }
-
         public override UserData GetUserData()
         {
             return null;

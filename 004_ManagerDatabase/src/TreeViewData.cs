@@ -92,7 +92,22 @@ namespace Manager.Database
 
         public abstract void CreateXMLElement();
 
-        public abstract void Update(ITreeViewData data);
+        /// <summary>
+        /// Takes over another node's values under IsLoading, with a deep copy of its element (the two share no XML).
+        /// </summary>
+        public virtual void Update(ITreeViewData data)
+        {
+            IsLoading = true;
+            Element = new XElement(data.Element);
+            Name = data.Name;
+            Id = data.Id;
+            OriginalId = data.OriginalId;
+            ObjectID = data.ObjectID;
+            ParentID = data.ParentID;
+            Comment = data.Comment;
+            Status = data.Status;
+            IsLoading = false;
+        }
 
         public abstract UserData GetUserData();
 
