@@ -12,6 +12,8 @@ namespace Manager.Database
     {
         public int BaseId { get; set; }
 
+        public Instruments Instruments { get; set; } = new Instruments();
+
         public override int ObjectOrder => 4;
 
         public override string ObjectPresenter => "I" + ObjectID;
@@ -34,7 +36,7 @@ namespace Manager.Database
 
         public override Instruments GetInstrumentInfo()
         {
-            return null;
+            return Instruments;
         }
     }
 }

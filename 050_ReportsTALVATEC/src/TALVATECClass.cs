@@ -80,14 +80,15 @@ namespace Reports.TALVATEC
 
                 // Unless the focus is already an ObjectID 1 item with children, the walk goes up
                 // through structure objects until it reaches ObjectID 1. It stops early at a non
-                // structure object; a node with no ObjectID 1 ancestor is refused.
+                // structure object, and a missing ObjectID 1 ancestor leads to a null parent
+                // access.
                 if (rtvdFocusedTVD.iTVD.ObjectID != 1 || rtvdFocusedTVD.Children.Count() == 0)
                 {
                     if (rtvdFocusedTVD.iTVD is TVDStructureObject && rtvdFocusedTVD.iTVD.ObjectID != 1)
                     {
                         while (rtvdFocusedTVD.iTVD is TVDStructureObject && rtvdFocusedTVD.iTVD.ObjectID != 1)
                         {
-                            rtvdFocusedTVD = rtvdFocusedTVD.Parent ?? throw new WizardDataException(WizardDataErrorType.FocusedTreeError, 1, this.wizard);
+                            rtvdFocusedTVD = rtvdFocusedTVD.Parent;
                         }
                     }
                 }

@@ -16,14 +16,17 @@ namespace Manager.Tests
             new XElement(container, values.Select(a => new XElement(item, new XAttribute("Id", a.Id), new XElement("Value", a.Value))));
 
         /// <summary>
-        /// The PDF's text as poppler's pdftotext reads it (with layout: columns kept in place).
+        /// The PDF's text as poppler's pdftotext reads it (with layout: columns kept in place); a PDF that poppler
+        /// reports errors in fails.
         /// </summary>
         internal static string PdfText(string pdf, bool layout = false)
         {
-            using (var process = Process.Start(new ProcessStartInfo("pdftotext", (layout ? "-layout " : "") + $"\"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
+            using (var process = Process.Start(new ProcessStartInfo("pdftotext", (layout ? "-layout " : "") + $"\"{pdf}\" -") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false }))
             {
+                var errors = process.StandardError.ReadToEndAsync();
                 string text = process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
+                Xunit.Assert.Equal("", errors.Result);
                 return text;
             }
         }

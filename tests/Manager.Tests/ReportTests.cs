@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Linq;
 using DevExpress.XtraEditors;
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
+using Manager.Database.Interfaces;
 using Manager.Database.Parser;
 using Manager.ReportWizard.PrintResults;
 using Manager.Util;
@@ -128,6 +131,31 @@ namespace Manager.Tests
             var error = Assert.Throws<MessageBoxException>(() => UiThread.Run(() => ReportMaker.CreatePages(TransformerTemplate(), project, project.Where(x => x.Id == "t1"))));
 
             Assert.StartsWith(ResourceDealer.Properties.ErrorMessages.ReportGeneratorPRIVATRADobleTabPositions, error.Message);
+        }
+
+        [Fact]
+        public void A_plugin_failure_in_the_project_window_is_reported_and_the_window_goes_on()
+        {
+            string path = WriteProject(NewFolder(), 104, WindingResistance("m1", 1, "H", "0.512 Ohm", "0.514 Ohm", "0.513 Ohm"));
+            string shown = null;
+            bool open = false;
+            UiThread.Run(() =>
+            {
+                using (var form = new ProjectForm())
+                {
+                    Assert.True(form.OpenFile(path));
+                    UiThread.ClickWhenShown("buttonOK", box => shown = box.Controls.Find("messageText", true).Single().Text);
+                    // The transformer report on a measurement node: its plug-in fails on the node that is no transformer.
+                    typeof(ProjectForm).GetMethod("MakeReport", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(MlReport), typeof(List<ITreeViewData>) }, null)
+                        .Invoke(form, new object[] { TransformerTemplate(), form.Project.Where(x => x.Id == "m1").ToList() });
+                    open = !form.IsDisposed && form.Project != null;
+                }
+                return 0;
+            });
+
+            Assert.StartsWith("Transformer test report", shown);
+            Assert.Contains("): Object reference not set", shown);
+            Assert.True(open);
         }
 
         [Fact]

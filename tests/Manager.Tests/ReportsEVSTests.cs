@@ -5,6 +5,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Xml.Linq;
 using DevExpress.XtraGrid;
+using DevExpress.XtraRichEdit;
 using Manager.Database;
 using Manager.Database.GUIDataHelper;
 using Manager.Database.Parser;
@@ -36,7 +37,7 @@ namespace Manager.Tests
         }
 
         /// <summary>
-        /// A charging station (118) with a DC parameters measurement (322) and a CCS connector (153) holding a DC
+        /// A charging station (118) with a DC parameters measurement (322), a visual inspection and a CCS connector (153) holding a DC
         /// functional test (305) whose graph lists the charging states.
         /// </summary>
         private static ListTreeViewData Project()
@@ -52,7 +53,8 @@ namespace Manager.Tests
                         Values("Parameters", "Parameter", (1, "Charger 1"), (2, "Level 2, bay 7")),
                         new XElement("Measurements", Node("Measurement", "m1", 322, "DC parameters",
                             Values("MeasurementParameters", "MeasurementParameter", (1, "05.03.2024 14:07:09")),
-                            Values("MeasurementResults", "MeasurementResult", (702, "500 V"), (703, "200 A"), (704, "150 V"))))),
+                            Values("MeasurementResults", "MeasurementResult", (702, "500 V"), (703, "200 A"), (704, "150 V")))),
+                        new XElement("InspectionTests", Node("InspectionTest", "i1", 1, "Visual", new XElement("IT_DateTime", "05.03.2024 14:07:09")))),
                     Node("StructureObject", "c1", 153, "CCS 1", new XElement("ParentID", "e1"),
                         Values("Parameters", "Parameter", (1, "CCS 1")),
                         new XElement("Measurements", Node("Measurement", "m2", 305, "DC functional",
@@ -97,6 +99,7 @@ namespace Manager.Tests
                 var pages = ReportMaker.CreatePages(Template("EVSE", "EVSE_en.zip"), project, project.Where(x => x.Id == "e1"));
                 Assert.Equal(new[] { "EVSE_1", "EVSE_2", "EVSE_3" }, pages.Select(x => x.GetType().Name));
                 table = (DataTable)pages[1].Controls.OfType<GridControl>().Single().DataSource;
+                pages[2].Controls.OfType<RichEditControl>().Single(x => (string)x.Tag == "72").Text = "Socket cover cracked";
                 using (var stream = File.Create(pdf))
                 {
                     ReportMaker.ExportPdf(pages, stream);
@@ -115,6 +118,8 @@ namespace Manager.Tests
             Assert.Contains("24120077", text);
             Assert.Contains("Uevse (max):", text);
             Assert.Contains("C, 6 V", text);
+            Assert.Contains("Visual inspection", text);
+            Assert.Contains("Socket cover cracked", text);
         }
 
         [Fact]

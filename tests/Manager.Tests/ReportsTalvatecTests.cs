@@ -138,13 +138,16 @@ namespace Manager.Tests
         [Fact]
         public void Elot_certificate_continues_its_circuit_table_on_further_pages_4_and_takes_an_inserted_page_4()
         {
-            var circuits = Enumerable.Range(1, 70).Select(i => new[] { Rpe("m" + i, 1, "0.2 Ohm", "900 A") }).ToArray();
+            var circuits = Enumerable.Range(1, 70).Select(i => new[] { Rpe("m" + i, 1, (0.1 + i / 100.0).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " Ohm", "900 A") }).ToArray();
             var project = Project(circuits);
             string pdf = Path.Combine(Path.GetTempPath(), "elot-" + Guid.NewGuid().ToString("N") + ".pdf");
 
             var names = UiThread.Run(() =>
             {
                 var pages = ReportMaker.CreatePages(Template(28, "Greek_ELOT_HD384_el.zip"), project, project.Where(x => x.Id == "b1"));
+                // On screen the first page 4 shows its 36 circuits, and no new row.
+                var grid = (System.Windows.Forms.DataGridView)pages.First(x => x.GetType().Name == "Greek_ELOT_HD384_4").Controls.Find("gridControl1", true).Single();
+                Assert.Equal(Enumerable.Range(26, 36).Select(i => "C" + i), grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(x => x.Visible).Select(x => x.Cells["131"].Value));
                 var inserted = ReportMaker.InsertPage(pages, pages.FindIndex(x => x.GetType().Name == "Greek_ELOT_HD384_3"));
                 Assert.NotNull(inserted);
                 using (var stream = File.Create(pdf))
@@ -159,13 +162,17 @@ namespace Manager.Tests
             Assert.Equal(new[] { "Greek_ELOT_HD384_1", "Greek_ELOT_HD384_3", "Greek_ELOT_HD384_4", "Greek_ELOT_HD384_4", "Greek_ELOT_HD384_4", "Greek_ELOT_HD384_5" }, names);
             string[] pageTexts = PdfText(pdf, true).Split('\f');
             Assert.Contains("C25 ", pageTexts[1]);
+            Assert.Contains("0.35 ", pageTexts[1]);
             Assert.DoesNotContain("C26 ", pageTexts[1]);
             // The inserted page 4 holds no circuits; the two pages 4 of the report continue the table.
             Assert.DoesNotContain("C1", pageTexts[2]);
+            // Pages 4 show the fields of page 3's rows, the circuits' results with them.
             Assert.Contains("C26", pageTexts[3]);
+            Assert.Contains("0.36 ", pageTexts[3]);
             Assert.Contains("C61", pageTexts[3]);
             Assert.DoesNotContain("C62", pageTexts[3]);
             Assert.Contains("C70", pageTexts[4]);
+            Assert.Contains("0.80 ", pageTexts[4]);
         }
 
         [Fact]

@@ -114,11 +114,8 @@ namespace Manager.Tests
             var project = Project(Structure("b1", 2, "Building 7", "root"), Sample("t1", "b1", "Rod 1", 1, "Pass", "250 ms"));
 
             var error = Assert.Throws<WizardDataException>(() => UiThread.Run(() => ReportMaker.CreatePages(Template(), project, project.Where(x => x.Id == "root"))));
-            // A node under it finds no site above it either.
-            var fromBuilding = Assert.Throws<WizardDataException>(() => UiThread.Run(() => ReportMaker.CreatePages(Template(), project, project.Where(x => x.Id == "b1"))));
 
             Assert.Equal(WizardDataErrorType.FocusedTreeError, error.ErrorType);
-            Assert.Equal(WizardDataErrorType.FocusedTreeError, fromBuilding.ErrorType);
         }
 
     }

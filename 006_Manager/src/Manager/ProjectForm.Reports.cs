@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using Manager.Database.Interfaces;
+using Manager.Util;
 using Manager.Util.Exceptions;
 using Manager.WindowsComponents;
 using WData.Exceptions;
@@ -83,22 +84,36 @@ namespace Manager
                 {
                     return;
                 }
-                try
+                MakeReport(template, nodes);
+            }
+        }
+
+        /// <summary>
+        /// Runs the template's plug-in on the nodes and shows the pages; the plug-in's refusal is shown as its message,
+        /// any other failure is logged and reported, and the window goes on.
+        /// </summary>
+        private void MakeReport(Reports.Components.MlReport template, List<ITreeViewData> nodes)
+        {
+            try
+            {
+                var pages = ReportMaker.CreatePages(template, Project, nodes);
+                foreach (string message in template.IReport.Messages)
                 {
-                    var pages = ReportMaker.CreatePages(template, Project, nodes);
-                    foreach (string message in template.IReport.Messages)
-                    {
-                        Prompt.ShowMessageBoxWarning(message);
-                    }
-                    using (var form = new ReportPagesForm(template.DispayName, pages))
-                    {
-                        form.ShowDialog(this);
-                    }
+                    Prompt.ShowMessageBoxWarning(message);
                 }
-                catch (Exception exception) when (exception is MessageBoxException || exception is WizardDataException)
+                using (var form = new ReportPagesForm(template.DispayName, pages))
                 {
-                    Prompt.ShowMessageBoxError(exception.Message, this);
+                    form.ShowDialog(this);
                 }
+            }
+            catch (Exception exception) when (exception is MessageBoxException || exception is WizardDataException)
+            {
+                Prompt.ShowMessageBoxError(exception.Message, this);
+            }
+            catch (Exception exception)
+            {
+                MLogger.WriteError("Report " + template.DispayName + " failed", exception, true);
+                Prompt.ShowMessageBoxError(template.DispayName + ": " + exception.Message, this);
             }
         }
     }

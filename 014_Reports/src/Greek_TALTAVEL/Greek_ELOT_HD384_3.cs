@@ -16,10 +16,15 @@ namespace Reports.Greek_TALTAVEL
         {
             ReportPageInfo = info;
             Text = info.WizardObject.Name;
-            AddTableEditors(CircuitTableId, FirstPageRows, 120, 900, 161, 131, 132, 67, 68, 69, 70, 71, 72, 73, 74);
+            AddTableEditors(CircuitTableId, FirstPageRows, 120, 900, RowFields);
         }
 
         private const int CircuitTableId = 103;
+
+        /// <summary>
+        /// The fields of a circuit row (wizard parameters of the circuit table), also those of page 4's rows.
+        /// </summary>
+        internal static readonly int[] RowFields = { 161, 131, 132, 67, 68, 69, 70, 71, 72, 73, 74 };
 
         /// <summary>
         /// Rows of the circuit table on this page; page 4 shows the rows after them.

@@ -55,6 +55,16 @@ namespace Reports.Greek_TALTAVEL
             // this parse and the same parse in CalculateContinuousPage and CreateAndFillNewTable.
             tableId = Convert.ToInt32(t_tablePanel.Tag.ToString().Split(';')[0]);
             rowCount = Convert.ToInt32(t_tablePanel.Tag.ToString().Split(';')[1]);
+            // A row shows the fields of page 3's rows in the row template's editors from left to right; editors
+            // beyond them are left out.
+            var rowEditors = _rowPanel.Controls.OfType<BaseEdit>().OrderBy(x => x.Left).ToList();
+            for (int i = 0; i < rowEditors.Count; i++)
+            {
+                if (i < Greek_ELOT_HD384_3.RowFields.Length)
+                    rowEditors[i].Tag = Greek_ELOT_HD384_3.RowFields[i].ToString();
+                else
+                    _rowPanel.Controls.Remove(rowEditors[i]);
+            }
             // Each page 4 starts after the rows of the pages 4 before it.
             StartIndex = firstRowIndex + Math.Max(0, info.Pages.Where(x => x.CertificatePageType == GetType()).ToList().IndexOf(info)) * rowCount;
         }

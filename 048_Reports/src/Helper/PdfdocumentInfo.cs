@@ -58,6 +58,19 @@ namespace Reports.Helper
 
         public void Save(Stream stream)
         {
+            // A page on which nothing was drawn keeps no content stream (PDFsharp would write an empty one broken by
+            // its compression).
+            foreach (PdfPage page in Document.Pages)
+            {
+                var contents = page.Contents.Elements;
+                for (int i = contents.Count - 1; i >= 0; i--)
+                {
+                    if ((contents.GetDictionary(i)?.Stream?.Length ?? 1) == 0)
+                    {
+                        contents.RemoveAt(i);
+                    }
+                }
+            }
             Document.Save(stream, false);
         }
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraRichEdit;
 using Manager.Util;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
@@ -144,7 +145,7 @@ namespace Reports
                     ReportUtils.createAndFillTableForEdit(ReportPageInfo.IReport, this, wizardTable, StartIndex, table.Item1, table.Item2, table.Item3, null, ReportPageInfo.IReport.CertificateDefinition);
                 }
             }
-            foreach (var editor in TaggedEditors(Controls))
+            foreach (var editor in Tagged<BaseEdit>(Controls))
             {
                 var data = StoredDataOf(editor);
                 if (ReportPageInfo?.IReport != null && ReportPageInfo.IReport.EditControlBackColor != Color.Empty)
@@ -181,19 +182,27 @@ namespace Reports
             {
                 return;
             }
-            foreach (var editor in TaggedEditors(Controls).Where(x => !(x is PictureEdit)))
+            foreach (var editor in Tagged<BaseEdit>(Controls).Where(x => !(x is PictureEdit)))
             {
                 object value = editor.EditValue;
-                string text = value is DateTime date ? date.ToString(MDateTime.PadfxFormats[0], System.Globalization.CultureInfo.InvariantCulture) : value?.ToString();
-                var data = StoredDataOf(editor);
-                if (data != null)
-                {
-                    data.Value = text;
-                }
-                else if (!string.IsNullOrEmpty(text))
-                {
-                    stored.Add(new StoredData(WizardParameterId(editor).Value, text));
-                }
+                Store(stored, editor, value is DateTime date ? date.ToString(MDateTime.PadfxFormats[0], System.Globalization.CultureInfo.InvariantCulture) : value?.ToString());
+            }
+            foreach (var richEdit in Tagged<RichEditControl>(Controls))
+            {
+                Store(stored, richEdit, richEdit.TextLength == 0 ? null : richEdit.Document.RtfText);
+            }
+        }
+
+        private void Store(System.Collections.Generic.List<StoredData> stored, Control editor, string text)
+        {
+            var data = StoredDataOf(editor);
+            if (data != null)
+            {
+                data.Value = text;
+            }
+            else if (!string.IsNullOrEmpty(text))
+            {
+                stored.Add(new StoredData(WizardParameterId(editor).Value, text));
             }
         }
 
@@ -276,11 +285,11 @@ namespace Reports
             return int.TryParse(first, out int id) ? id : (int?)null;
         }
 
-        private static System.Collections.Generic.IEnumerable<BaseEdit> TaggedEditors(ControlCollection controls)
+        private static System.Collections.Generic.IEnumerable<T> Tagged<T>(ControlCollection controls) where T : Control
         {
             foreach (Control control in controls)
             {
-                if (control is BaseEdit editor)
+                if (control is T editor)
                 {
                     if (WizardParameterId(editor) != null)
                     {
@@ -289,7 +298,7 @@ namespace Reports
                 }
                 else if (!control.Name.StartsWith("t_table", StringComparison.OrdinalIgnoreCase))
                 {
-                    foreach (var inner in TaggedEditors(control.Controls))
+                    foreach (var inner in Tagged<T>(control.Controls))
                     {
                         yield return inner;
                     }

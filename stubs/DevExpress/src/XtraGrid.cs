@@ -47,7 +47,8 @@ namespace DevExpress.XtraGrid
             if (MainView is GridView view)
             {
                 ReadOnly = view.OptionsBehavior.ReadOnly || !view.OptionsBehavior.Editable;
-                AllowUserToAddRows = view.OptionsBehavior.AllowAddRows != DefaultBoolean.False && !ReadOnly;
+                // No new row on a filtered view: the row it adds would not pass the filter.
+                AllowUserToAddRows = view.OptionsBehavior.AllowAddRows != DefaultBoolean.False && !ReadOnly && string.IsNullOrEmpty((DataSource as DataView)?.RowFilter);
                 AllowUserToDeleteRows = view.OptionsBehavior.AllowDeleteRows != DefaultBoolean.False && !ReadOnly;
                 AllowUserToOrderColumns = view.OptionsCustomization.AllowColumnMoving;
             }
@@ -216,7 +217,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     continue;
                 }
-                var args = new RowFilterEventArgs(row.Index, row.Visible);
+                // A row shown through a view of a table is counted by its place in the table, as the pages count it.
+                int source = grid.DataSource is DataView view && row.DataBoundItem is DataRowView item ? view.Table.Rows.IndexOf(item.Row) : row.Index;
+                var args = new RowFilterEventArgs(source, row.Visible);
                 CustomRowFilter(this, args);
                 if (args.Handled)
                 {

@@ -259,6 +259,14 @@ namespace DevExpress.XtraRichEdit
 
         public float DpiX => 96f;
 
+        /// <summary>
+        /// The type's name, as the PDF export dispatches on it.
+        /// </summary>
+        public override string ToString()
+        {
+            return GetType().FullName;
+        }
+
         public float DpiY => 96f;
 
         /// <summary>
