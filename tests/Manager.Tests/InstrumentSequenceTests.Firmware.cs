@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Ion.Tools.Updates;
 using Manager.AppUtility;
+using Manager.Forms;
 using Manager.Main;
 using Manager.Main.Communication;
 using Microsoft.Extensions.Configuration;
@@ -35,7 +37,7 @@ namespace Manager.Tests
             }
 
             File.WriteAllText(Path.Combine(release, "product.json"), "{ \"guid\": \"" + Guid.NewGuid() + "\", \"importance\": \"Normal\", \"category\": \"Firmware\", " +
-                "\"firmwareVersion\": \"" + firmwareVersion.Split(':')[0] + "\", \"package\": \"pv200.zip\" }");
+                "\"firmwareVersion\": \"" + firmwareVersion.Split(':')[0] + "\", \"softwareVersion\": \"1.0.0.0\", \"compatibleVersion\": \"2.0.0\", \"package\": \"pv200.zip\" }");
         }
 
         [Fact]
@@ -70,7 +72,15 @@ namespace Manager.Tests
                 File.Copy(ApplicationSettings.SerializationFilePath, Path.Combine(userConfig, "Manager", ApplicationSettings.SERIALIZATION_FILE_NAME));
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", userConfig);
                 Assert.True(download.Value.CheckDownloadedPackageIntegrity().IsSuccess);
-                Assert.True(FirmwareUpdateHelper.TryStartingUpdateUpload(download.Value));
+                // The install the instrument information runs: its two version gates, then the upload.
+                UiThread.Run(() =>
+                {
+                    using (var form = new InstrumentInfoForm(read.InstrumentData))
+                    {
+                        typeof(InstrumentInfoForm).GetMethod("UploadUpdate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { download.Value });
+                    }
+                    return 0;
+                });
                 for (int wait = 0; wait < 300 && !File.ReadAllText(instrument).Contains("FirmwareVersion=2.2.0:7"); wait++)
                 {
                     Thread.Sleep(100);

@@ -54,13 +54,14 @@ namespace Manager.Communication
             // 
             // labelResult
             // 
+            this.labelResult.AutoSize = false;
             this.labelResult.Location = new System.Drawing.Point(12, 216);
             this.labelResult.Name = "labelResult";
-            this.labelResult.Size = new System.Drawing.Size(340, 40);
+            this.labelResult.Size = new System.Drawing.Size(440, 56);
             // 
             // buttonClose
             // 
-            this.buttonClose.Location = new System.Drawing.Point(372, 222);
+            this.buttonClose.Location = new System.Drawing.Point(372, 280);
             this.buttonClose.Name = "buttonClose";
             this.buttonClose.Size = new System.Drawing.Size(80, 26);
             this.buttonClose.Text = "OK";
@@ -69,7 +70,7 @@ namespace Manager.Communication
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(464, 260);
+            this.ClientSize = new System.Drawing.Size(464, 318);
             this.Controls.Add(this.listSteps);
             this.Controls.Add(this.labelProgress);
             this.Controls.Add(this.progressBar);

@@ -22,7 +22,6 @@ namespace Manager.Communication
             this.buttonUploadProject = new DevExpress.XtraEditors.SimpleButton();
             this.buttonUploadAutotests = new DevExpress.XtraEditors.SimpleButton();
             this.buttonDownloadLogs = new DevExpress.XtraEditors.SimpleButton();
-            this.buttonSerialization = new DevExpress.XtraEditors.SimpleButton();
             this.buttonDownloadDelta = new DevExpress.XtraEditors.SimpleButton();
             this.buttonUploadDelta = new DevExpress.XtraEditors.SimpleButton();
             this.listProjects = new System.Windows.Forms.ListView();
@@ -80,23 +79,16 @@ namespace Manager.Communication
             this.buttonDownloadLogs.Size = new System.Drawing.Size(180, 26);
             this.buttonDownloadLogs.Text = "Download logs";
             // 
-            // buttonSerialization
-            // 
-            this.buttonSerialization.Location = new System.Drawing.Point(12, 278);
-            this.buttonSerialization.Name = "buttonSerialization";
-            this.buttonSerialization.Size = new System.Drawing.Size(180, 26);
-            this.buttonSerialization.Text = "Serialization";
-            // 
             // buttonDownloadDelta
             // 
-            this.buttonDownloadDelta.Location = new System.Drawing.Point(12, 310);
+            this.buttonDownloadDelta.Location = new System.Drawing.Point(12, 278);
             this.buttonDownloadDelta.Name = "buttonDownloadDelta";
             this.buttonDownloadDelta.Size = new System.Drawing.Size(180, 26);
             this.buttonDownloadDelta.Text = "Download delta autotests";
             // 
             // buttonUploadDelta
             // 
-            this.buttonUploadDelta.Location = new System.Drawing.Point(12, 342);
+            this.buttonUploadDelta.Location = new System.Drawing.Point(12, 310);
             this.buttonUploadDelta.Name = "buttonUploadDelta";
             this.buttonUploadDelta.Size = new System.Drawing.Size(180, 26);
             this.buttonUploadDelta.Text = "Upload delta autotests";
@@ -142,7 +134,7 @@ namespace Manager.Communication
             // buttonInstrumentInfo
             // 
             this.buttonInstrumentInfo.Enabled = false;
-            this.buttonInstrumentInfo.Location = new System.Drawing.Point(12, 374);
+            this.buttonInstrumentInfo.Location = new System.Drawing.Point(12, 342);
             this.buttonInstrumentInfo.Name = "buttonInstrumentInfo";
             this.buttonInstrumentInfo.Size = new System.Drawing.Size(180, 26);
             this.buttonInstrumentInfo.Text = "Instrument info";
@@ -151,7 +143,7 @@ namespace Manager.Communication
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(484, 416);
+            this.ClientSize = new System.Drawing.Size(484, 384);
             this.Controls.Add(this.labelConnection);
             this.Controls.Add(this.buttonRead);
             this.Controls.Add(this.labelInstrument);
@@ -159,7 +151,6 @@ namespace Manager.Communication
             this.Controls.Add(this.buttonUploadProject);
             this.Controls.Add(this.buttonUploadAutotests);
             this.Controls.Add(this.buttonDownloadLogs);
-            this.Controls.Add(this.buttonSerialization);
             this.Controls.Add(this.buttonDownloadDelta);
             this.Controls.Add(this.buttonUploadDelta);
             this.Controls.Add(this.listProjects);
@@ -181,7 +172,6 @@ namespace Manager.Communication
         private DevExpress.XtraEditors.SimpleButton buttonUploadProject;
         private DevExpress.XtraEditors.SimpleButton buttonUploadAutotests;
         private DevExpress.XtraEditors.SimpleButton buttonDownloadLogs;
-        private DevExpress.XtraEditors.SimpleButton buttonSerialization;
         private DevExpress.XtraEditors.SimpleButton buttonDownloadDelta;
         private DevExpress.XtraEditors.SimpleButton buttonUploadDelta;
         private System.Windows.Forms.ListView listProjects;

@@ -21,7 +21,7 @@ namespace Manager.Communication
 {
     /// <summary>
     /// The connection to the instrument (serial or ethernet, as last saved): reads the instrument and shows it with
-    /// its autotests, and runs the transfers (projects, autotests, logs, serialization, delta autotest groups)
+    /// its autotests, and runs the transfers (projects, autotests, logs, delta autotest groups)
     /// through the communication dialog.
     /// </summary>
     public partial class ConnectForm : XtraForm
@@ -43,7 +43,6 @@ namespace Manager.Communication
             buttonDeleteAutotests.Click += (sender, e) => DeleteAutotests();
             buttonDownloadAutotest.Click += (sender, e) => DownloadAutotest();
             buttonDownloadLogs.Click += (sender, e) => Run(new DownloadLogsSequence());
-            buttonSerialization.Click += (sender, e) => Run(new DownloadSerializationSequence());
             buttonDownloadDelta.Click += (sender, e) => DownloadDeltaGroup();
             buttonUploadDelta.Click += (sender, e) => UploadDeltaGroup();
             Load += (sender, e) => ShowConnection();
