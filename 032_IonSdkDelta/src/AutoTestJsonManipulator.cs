@@ -22,7 +22,7 @@ namespace Ion.Sdk.Delta
         /// <param name="group">Auto Test Group to be saved.</param>
         /// <param name="path">Path where it should be saved.</param>
         /// <returns>True if successful.</returns>
-        public bool SaveToJson(DeltaAutoTestGroup group, string path)
+        internal bool SaveToJson(DeltaAutoTestGroup group, string path)
         {
             var jsonWriter = new JsonSerializer() { NullValueHandling = NullValueHandling.Ignore };
 

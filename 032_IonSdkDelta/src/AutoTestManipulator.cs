@@ -77,7 +77,7 @@ namespace Ion.Sdk.Delta
             }
         }
 
-        public AutoTestManipulator(InstrumentChannel instrumentChannel)
+        internal AutoTestManipulator(InstrumentChannel instrumentChannel)
         {
             this.Channel = instrumentChannel;
         }

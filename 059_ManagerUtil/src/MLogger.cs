@@ -49,9 +49,9 @@ namespace Manager.Util
         /// <summary>
         /// Writes the message, then the messages of the result's errors (with their causes).
         /// </summary>
-        public static void WriteError<TResult>(string message, ResultBase<TResult> result) where TResult : ResultBase<TResult>
+        public static void WriteError<TResult>(string message, ResultBase<TResult> result, bool writeToStatus = false) where TResult : ResultBase<TResult>
         {
-            WriteError(message + Environment.NewLine + new ErrorHandlerHelper(result.Reasons).ErrorBuilder.ToString().TrimEnd());
+            WriteError(message + Environment.NewLine + new ErrorHandlerHelper(result.Reasons).ErrorBuilder.ToString().TrimEnd(), writeToStatus);
         }
 
         public static void WriteTrace(string message)

@@ -5,8 +5,6 @@ using ResourceDealer.Properties;
 using Manager.Main.Communication;
 using PhyInterface.StructureTranslator.SdkAggregator;
 using PhyInterface.StructureTranslator.Models.Connection.Serial;
-using Ion.Sdk.Delta;
-using Ion.Sdk.Ici.Communication.Standard.MI3309;
 using AppUtility.Licenses;
 using Manager.AppUtility.Licenses;
 using Manager.Util;
@@ -60,19 +58,27 @@ namespace Manager.Main.Communication
 
 				if (sc  != null)
 				{
-					using (AutoTestManipulator aggregatorInterface = new AutoTestManipulator(new Mi3309InstrumentChannel(sc.Name)))
+					using (SdkDeltaFactory aggregatorInterface = new SdkDeltaFactory(sc))
 					{
-						aggregatorInterface.ActionStateEvent += (string numberOfItems, string events) => { AggregatorInterface_CountReset(numberOfItems, events, step); };
+						aggregatorInterface.ActionStateEvent += (FactoryEnumActions numberOfItems, ActionStateEnum events) => { AggregatorInterface_CountReset(numberOfItems, events, step); };
 						aggregatorInterface.ProgressUpdateEvent += (long stepCount, long stepMax) => { AggregatorInterface_StepProgress(stepCount, stepMax, step); };
 #pragma warning disable CS0618
 						// GetAwaiter().GetResult() blocks until the download ends and rethrows the
 						// original exception rather than an AggregateException, so the catch below
-						// receives it directly: a failed download is logged there and the step ends
-						// FinishedFailed.
+						// receives it directly.
 						var deviceProtocolResult = aggregatorInterface.DownloadAutoTestGroupAsync().GetAwaiter().GetResult();
-						// The JSON factory is disposed as soon as the file has been written.
-						using(AutoTestJsonManipulator dsonFactory = new AutoTestJsonManipulator())
-                            step.StepState = GetStepState(dsonFactory.SaveToJson(deviceProtocolResult, this.DestionationPath));
+						if (deviceProtocolResult.IsSuccess)
+						{
+							// The JSON factory is disposed as soon as the file has been written.
+							using(SdkDeltaJsonFactory dsonFactory = new SdkDeltaJsonFactory())
+                                step.StepState = GetStepState(dsonFactory.SaveToJson(deviceProtocolResult.Value, this.DestionationPath));
+						}
+						else
+						{
+                            // A failed result is logged whole and the step ends FinishedFailed.
+                            MLogger.WriteError("Error while downloading ", deviceProtocolResult, true);
+                            step.StepState = StepState.FinishedFailed;
+                        }
 					}
 				}
             }

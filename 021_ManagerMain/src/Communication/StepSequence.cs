@@ -775,13 +775,5 @@ namespace Manager.Main.Communication
             progressName = ErrorTranslator.Translate(progresName);
             OnProgress(step, itemCount, numberOfItemsExpected, progressName, ThreeStateStatus.OK);
         }
-
-        /// <summary>
-        /// The same for the delta instrument's channel, which names its actions and their states as text.
-        /// </summary>
-        protected void AggregatorInterface_CountReset(string progresName, string events, IStep step)
-        {
-            AggregatorInterface_CountReset((FactoryEnumActions)Enum.Parse(typeof(FactoryEnumActions), progresName), (ActionStateEnum)Enum.Parse(typeof(ActionStateEnum), events), step);
-        }
     }
 }

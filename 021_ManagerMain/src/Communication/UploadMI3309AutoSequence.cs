@@ -5,9 +5,7 @@ using PhyInterface.StructureTranslator.Models.DeltaAutoTests;
 using PhyInterface.StructureTranslator.Models.InstrConstraints.Enums;
 using PhyInterface.StructureTranslator.Models.UserApplicationTypes;
 using PhyInterface.StructureTranslator.SdkAggregator;
-using Ion.Sdk.Delta;
 using Ion.Sdk.Delta.Models;
-using Ion.Sdk.Ici.Communication.Standard.MI3309;
 using ResourceDealer.Properties;
 using System;
 using Port = Common.SPorts.Port;
@@ -105,7 +103,7 @@ namespace Manager.Main.Communication
                 // whatever state it had before.
                 if (con != null)
                 {
-                    using (var sdk = new AutoTestManipulator(new Mi3309InstrumentChannel(con.Name)))
+                    using (var sdk = new SdkDeltaFactory(con, true))
                     {
 
                         // The sdk events are forwarded with this step so that progress is reported

@@ -10,7 +10,8 @@ namespace Manager.Main.Rss
 {
     /// <summary>
     /// Loads marketing links and the news feed on separate background threads and reports each
-    /// result through its own event. ReadFeed waits for one of these loads to finish.
+    /// result through its own event. ReadFeed depends on one of these loads having finished
+    /// successfully.
     /// </summary>
     public class RssManager
     {
@@ -76,17 +77,16 @@ namespace Manager.Main.Rss
         }
 
         /// <summary>
-        /// Blocks until a loader has set syncEvent: a successful load, or a failed load of the
-        /// marketing links.
+        /// Blocks until a loader has set syncEvent. If neither loader succeeds, the wait never
+        /// ends.
         /// </summary>
         public void ReadFeed()
         {
             //Usage: sync.WaitOne() -- waits for notification from the other thread.
             syncEvent.WaitOne();
 
-            // Without links, or with no feeds listed, this returns without raising
-            // RssParseCompleted.
-            if (_links == null || !_links.RssFeeds.Any()) return;
+            // With no feeds listed, this returns without raising RssParseCompleted.
+            if (!_links.RssFeeds.Any()) return;
             RssChannel channel = new RssChannel();
             ListRssFeedItem listRssItem = new ListRssFeedItem();
 
@@ -153,7 +153,6 @@ namespace Manager.Main.Rss
                 {
                     // A null argument tells listeners the load failed. Handlers must check for
                     // null.
-                    syncEvent.Set();
                     OnMarketingLinksParseCompleted(null);
                     return;
                 }
@@ -168,7 +167,6 @@ namespace Manager.Main.Rss
             catch (Exception ex)
             {
                 MLogger.WriteError("Can not RSS Feed", ex, true);
-                syncEvent.Set();
                 OnMarketingLinksParseCompleted(null);
             }
 
