@@ -23,7 +23,7 @@ namespace Manager.AppUtility
 
 
         #region Basics
-        public override string MarketingSettingFolder { get { return string.IsNullOrEmpty(cloudOptions.MarketingSettingFolder) ? "https://www.vendor.example/updates/settings/" : cloudOptions.MarketingSettingFolder; } }
+        public override string MarketingSettingFolder { get { return (!Constants.Nadstandard || cloudOptions.IsEmpty ? "https://www.vendor.example/updates/settings/" : cloudOptions.MarketingSettingFolder); } }
 
         #endregion
 

@@ -387,8 +387,8 @@ namespace Manager.Autotests
             // was found.
             btnOpenDemoFile.ShowIf(() => files != null && files.Count > 0);
 
-            // The cloud check here takes no region, unlike the region-bound checks for btnCloud
-            // and barCloudStatus below.
+            // The cloud check here takes the region the editor starts in, once; btnCloud and
+            // barCloudStatus below are checked again when the region changes.
             if (DealerSpecificProperties.IsCloudSupporting(Constants.AutotestChildRegion))
             {
                 this.logControl = new CloudActivityLogControl();

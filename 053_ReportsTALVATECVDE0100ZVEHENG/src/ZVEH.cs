@@ -9,7 +9,7 @@ namespace Reports.TALVATEC.VDE_0100_ZVEH_ENG
 {
     /// <summary>
     /// English edition of the ZVEH certificate. It reuses the shared "VDE_0100-ZVEH" definition and
-    /// inherits the data collection from VDE_ZVEH, overriding only the page selection, the stored
+    /// inherits the data collection from TALVATECClass, overriding only the page selection, the stored
     /// pass/fail statuses and the per-circuit table columns.
     /// </summary>
     public class ZVEH : TALVATECClass

@@ -35,7 +35,9 @@ namespace Manager.Tests
             string baseUrl = CloudTests.StartServer(folder, out Process server);
             try
             {
-                DealerSpecificPropertiesBase.Current = new DealerSpecificProperties(Options.Create(new DealerSpecificCloudOptions { MarketingSettingFolder = baseUrl + "/feeds/" }));
+                // The dealer's endpoints from the settings count under the /nadstandard switch.
+                Constants.Nadstandard = true;
+                DealerSpecificPropertiesBase.Current = new DealerSpecificProperties(Options.Create(new DealerSpecificCloudOptions { Url = baseUrl + "/", MarketingSettingFolder = baseUrl + "/feeds/" }));
                 string[] news = null, links = null;
                 UiThread.Run(() =>
                 {
@@ -67,6 +69,7 @@ namespace Manager.Tests
             }
             finally
             {
+                Constants.Nadstandard = false;
                 server.Kill();
                 server.WaitForExit();
             }

@@ -75,7 +75,6 @@ namespace Manager
         /// </summary>
         public static void ExportPdf(IEnumerable<CertificatePage> pages, Stream stream)
         {
-            PdfFontResolver.Register();
             using (var document = new PdfdocumentInfo())
             {
                 foreach (var page in pages)

@@ -47,11 +47,12 @@ namespace Manager.Main.Communication
         }
 
         /// <summary>
-        /// Tries the saved host and port.
+        /// Without a connection this overload never contacts the instrument and always reports
+        /// Offline.
         /// </summary>
         public Result<InstrumentState> TryConnect(bool save = false, CancellationToken cancellationToken = default)
         {
-            return TryConnect(LoadConnection(), cancellationToken);
+            return Result.Ok(InstrumentState.Offline);
         }
 
         public Result<InstrumentState> TryConnect(IPhyConnection connection, CancellationToken cancellationToken = default)
@@ -97,14 +98,13 @@ namespace Manager.Main.Communication
             var lastAddress = GetLastUsedAddress();
             var lastPort = GetLastUsedPort();
 
-            // Each stored value is replaced on its own by the settings' default. A valid stored host
-            // with stored port 70000 gives that host on the default port, and a blank stored host
-            // gives the default host on the stored port.
-            var defaults = new Manager.AppUtility.ApplicationSettingsPoco();
+            // Each stored value is replaced on its own. A valid stored host with stored port 70000
+            // gives that host on 5335, and a blank stored host gives the local host on the stored
+            // port.
             return new EthernetPhyConnection
             {
-                Port = lastPort.HasValue && IsPortValid(lastPort) ? lastPort.Value : defaults.LastUsedEthernetPort.Value,
-                HostName = IsAddressValid(lastAddress) ? lastAddress : defaults.LastUsedEthernetAddress
+                Port = lastPort.HasValue && IsPortValid(lastPort) ? lastPort.Value : 5335,
+                HostName = IsAddressValid(lastAddress) ? lastAddress : "127.0.0.1"
             };
         }
 

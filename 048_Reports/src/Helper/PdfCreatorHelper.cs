@@ -48,12 +48,13 @@ namespace Reports.Helper
 
         #region Private Fields
 
+        // PDFsharp finds its fonts through the resolver, which is set before the fonts below are made.
+        private static readonly bool fontResolverSet = PdfFontResolver.Register();
         /// <summary>
         /// The font and layout fields below are static. They are shared by every instance and
         /// overwritten per control while drawing, so each drawing step must set fontSize, fontStyle
         /// and textPosition before it reads them.
         /// </summary>
-        private static readonly bool fontResolverSet = PdfFontResolver.Register();
         private static string fontName = "Segoe UI";
         private static XPdfFontOptions options = new XPdfFontOptions(PdfFontEncoding.Unicode, PdfFontEmbedding.Default);
         private static XFont gridFont = new XFont(fontName, 8, XFontStyleEx.Italic, options);
