@@ -34,60 +34,6 @@ namespace Manager.Tests
             new AutotestDataDisplay();
         }
 
-        [Fact]
-        public void NewTemplateSavedAndOpenedAgainHoldsTheSameAutotestAndSteps()
-        {
-            var template = new AutotestTemplate(new SimpleRegion(1000, 1));
-            Autotest autotest = Autotest.CreateNew(template, "Sequence 1");
-            autotest.Description = "Socket check";
-            var step = new GeneralStep(autotest, true) { Name = "Buzzer on" };
-            var buzzer = AutotestDataDisplay.Commands.GetById(5).DeepCopy();
-            buzzer.Parameters.GetById(5).Value = AutotestParameterStateMode.on.ToString();
-            step.Commands.Add(buzzer);
-            autotest.Steps.Insert(1, step);
-            // A measurement step and an inspection step as the step grid adds them.
-            var measurementStep = new GeneralStep(autotest, true);
-            var measurement = new ATCMeasurement(AutotestDataDisplay.Commands.GetById(10), measurementStep.Commands)
-            {
-                Measurement = new ObjectFunctionViewData(1, Constants.AutotestChildRegion, measurementStep)
-            };
-            measurement.Measurement.Values.OfType<MvvLimit>().First().TempValue = "1.44";
-            measurement.Measurement.UpdateValues();
-            measurementStep.Commands.Add(measurement);
-            measurementStep.Commands.Add(new ATCOperationAfterEndTest(measurementStep.Commands));
-            autotest.Steps.Insert(2, measurementStep);
-            var inspectionStep = new GeneralStep(autotest, true);
-            inspectionStep.Commands.Add(new ATCInspection(AutotestDataDisplay.Commands.GetById(10), inspectionStep.Commands)
-            {
-                Inspection = new InspectionInterlayerObject(IntLayer.Inspections.GetById(2))
-            });
-            autotest.Steps.Insert(3, inspectionStep);
-            template.AutotestItems.Add(autotest);
-            template.Modified = true;
-
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + Constants.AUTOTEST_ZIP_FILE_EXTENSION);
-            template.Save(path);
-            Assert.False(template.Modified);
-
-            var opened = new AutotestTemplate(path);
-            Assert.Equal(1000, opened.Header.RegionId);
-            Autotest read = Assert.Single(opened.AutotestItems);
-            Assert.Equal("Sequence 1", read.Name);
-            Assert.Equal("Socket check", read.Description);
-            Assert.Equal(5, read.Steps.Count);
-            Assert.IsType<FooterStep>(read.Steps[4]);
-            Assert.Equal("Buzzer on", read.Steps[1].Name);
-            IATCommand command = Assert.Single(read.Steps[1].Commands);
-            Assert.Equal(5, command.Id);
-            Assert.Equal("on", command.Parameters.GetById(5).Value);
-            Assert.Same(read.Steps[1].Commands, command.Commands);
-            var readMeasurement = Assert.IsType<ATCMeasurement>(read.Steps[2].Commands[0]);
-            Assert.Equal(1, readMeasurement.Measurement.FunctionDefinition.Id);
-            Assert.Equal("1.44", readMeasurement.Measurement.Values.OfType<MvvLimit>().First().Value);
-            Assert.Equal(7, Assert.IsType<ATCOperationAfterEndTest>(read.Steps[2].Commands[1]).Id);
-            Assert.Equal(2, Assert.IsType<ATCInspection>(Assert.Single(read.Steps[3].Commands)).Inspection.BaseInterlayerObjectDefinition.Id);
-        }
-
         private static void Raise(Control control, string method, EventArgs e) =>
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
 

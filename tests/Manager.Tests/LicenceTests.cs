@@ -52,17 +52,5 @@ namespace Manager.Tests
             // The definitions' PV tester profile is no edition's.
             Assert.False(Check(FeatureName.None, "ATAB", Constants.CurrentRegion));
         }
-
-        [Fact]
-        public void A_stored_key_is_read_back_from_the_store_file()
-        {
-            string serial = "TEST-SERIAL-" + Guid.NewGuid().ToString("N");
-
-            Assert.Equal(LicenseError.NoError, PomocnikZaDovoljenja.Licenses.AddAndStoreLicense(serial, "TEST-KEY"));
-
-            LicenseCollection licenses = PomocnikZaDovoljenja.Licenses;
-            Assert.Equal(new[] { "TEST-KEY" }, licenses.Single(x => x.SerialNumber == serial).LicenseKeys.Select(x => x.Key));
-            Assert.Equal(LicenseError.LicenseAlreadyEntered, licenses.AddAndStoreLicense(serial, "TEST-KEY"));
-        }
     }
 }

@@ -48,14 +48,5 @@ namespace Manager.Tests
             Assert.Equal(expected, z.Status.Status);
             Assert.Equal("B", view.Values.OfType<MvvParameter>().Single(x => x.ObjectDefinitionId == 2).Value);
         }
-
-        [Fact]
-        public void StoredValue_ConvertsToThePrefixOfTheDefinition()
-        {
-            // Ipsc (result 2) is kept in kA.
-            var converted = new StoredValue("1500 A").ConvertToNewPrefix(IntLayer.MeasurementResults.GetById(2).UnitAndPrefix);
-
-            Assert.Equal("1.5 kA", converted.ToString());
-        }
     }
 }

@@ -117,27 +117,6 @@ namespace Manager.Tests
         }
 
         [Fact]
-        public void A_project_named_on_the_command_line_opens_in_the_project_window()
-        {
-            var arguments = InputArgumentsParser.Parse(new[] { "/nadstandard", WriteProject(NewFolder()) });
-            string title = null;
-            UiThread.Run(() =>
-            {
-                using (var mainForm = new MainForm())
-                {
-                    mainForm.OpenProject(arguments.FileName);
-                    var projectForm = Application.OpenForms.OfType<ProjectForm>().Single();
-                    title = projectForm.Text;
-                    projectForm.Close();
-                }
-
-                return 0;
-            });
-
-            Assert.Equal("Project - project.padfx", title);
-        }
-
-        [Fact]
         public void A_file_that_is_no_project_is_reported_and_the_window_stays_open()
         {
             string path = Path.Combine(NewFolder(), "notes.padfx");

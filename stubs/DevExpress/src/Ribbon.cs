@@ -206,7 +206,6 @@ namespace DevExpress.XtraBars.Ribbon
             }
         }
 
-        public bool AllowTextClipping { get; set; }
         public DefaultBoolean CaptionButtonVisible { get; set; }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

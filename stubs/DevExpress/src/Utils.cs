@@ -17,7 +17,6 @@ namespace DevExpress.Utils
     public class ImageOptions
     {
         public Image Image { get; set; }
-        public Image LargeImage { get; set; }
         public object ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;

@@ -181,7 +181,7 @@ namespace DevExpress.XtraBars
                 MinimumSize = new Size(64, 56),
                 FlatStyle = FlatStyle.Flat,
                 TextImageRelation = TextImageRelation.ImageAboveText,
-                Image = ImageOptions.LargeImage ?? ImageOptions.Image,
+                Image = ImageOptions.Image,
                 Margin = new Padding(2),
                 Tag = this
             };

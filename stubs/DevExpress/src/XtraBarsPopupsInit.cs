@@ -1,3 +1,5 @@
+// Stand-in for DevExpress.XtraBars PopupMenu's ISupportInitialize (DevExpress WinForms): the BeginInit/EndInit the
+// designer code brackets a popup menu's set-up with.
 using System.ComponentModel;
 
 namespace DevExpress.XtraBars
