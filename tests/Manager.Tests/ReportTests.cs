@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using DevExpress.XtraEditors;
 using Manager.Database;
@@ -44,6 +45,14 @@ namespace Manager.Tests
             Node("Measurement", id, 164, "Winding resistance",
                 Values("MeasurementParameters", "MeasurementParameter", (1, "05.03.2024 14:07:09"), (221, tapPosition.ToString()), (223, side), (203, "Y-d"), (415, "21 degC"), (416, "75 degC")),
                 Values("MeasurementResults", "MeasurementResult", (340, results[0]), (341, results[1]), (342, results[2])));
+
+        /// <summary>
+        /// A turns-ratio measurement (146) at a tap position: rated voltages H and X, the three measured ratios.
+        /// </summary>
+        private static XElement Ratio(string id, int tapPosition, string voltageH, string voltageX, params string[] ratios) =>
+            Node("Measurement", id, 146, "Turns ratio",
+                Values("MeasurementParameters", "MeasurementParameter", (1, "05.03.2024 14:10:00"), (221, tapPosition.ToString()), (191, voltageH), (192, voltageX), (209, "Y-y")),
+                Values("MeasurementResults", "MeasurementResult", (349, ratios[0]), (350, ratios[1]), (351, ratios[2])));
 
         /// <summary>
         /// A project with a transformer (structure object 104, or the given one) holding the given measurements.
@@ -95,7 +104,8 @@ namespace Manager.Tests
             string folder = NewFolder();
             var project = PadfxParser.OpenPadfx(new FileInfo(WriteProject(folder, 104,
                 WindingResistance("m1", 1, "H", "0.512 Ohm", "0.514 Ohm", "0.513 Ohm"),
-                WindingResistance("m2", 2, "H", "0.498 Ohm", "0.497 Ohm", "0.499 Ohm"))), true);
+                WindingResistance("m2", 2, "H", "0.498 Ohm", "0.497 Ohm", "0.499 Ohm"),
+                Ratio("r1", 1, "20000 V", "400 V", "28.874", "28.869", "28.881"))), true);
             string pdf = Path.Combine(folder, "report.pdf");
             string shownName = null;
             UiThread.Run(() =>
@@ -117,6 +127,7 @@ namespace Manager.Tests
             Assert.Contains("T1 630 kVA", text);
             Assert.Contains("0.512", text);
             Assert.Contains("0.499", text);
+            Assert.Contains("28.874", text);
             Assert.Contains("Edited 4711", text);
         }
 
@@ -156,6 +167,34 @@ namespace Manager.Tests
             Assert.StartsWith("Transformer test report", shown);
             Assert.Contains("): Object reference not set", shown);
             Assert.True(open);
+        }
+
+        [Fact]
+        public void A_report_without_pages_can_only_be_closed_and_another_project_opens_with_no_node_selected()
+        {
+            string first = WriteProject(NewFolder(), 104, WindingResistance("m1", 1, "H", "0.512 Ohm", "0.514 Ohm", "0.513 Ohm"));
+            string second = WriteProject(NewFolder(), 104);
+            bool exportable = true;
+            TreeNode selected = null;
+            UiThread.Run(() =>
+            {
+                using (var pages = new ReportPagesForm("Empty", new List<CertificatePage>()))
+                {
+                    exportable = pages.Controls.Find("buttonExport", true).Single().Enabled || pages.Controls.Find("buttonInsert", true).Single().Enabled;
+                }
+                using (var form = new ProjectForm())
+                {
+                    form.OpenFile(first);
+                    var tree = (TreeView)form.Controls.Find("treeProject", true).Single();
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                    form.OpenFile(second);
+                    selected = tree.SelectedNode;
+                }
+                return 0;
+            });
+
+            Assert.False(exportable);
+            Assert.Null(selected);
         }
 
         [Fact]

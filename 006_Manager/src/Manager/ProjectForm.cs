@@ -116,6 +116,8 @@ namespace Manager
             bbiSave.Enabled = bbiSaveAs.Enabled = Project != null;
             treeProject.BeginUpdate();
             treeProject.Nodes.Clear();
+            // Mono keeps the removed selected node; a loaded project starts with none.
+            treeProject.SelectedNode = null;
             reportNodes.Clear();
             if (Project != null)
             {

@@ -41,6 +41,8 @@ namespace Manager
                     ShowPage(current + 1);
                 }
             };
+            // A report with no pages can only be closed.
+            bar.Enabled = pages.Count > 0;
             ShowPage(0);
         }
 
