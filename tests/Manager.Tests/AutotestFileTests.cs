@@ -143,7 +143,7 @@ namespace Manager.Tests
         }
 
         [Fact]
-        public void An_autotest_downloaded_through_the_connect_form_opens_and_its_upload_is_not_licensed_by_the_edition()
+        public void An_autotest_downloaded_on_the_instrument_screen_opens_in_the_editor_and_its_upload_is_not_licensed_by_the_edition()
         {
             CommunicationHelper.LastConnection = ConnectionType.Ethernet;
             ApplicationSettings.ApplicationSettingsPoco.LastUsedEthernetAddress = "autotest-editor";
@@ -158,27 +158,26 @@ namespace Manager.Tests
             var template = new AutotestTemplate(Constants.AutotestChildRegion);
             template.AutotestItems.Add(Autotest.CreateNew(template, "Stored"));
             template.Save(Path.Combine(instrument, "Autotests", "Stored" + Constants.AUTOTEST_ZIP_FILE_EXTENSION));
-            string opened = null;
-            UiThread.Run(() =>
-            {
-                using (var form = new ConnectForm { ShowAutotests = true, OpenAutotestForm = value => { opened = (string)value; return 0; } })
-                {
-                    form.Show();
-                    typeof(ConnectForm).GetMethod("ListStoredItems", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-                    ((ListView)form.Controls.Find("listAutotests", true).Single()).Items[0].Selected = true;
-                    Raise(form.Controls.Find("buttonDownloadAutotest", true).Single(), "OnClick", EventArgs.Empty);
-                }
-
-                return 0;
-            });
-
             AutotestTemplate downloaded = UiThread.Run(() =>
             {
-                var form = new AutotestForm(opened, DataStorageType.Local, null, false, false);
-                Assert.True(form.TryApplyInstrumentFilter(read.InstrumentData, null).IsSuccess);
-                Assert.Equal("PvTester200", form.DisplayedInstrument.Instrument.Name);
-                form.Dispose();
-                return form.GetAutotestTemplate();
+                using (var mainForm = new MainForm())
+                {
+                    // The main window's instrument screen: list the instrument's autotests, download the first, close.
+                    UiThread.ClickWhenShown("buttonDownloadAutotest", form =>
+                    {
+                        typeof(ConnectForm).GetMethod("ListStoredItems", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                        ((ListView)form.Controls.Find("listAutotests", true).Single()).Items[0].Selected = true;
+                        form.BeginInvoke(new Action(form.Close));
+                    });
+                    typeof(MainForm).GetMethod("ShowConnect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mainForm, null);
+                    var container = Application.OpenForms.OfType<AutotestFormContainer>().Single();
+                    var editor = container.MdiChildren.OfType<AutotestForm>().Single();
+                    Assert.True(editor.TryApplyInstrumentFilter(read.InstrumentData, null).IsSuccess);
+                    Assert.Equal("PvTester200", editor.DisplayedInstrument.Instrument.Name);
+                    var opened = editor.GetAutotestTemplate();
+                    container.Close();
+                    return opened;
+                }
             });
             Assert.Equal("Stored", downloaded.AutotestItems.Single().Name);
             var upload = new UploadAutotestSequence(downloaded);

@@ -195,6 +195,32 @@ namespace Manager.Tests
             Assert.Equal("Edited in the editor", Assert.Single(new AutotestTemplate(stored).AutotestItems).Description);
         }
 
+        [Fact]
+        public void A_handler_of_the_cloud_activity_log_may_wait_for_another_thread_that_reads_the_log()
+        {
+            // As the editor's handler waits for its window thread, which reads the log's tool tip.
+            var log = new CommonControls.Forms.WinExplorer.CloudActivityLog();
+            bool answered = false;
+            log.ListChanged += (sender, e) => answered = Task.Run(() => log.ToolTip).Wait(TimeSpan.FromSeconds(5));
+
+            RenleMex.Events.Event.Publish(new RenleMex.Events.FileStatusChanged(null, new LoggedFile(), RenleMex.FileStatus.Downloading));
+
+            Assert.True(answered);
+        }
+
+        private sealed class LoggedFile : RenleMex.ICachedFile
+        {
+            public string Fullname => "Autotests/logged.atmpx";
+            public string Filename => "logged.atmpx";
+            public string ProjectKey => "Autotests";
+            public int Version => 1;
+            public int CloudVersion => 2;
+            public DateTime? LastModifiedAt => null;
+            public DateTime? LastSyncStartAt => null;
+            public long FileSize => 0;
+            public string Hash => "";
+        }
+
         /// <summary>
         /// Runs the awaits' continuations on the form's thread, as the program's window thread does. (Mono's own
         /// window context sends them to the first thread that used windows in the process: in a test run another

@@ -1,8 +1,10 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Manager.AppUtility;
+using Manager.Main.Communication;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Options;
 using Xunit;
@@ -62,6 +64,26 @@ namespace Manager.Tests
             Assert.Equal("Scope: Photovoltaics - General", scope);
             Assert.Equal(7000, Constants.CurrentRegion.Id);
             Assert.Equal("COM9", XElement.Load(ApplicationSettings.SerializationFilePath).Element("LastUsedComPort").Value);
+        }
+
+        [Fact]
+        public void The_connection_chosen_in_the_settings_is_the_one_the_instrument_screen_uses_at_once()
+        {
+            StartAs(new DealerSpecificProperties(Options.Create(new DealerSpecificCloudOptions())));
+            CommunicationHelper.LastConnection = ConnectionType.Serial;
+            UiThread.Run(() =>
+            {
+                using (MainForm form = new MainForm())
+                {
+                    UiThread.ClickWhenShown("buttonOK", settings => ((ComboBox)settings.Controls.Find("comboConnection", true).Single()).SelectedItem = "Ethernet");
+                    typeof(MainForm).GetMethod("ShowSettings", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                }
+
+                return 0;
+            });
+
+            Assert.Same(CommunicationHelper.EthernetHelper, CommunicationHelper.GetConnectionHelper());
+            Assert.Equal("Ethernet", XElement.Load(ApplicationSettings.SerializationFilePath).Element("LastUsedConnection").Value);
         }
     }
 }

@@ -40,6 +40,14 @@ namespace Manager.Tests
                 Values("MeasurementResults", "MeasurementResult", (205, r), (34, i)));
 
         /// <summary>
+        /// An insulation measurement (4: R in 9).
+        /// </summary>
+        private static XElement Riso(string id, string r) =>
+            Node("Measurement", id, 4, "Riso",
+                Values("MeasurementParameters", "MeasurementParameter", (1, "05.03.2024 14:07:09")),
+                Values("MeasurementResults", "MeasurementResult", (9, r)));
+
+        /// <summary>
         /// A project: building (1) with a board (2) holding the circuits (9) with their measurements.
         /// </summary>
         private static Manager.Database.GUIDataHelper.ListTreeViewData Project(params XElement[][] circuits)
@@ -103,7 +111,7 @@ namespace Manager.Tests
         {
             var project = Project(
                 new[] { Rpe("m1", 1, "0.21 Ohm", "901 A"), Rpe("m2", 2, "0.48 Ohm", "402 A") },
-                new[] { Rpe("m3", 1, "0.13 Ohm", "803 A") });
+                new[] { Rpe("m3", 1, "0.13 Ohm", "803 A"), Riso("i1", "137 MOhm"), Riso("i2", "72 MOhm") });
 
             var result = MakePdf(Template(certificateId, template), project, "b1");
 
@@ -114,6 +122,9 @@ namespace Manager.Tests
             Assert.Contains("402", result.Text);
             Assert.DoesNotContain("901", result.Text);
             Assert.Contains("803", result.Text);
+            // The lowest insulation resistance is the worst (its limit is a minimum).
+            Assert.Contains("72 M", result.Text);
+            Assert.DoesNotContain("137", result.Text);
         }
 
         [Fact]

@@ -131,7 +131,7 @@ namespace Manager
         }
 
         /// <summary>
-        /// The instrument screen; a project downloaded there opens in a project window.
+        /// The instrument screen; a project downloaded there opens in a project window, an autotest in the autotest editor.
         /// </summary>
         private void ShowConnect()
         {
@@ -142,6 +142,11 @@ namespace Manager
                     ProjectForm projectForm = new ProjectForm();
                     projectForm.OpenProject(project);
                     projectForm.Show(this);
+                };
+                connectForm.OpenAutotestForm = fileName =>
+                {
+                    OpenAutotestEditor(fileName as string);
+                    return 0;
                 };
                 connectForm.ShowDialog(this);
             }

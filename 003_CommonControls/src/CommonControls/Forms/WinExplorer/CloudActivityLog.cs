@@ -32,7 +32,8 @@ namespace CommonControls.Forms.WinExplorer
 
     /// <summary>
     /// The cloud files worked on since the start, one item per file (by its full cloud name) with its latest state, as
-    /// the cache's and the sync agent's events tell it. The events come on any thread, and so does ListChanged.
+    /// the cache's and the sync agent's events tell it. The events come on any thread, and so does ListChanged, raised
+    /// outside the log's lock.
     /// </summary>
     public class CloudActivityLog : BindingList<CloudActivityLogItem>
     {
@@ -72,21 +73,30 @@ namespace CommonControls.Forms.WinExplorer
                 return;
             }
 
+            ListChangedEventArgs change;
             lock (sync)
             {
+                // The change is raised after the lock is left: a handler that waits for the UI thread must not hold it.
+                RaiseListChangedEvents = false;
                 CloudActivityLogItem item = this.FirstOrDefault(i => i.File.Fullname == file.Fullname);
                 if (item == null)
                 {
                     Add(new CloudActivityLogItem(file, status, error));
-                    return;
+                    change = new ListChangedEventArgs(ListChangedType.ItemAdded, Count - 1);
+                }
+                else
+                {
+                    item.File = file;
+                    item.Status = status;
+                    item.Error = error;
+                    item.Time = DateTime.Now;
+                    change = new ListChangedEventArgs(ListChangedType.ItemChanged, IndexOf(item));
                 }
 
-                item.File = file;
-                item.Status = status;
-                item.Error = error;
-                item.Time = DateTime.Now;
-                ResetItem(IndexOf(item));
+                RaiseListChangedEvents = true;
             }
+
+            OnListChanged(change);
         }
     }
 }
