@@ -8,6 +8,7 @@ using Manager.Util;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -650,8 +651,8 @@ namespace Manager.AppUtility
                 if (XmlElements.Element("PrintResultsScaleFactor") != null)
                 {
                     // Unparsable text gives a scale factor of 0, which is still assigned. This
-                    // parse uses the current culture.
-                    float.TryParse(XmlElements.Element("PrintResultsScaleFactor").Value, out float scaleFactor);
+                    // parse uses the invariant culture, matching how the value is written.
+                    float.TryParse(XmlElements.Element("PrintResultsScaleFactor").Value, NumberStyles.Float, CultureInfo.InvariantCulture, out float scaleFactor);
                     ApplicationSettingsPoco.PrintResultsScaleFactor = scaleFactor;
                 }
                 // Runs after DefaultScope and the scope list are loaded, because
