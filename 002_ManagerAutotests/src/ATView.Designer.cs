@@ -95,8 +95,10 @@ namespace Manager.Autotests
                 {
                     BaseView commandView = targetGrid.GetDetailView(autotestIndex, 0);
 
-                    GridHitInfo hit = commandView.CalcHitInfo(hitInfo.HitPoint) as GridHitInfo;
-                    (commandView as GridView).TopRowIndex = 0;
+                    GridHitInfo hit = commandView?.CalcHitInfo(hitInfo.HitPoint) as GridHitInfo;
+                    if (commandView is GridView)
+                        (commandView as GridView).TopRowIndex = 0;
+                    if (hit != null)
                     switch (e.InsertType)
                     {
                         case InsertType.After:
@@ -112,7 +114,7 @@ namespace Manager.Autotests
                     value.Commands.Insert(commandIndex, commandAsData);
 
                     ExpandAllRows(gridView1);
-                    commandView.GridControl.Refresh();
+                    (commandView?.GridControl ?? targetGrid.GridControl).Refresh();
                     ResetScrollableControl();
                     
                 }
