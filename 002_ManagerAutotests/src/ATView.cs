@@ -356,7 +356,7 @@ namespace Manager.Autotests
                 if(index <= 0) return;
                 // A command with Id 7 may never move above a single test; the down branch applies
                 // the same rule from the other side.
-                if(s.Id == 7 && s.Commands[index - 1] is ATCSingleTest) 
+                if((s.Id == 7 && s.Commands[index - 1] is ATCSingleTest) || s is ATCResultScreenCommand)
                     return;
                 // The move is a remove and reinsert, so the list raises change events and the grid
                 // redraws in the new order.
@@ -368,7 +368,7 @@ namespace Manager.Autotests
             {
                 if(index >= s.Commands.Count - 1)
                     return;
-                if(s is ATCSingleTest && s.Commands[index+1].Id == 7)
+                if((s is ATCSingleTest && s.Commands[index+1].Id == 7) || s.Commands[index + 1] is ATCResultScreenCommand)
                     return;
                 s.Commands.RemoveAt(index);
                 s.Commands.Insert(index + 1, s);
