@@ -89,6 +89,8 @@ namespace Manager.Autotests
         {
             this.Invalidate();
             this.Region = GraphicsExtension.GetRoundedRegion(Width, Height);
+            upRect = new Rectangle(Width - 16 - 26, 2, 16, 16);
+            downRect = new Rectangle(Width - 16 - 9, 2, 16, 16);
         }
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
