@@ -214,7 +214,10 @@ namespace CommonControls.Forms.GraphForm
 
                 InitializeScaleType(diagR, axisR);
                 GraphCreatorHelper.AddAxisTitleAndType(diagR, axisR, "", unitOverride.SecondaryYAxisUnit);
-                diagram.SecondaryAxesY.Add(diagR);
+                if (!diagram.SecondaryAxesY.Contains(diagR))
+                {
+                    diagram.SecondaryAxesY.Add(diagR);
+                }
             }
         }
 
@@ -357,10 +360,10 @@ namespace CommonControls.Forms.GraphForm
 
                     var primaryAxis = GraphStream.GraphAxisList.FirstOrDefault(ga => ga.AxisType == GraphAxisType.XAxis);
                     var series      = GraphStream.GraphAxisList.FirstOrDefault(ga => ga.Title == seriesTitle);
-                    if (primaryAxis != null)
+                    if (primaryAxis != null && series != null)
                     {
-                        // Expects an axis titled like the first word of the series name; no such
-                        // axis gives null here.
+                        // Expects an axis titled like the first word of the series name; without
+                        // one the label is left as it is.
                         var seriesAxisValueTask = series.GetValueAtArgumentIndex(argumentIndexTask.Value);
                         if (seriesAxisValueTask.IsFailed)
                         {
