@@ -39,7 +39,7 @@ namespace CommonControls.Forms.GraphForm
         public void LoadStream(int i)
         {
             // Only the first stream adds the argument column and creates the rows; later streams
-            // are assumed to have at least as many rows.
+            // add rows when they have more values.
             if (this.GraphControl == null)
             {
                 this.GraphControl = this.CreateGridControl();
@@ -56,15 +56,28 @@ namespace CommonControls.Forms.GraphForm
             for (int j = startStreamColumnIndex; j < stream.StreamDefinition.StreamAxes.Count; j++)
             {
                 string colname = GraphCreatorHelper.GetAxisTitle(stream.StreamDefinition.StreamAxes[j], null, true);
-                // A second column with the same title makes Columns.Add throw.
+                string caption = colname;
+                // A second column with the same title would make Columns.Add throw, so the name gets a number.
+                for (int n = 2; this.table.Columns.Contains(colname); n++)
+                {
+                    colname = caption + " (" + n + ")";
+                }
                 this.table.Columns.Add(new DataColumn(colname, typeof(string)));
 
                 this.table.Columns[colname].Expression = "";
 
-                this.table.Columns[colname].Caption = colname;
+                this.table.Columns[colname].Caption = caption;
 
-                for (int k = 0; k < stream.Values.Count; k++)
+                for (int k = 0; stream.Values != null && k < stream.Values.Count; k++)
                 {
+                    if (k >= this.table.Rows.Count)
+                    {
+                        // A row this stream adds takes its argument from the stream's own first axis.
+                        DataRow row = this.table.NewRow();
+                        row[0] = (stream.Values[k].GetValue(0) as StoredValue)?.ToString(CultureInfo.CurrentCulture, true);
+                        this.table.Rows.Add(row);
+                    }
+
                     // Null cells stay empty instead of throwing.
                     this.table.Rows[k][colname] = (stream.Values[k].GetValue(j) as StoredValue)?.ToString(CultureInfo.CurrentCulture, true);
                 }
