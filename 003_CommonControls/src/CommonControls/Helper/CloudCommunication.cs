@@ -27,12 +27,12 @@ using System.Windows.Forms;
 namespace CommonControls.Helper
 {
     /// <summary>
-    /// One cancellation source is shared by every open and upload on this instance, and it is never
-    /// reset. After one cancel, every later call on the same instance starts already cancelled.
+    /// One cancellation source is shared by every open and upload on this instance. Once cancelled,
+    /// it is replaced at the start of the next open or save-as.
     /// </summary>
     public class CloudCommunication
     {
-        readonly CancellationTokenSource cts = new CancellationTokenSource();
+        CancellationTokenSource cts = new CancellationTokenSource();
 
         /// <summary>
         /// Returns the local cached path together with the cloud file. The overlay and its percent
@@ -42,6 +42,7 @@ namespace CommonControls.Helper
         public async Task<Result<(string LocalFile, IonFile CloudFile)>> OpenSelectedCloudFile(CloudFileItem fileItem, Control control)
         {
             if (fileItem == null) return Result.Fail("File not provided");
+            if (cts.IsCancellationRequested) cts = new CancellationTokenSource();
 
             IOverlaySplashScreenHandle overlayHandle = null;
             CommonControls.ExtendedControls.OverlayWindowCompositePainterTool overlay = null;
@@ -144,6 +145,8 @@ namespace CommonControls.Helper
                         {
                             progressFinished.Set();
                         }));
+                    if (activityLogItem.Status != FileStatus.Downloading)
+                        progressFinished.Set();
                     progressFinished.WaitOne();
                 }
                 finally
@@ -198,6 +201,7 @@ namespace CommonControls.Helper
         /// </summary>
         public async Task<Result<bool>> SaveAsToCloud(CloudFileInformation cloudFileInfo, Control control, string newFileFullName)
         {
+            if (cts.IsCancellationRequested) cts = new CancellationTokenSource();
             CommonControls.ExtendedControls.OverlayWindowCompositePainterTool overlay = 
                 new CommonControls.ExtendedControls.OverlayWindowCompositePainterTool();
             IOverlaySplashScreenHandle overlayHandle = SplashScreenManager.ShowOverlayForm(control: control,
