@@ -74,7 +74,7 @@ namespace CommonControls.Helper
                             wizard.ShowDialog();
                         }
                     }
-                    else if (!DealerSpecificProperties.isOnlyOneRegionSet)
+                    else if (DealerSpecificProperties.isOnlyOneRegionSet)
                         ApplicationSettings.SetDefaultScope(IntLayer.DbRegions.FirstOrDefault(x => x.IsVisible && x.Id ==
                         DealerSpecificProperties.GetOnlyOneRegion().Id).ChildRegions.FirstOrDefault(y => y.IsVisible));
                     else
