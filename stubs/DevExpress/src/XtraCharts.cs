@@ -230,6 +230,10 @@ namespace DevExpress.XtraCharts
         public void BeginUpdate()
         {
         }
+
+        public void EndUpdate()
+        {
+        }
     }
 
     public class SeriesViewBase

@@ -168,9 +168,9 @@ namespace CommonControls.Helper
                         // Linear interpolation between the neighbouring points at the cursor's
                         // argument. Example: p1=(2,10), p2=(4,20), cursor X=3 gives y=15. When the
                         // cursor lies outside the series, p1 and p2 are both set, so p2.X equals
-                        // p1.X only if one end point is chosen twice, and the division then yields
-                        // NaN or infinity.
-                        y = p1.Y + (p2.Y - p1.Y) * ((cp.X - p1.X) / (p2.X - p1.X));
+                        // p1.X only if one end point is chosen twice, and p1.Y is then used
+                        // directly.
+                        y = p2.X == p1.X ? p1.Y : p1.Y + (p2.Y - p1.Y) * ((cp.X - p1.X) / (p2.X - p1.X));
                         x = cp.X;
                     }
                     
@@ -454,8 +454,7 @@ namespace CommonControls.Helper
 
             if (Createdseries != null)
             {
-                // BeginUpdate batches the clear and the adds, but no matching EndUpdate is called
-                // here.
+                // BeginUpdate batches the clear and the adds; EndUpdate commits them.
                 Createdseries.Points.BeginUpdate();
                 Createdseries.Points.Clear();
 
@@ -475,6 +474,7 @@ namespace CommonControls.Helper
                         }
                     }
                 }
+                Createdseries.Points.EndUpdate();
             }
         }
 
