@@ -91,12 +91,21 @@ namespace DevExpress.XtraWizard
         }
     }
 
+    public enum Direction
+    {
+        Forward,
+        Backward
+    }
+
     public class WizardPageChangingEventArgs : EventArgs
     {
-        public WizardPageChangingEventArgs(BaseWizardPage page)
+        public WizardPageChangingEventArgs(BaseWizardPage page, Direction direction)
         {
             Page = page;
+            Direction = direction;
         }
+
+        public Direction Direction { get; }
 
         /// <summary>
         /// The page that is about to be shown; a handler may put another one in its place.
@@ -267,7 +276,7 @@ namespace DevExpress.XtraWizard
                 return;
             }
 
-            WizardPageChangingEventArgs args = new WizardPageChangingEventArgs(target);
+            WizardPageChangingEventArgs args = new WizardPageChangingEventArgs(target, step < 0 ? Direction.Backward : Direction.Forward);
             SelectedPageChanging?.Invoke(this, args);
             ShowPage(args.Page);
         }

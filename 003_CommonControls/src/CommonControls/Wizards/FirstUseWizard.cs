@@ -236,10 +236,9 @@ namespace CommonControls.Wizards
         {
             if (this.marqueeProgressBarControl2.InvokeRequired)
             {
-                // Invoke runs the method again on the UI thread but does not await the Task it
-                // returns. This call returns before the check finishes, and exceptions in the
-                // marshalled call are not seen here.
-                this.Invoke(new Func<Task>(this.ContinueWithUpgradeAsync));
+                // Invoke runs the method again on the UI thread, and the Task it returns is
+                // awaited here, so exceptions in the marshalled call reach the caller.
+                await (Task)this.Invoke(new Func<Task>(this.ContinueWithUpgradeAsync));
                 return;
             }
 
@@ -531,8 +530,8 @@ namespace CommonControls.Wizards
             this.wizardControl.NextText = this.nextText;
 
             // The manual region page gets Next enabled if a region is already set. When the dealer
-            // allows only one region, the page is skipped by redirecting to the page that follows
-            // it in Pages order.
+            // allows only one region, the page is skipped by redirecting to the adjacent page in
+            // Pages order, in the direction of travel.
             if(e.Page == this.wizardPageWorkscopeManually)
             {
                 if(Constants.CurrentRegion != null)
@@ -540,8 +539,9 @@ namespace CommonControls.Wizards
 
                 if (this.DealerSpecificProperties.isOnlyOneRegionSet)
                 {
-                    int next = wizardControl.Pages.IndexOf(e.Page) + 1;
-                    e.Page = wizardControl.Pages[next];
+                    int next = wizardControl.Pages.IndexOf(e.Page) + (e.Direction == DevExpress.XtraWizard.Direction.Backward ? -1 : 1);
+                    if (next >= 0 && next < wizardControl.Pages.Count)
+                        e.Page = wizardControl.Pages[next];
                 }
             }
             else if (e.Page == this.wizardPageInstrumentInfo && model == null)
