@@ -188,15 +188,15 @@ namespace Manager.Cloud
         }
 
         /// <summary>
-        /// Runs on the throttle's thread. It throws on the sync agent if the status is not Offline
-        /// and no agent exists yet; the catch only logs that.
+        /// Runs on the throttle's thread. The cloud status is evaluated only when a sync agent
+        /// exists; the catch only logs errors.
         /// </summary>
         private static async Task OnNetworkAddressChanged()
         {
             try
             {
                 // Only evaluate the cloud connection if the cloud status is not offline
-                if (CloudStatus != CloudStatus.Offline)
+                if (CloudStatus != CloudStatus.Offline && instance.syncAgent is not null)
                 {
                     await instance.syncAgent.EvaluateCloudStatusAsync();
                 }
