@@ -597,10 +597,8 @@ namespace Manager.Database.Autotests
                         x.EquipmentType == EquipmentType.Цех ||
                         x.EquipmentType == EquipmentType.Стенд)
                 .Select(y => (object)y.Id).ToList();
-                // Values[0] throws when no structure object matches. The catch then logs the
-                // error, and parameters 16 to 21 are never added, so later GetById calls for them
-                // find nothing.
-                commandParameter.DefaultValue = commandParameter.Values[0];
+                // DefaultValue is the first Id, or null when no structure object matches.
+                commandParameter.DefaultValue = commandParameter.Values.FirstOrDefault();
                 commandParameters.Add(commandParameter);
 
                 commandParameter = new CommandParameter();
