@@ -184,18 +184,19 @@ namespace Manager.Database
         static CListParameter EraseList(Int32 parameterId)
         {
             CListParameter tempPar = null;
-            // Matches the first entry with this id regardless of culture; requires Parameters to
-            // have been loaded.
-            tempPar= parameters.FirstOrDefault(x=>x.ParameterId==parameterId);
+            // Matches the first entry with this id regardless of culture; loads Parameters if
+            // needed.
+            tempPar= Parameters.FirstOrDefault(x=>x.ParameterId==parameterId);
             if (tempPar != null)
                 tempPar.Values.Clear();
             return tempPar;
         }
         public static void EraseList(Int32 parameterId, IEnumerable<String> enumerable)
         {
-            // Refills the cleared list with the given strings; tempPar is dereferenced without a
-            // null check.
+            // Refills the cleared list with the given strings; nothing is done when no entry exists.
             CListParameter tempPar = EraseList(parameterId);
+            if (tempPar == null)
+                return;
             foreach (var listitem in enumerable)
                 tempPar.Values.Add(new StringValue(listitem));
         }
