@@ -175,8 +175,7 @@ namespace Manager.Database.GUIDataHelper
         {
             using (ZipArchive zf = new ZipArchive(new FileStream(zipFI.FileInfo.FullName, FileMode.OpenOrCreate), ZipArchiveMode.Update))
             {
-                // Any parse or write failure is swallowed. zipFI is still saved, but IsVirtual is
-                // not set and the entry may be missing or partial.
+                // Any parse or write failure is passed on to the caller, and zipFI is not saved.
                 try
                 {
                     XDocument doc = XDocument.Parse(xmlContent.Substring(1));
@@ -198,7 +197,7 @@ namespace Manager.Database.GUIDataHelper
                 }
                 catch
                 {
-
+                    throw;
                 }
 
                 zipFI.Save();
