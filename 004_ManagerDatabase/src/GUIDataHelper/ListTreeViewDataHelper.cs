@@ -79,9 +79,10 @@ namespace Manager.Database.GUIDataHelper
                 {
                     if (toZip.Entries.Any(x => MPath.IsEqualRelativePath(att, x.FullName)))
                     {
-                        // GetEntry needs the exact name, so an entry that only matches by relative
-                        // path is not deleted here.
-                        toZip.GetEntry(att)?.Delete();
+                        // Every entry that matches by relative path is deleted, not only an exact
+                        // name match.
+                        foreach (var existing in toZip.Entries.Where(x => MPath.IsEqualRelativePath(att, x.FullName)).ToList())
+                            existing.Delete();
                     }
                     using (MemoryStream ms = new MemoryStream())
                     {
