@@ -200,8 +200,8 @@ namespace Manager.Database.GUIDataHelper
                 StringWriter sw = new Utf8StringWriter();
                 xDoc.Save(sw, SaveOptions.None);
 
-                // No mode is given, so this opens in Read mode.
-                using (ZipArchive archive = new ZipArchive(new FileStream(fileInfo.FullName, FileMode.Open)))
+                // Opened in Update mode so the report entry can be added.
+                using (ZipArchive archive = new ZipArchive(new FileStream(fileInfo.FullName, FileMode.Open), ZipArchiveMode.Update))
                 {
                     using (Stream writer = archive.CreateEntryWithStandardizedPath(@"reports\" + fileName).Open())
                     using (var streamWriter = new StreamWriter(writer, Encoding.UTF8))
@@ -251,7 +251,8 @@ namespace Manager.Database.GUIDataHelper
         {
             using (ZipArchive archive = new ZipArchive(new FileStream(fileInfo.FullName, FileMode.Open)))
             {
-                var entry = archive.GetEntry(Path.Combine(directoryName, name));
+                var entry = archive.GetEntry(Path.Combine(directoryName, name)) ??
+                            archive.GetEntry(Path.Combine(directoryName, name).Replace(@"\", @"/"));
                 return entry != null;
             }
         }
@@ -320,7 +321,7 @@ namespace Manager.Database.GUIDataHelper
             using (ZipArchive archive = new ZipArchive(new FileStream(fileInfo.FullName, FileMode.Open), ZipArchiveMode.Read))
             {
                 // check if padf is in root
-                return !archive.Entries.FirstOrDefault(x => x.FullName.ToLower().EndsWith(".padf")).FullName.Contains("/");
+                return archive.Entries.FirstOrDefault(x => x.FullName.ToLower().EndsWith(".padf"))?.FullName.Contains("/") == false;
             }
         }
 
