@@ -63,6 +63,7 @@ namespace Manager.Database
             }
             catch(Exception v_e)
             {
+                xDoc = null;
                 throw v_e;
             }
 
