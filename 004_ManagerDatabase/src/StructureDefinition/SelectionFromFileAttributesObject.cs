@@ -569,17 +569,17 @@ namespace Manager.Database.StructureDefinition
             return null;
         }
         /// <summary>
-        /// Matches against the private fuse field rather than PFuse, and applies any nonzero
+        /// Matches against PFuse, and applies any nonzero
         /// Mulitplicator regardless of region.
         /// </summary>
         public object GetAutoCalculatedValue()
         {
             double i = 0;
-            if (Table != null)
+            if (Table != null && PFuse != null)
             {
                 // There is no null check on the cast here, so Table's child must be a FuseType or
                 // this line throws.
-                var f = (Table.DataParameterChild as InterLayer.Fuses.FuseType).Fuses.FirstOrDefault(x => x.DisconnectionTime == fuse.DisconnectionTime && x.RatedCurrent == fuse.RatedCurrent);
+                var f = (Table.DataParameterChild as InterLayer.Fuses.FuseType).Fuses.FirstOrDefault(x => x.DisconnectionTime == PFuse.DisconnectionTime && x.RatedCurrent == PFuse.RatedCurrent);
                 if (f != null)
                 {
                     i = f.Value;
