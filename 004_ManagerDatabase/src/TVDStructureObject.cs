@@ -414,7 +414,7 @@ namespace Manager.Database
             
             // Test dates are only looked up when the object's structure definition carries the
             // tested parameter; otherwise the result is a failure and no date is written.
-            if (IntLayer.StructureObjects.FirstOrDefault(x => x.Id == so.ObjectID).Parameters.Any(x => x.Parameter.Id == TestedParameterId))
+            if (IntLayer.StructureObjects.FirstOrDefault(x => x.Id == so.ObjectID)?.Parameters.Any(x => x.Parameter.Id == TestedParameterId) == true)
             {
                 // Dates come from measurement parameters with id "1" and from inspection test
                 // date-times; unparsable strings are dropped and the newest one wins.
