@@ -268,8 +268,8 @@ namespace Reports.PAT
 
         /// <summary>
         /// Returns the result text and the limit text as a pair. Each result value is followed by
-        /// all of its limits. From the second limit on, a newline is added to both strings so their
-        /// lines stay aligned row by row.
+        /// all of its limits. From the second result and from the second limit on, a newline is
+        /// added to both strings so their lines stay aligned row by row.
         /// </summary>
         private Tuple<string, string> CombineResultsAndLimits(ObjectFunctionViewData function)
         {
@@ -279,6 +279,11 @@ namespace Reports.PAT
             foreach (var value in values)
             {
                 var result = (MvvResult)value;
+                if (results.Length > 0)
+                {
+                    limits += Environment.NewLine;
+                    results += Environment.NewLine;
+                }
                 results += $"{result.GetCaption(MlReport?.Language)} = {result.Value}";
                 for (int i = 0; i < result.Limits.Count; i++)
                 {

@@ -34,7 +34,8 @@ namespace Manager.Tests
                 Values("MeasurementResults", "MeasurementResult", (3, resistance)));
 
         /// <summary>
-        /// An installation with two appliances (35) that have a continuity measurement each and one without any.
+        /// An installation with two appliances (35) that have a continuity measurement each (the drill also a loop
+        /// measurement with two results) and one without any.
         /// </summary>
         private static Manager.Database.GUIDataHelper.ListTreeViewData Project()
         {
@@ -48,7 +49,8 @@ namespace Manager.Tests
                         new XElement("Measurements", Continuity("m1", "0.12 Ohm"))),
                     Node("StructureObject", "a2", 35, "Drill", new XElement("ParentID", "o1"),
                         Values("Parameters", "Parameter", (1, "Drill"), (194, "A-002"), (195, "Drill"), (259, "Bosh")),
-                        new XElement("Measurements", Continuity("m2", "0.31 Ohm"))),
+                        new XElement("Measurements", Continuity("m2", "0.31 Ohm"),
+                            Node("Measurement", "m4", 1, "Loop", Values("MeasurementResults", "MeasurementResult", (1, "0.45 Ohm"), (2, "510 A"))))),
                     Node("StructureObject", "a3", 35, "Lamp", new XElement("ParentID", "o1"),
                         Values("Parameters", "Parameter", (1, "Lamp"), (194, "A-003")))));
             string folder = Path.Combine(Path.GetTempPath(), "report-pat-" + Guid.NewGuid().ToString("N"));
@@ -82,11 +84,13 @@ namespace Manager.Tests
             });
 
             var cells = table.Rows.Cast<DataRow>().Select(x => string.Join("|", x.ItemArray)).ToList();
-            Assert.Equal(4, cells.Count);
+            Assert.Equal(5, cells.Count);
             Assert.StartsWith("PROJECT: Office" + Environment.NewLine + "INSTALLATION: Floor 1" + Environment.NewLine + "APPLIANCE NO.: A-001", cells[0]);
             Assert.Contains("Resistance = 0.12 Ohm", cells[1]);
             Assert.Contains("APPLIANCE NO.: A-002", cells[2]);
             Assert.Contains("Resistance = 0.31 Ohm", cells[3]);
+            // Each result of a measurement stands on its own line.
+            Assert.Contains("Loop impedance = 0.45 Ohm" + Environment.NewLine + "Prospective short-circuit current = 510 A", cells[4]);
             string text = PdfText(pdf);
             Assert.Contains("A-001", text);
             Assert.Contains("0.31", text);
