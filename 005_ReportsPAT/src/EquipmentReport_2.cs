@@ -555,7 +555,7 @@ namespace Reports.PAT
         private void advBandedGridView1_AfterPrintRow(object sender, PrintRowEventArgs e)
         {
             var view = sender as AdvBandedGridView;
-            view.CollapseMasterRow(e.RowHandle);
+            view?.CollapseMasterRow(e.RowHandle);
             // Every fiftieth printed row lets the message loop run so the window stays responsive
             // during long prints. The counter is never reset, so the rhythm carries over from one
             // print to the next.
