@@ -184,14 +184,22 @@ namespace Ion.PvDb.Core.DbContext
                     throw new Exception($"Error writing to the table {VersionTableName}!");
                 }
                 
-                // If anything above throws, no COMMIT or ROLLBACK is sent, so the open transaction
-                // stays on this connection until it closes.
+                // If anything above throws, the catch below sends ROLLBACK so the transaction does
+                // not stay open on this connection.
                 _sqlLitePhyInterface.ExecuteNonQuery("COMMIT");
                 return Result.Ok();
             }
             catch (Exception e)
             {
                 IonLogger.Logger.Error(e, "Error inserting data!");
+                try
+                {
+                    _sqlLitePhyInterface.ExecuteNonQuery("ROLLBACK");
+                }
+                catch (Exception rollbackError)
+                {
+                    IonLogger.Logger.Error(rollbackError, "Error rolling back data insert!");
+                }
                 return Result.Fail("Error inserting data!", -1);
             }
         }
