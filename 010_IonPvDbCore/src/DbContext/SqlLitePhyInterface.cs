@@ -128,6 +128,7 @@ namespace Ion.PvDb.Core.DbContext
             // - 1 equal to -1 and throws.
             dbConnection = dbConnection.Trim().Substring(0, (dbConnection.Length - 1));
             _dbConnection = dbConnection;
+            TryOpenConnection();
         }
 
         /// <summary>
