@@ -39,9 +39,8 @@ namespace Ion.PvDb.Core.Logic
             // Older tables lack these columns; when absent, the values stay null.
             if (row.Table.Columns.Contains("BifacialityFactor"))
             {//Added in template version 1.0.0
-                // A present but null BifacialityFactor cell throws here, since it has no IsDBNull
-                // check.
-                pvModule.BifacialityFactor.Value = (double?)row["BifacialityFactor"];
+                // A present but null BifacialityFactor cell leaves the value null.
+                pvModule.BifacialityFactor.Value = Convert.IsDBNull(row["BifacialityFactor"]) ? default(double?) : (double?)row["BifacialityFactor"];
             }
 
             if (row.Table.Columns.Contains("ModelId"))
