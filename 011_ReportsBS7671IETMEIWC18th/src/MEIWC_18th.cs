@@ -273,9 +273,8 @@ namespace Reports.BS7671.IET.MEIWC_18th {
                             objekt.WizardObjectData.WizardStoredData.Add(sd);
                         }
 
-                        // ResultId 105 rows count here as well as "r1" rows, so the R1+R2 result
-                        // can become the value stored for 340.
-                        res = WizardDataHelper.CompareResults(resultCol.Where(x =>  x.ResultId == 105 || x.ParameterNameValuePair?.Value == "r1"), new BelowLimitStatusRule())
+                        // Only rows whose parameter value is exactly "r1" feed parameter 340.
+                        res = WizardDataHelper.CompareResults(resultCol.Where(x => x.ParameterNameValuePair?.Value == "r1"), new BelowLimitStatusRule())
                             .ResultValue;
                         if (res != null) {
                             var prm3 = CertificateDefinition.WizardParameters

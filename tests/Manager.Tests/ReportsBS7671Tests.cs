@@ -120,7 +120,7 @@ namespace Manager.Tests
             });
 
             // The loop impedance (264) is the installation's: its values are stored before the circuit's own.
-            Assert.Equal(new[] { "Kitchen ring", "TN-C-S", "0.57 Ohm", "0.57 Ohm", "0.37 Ohm", "0.47 Ohm", "170 MOhm", "17 ms", "7 ms", "B", "16 A", "0.35 Ohm" }, shown);
+            Assert.Equal(new[] { "Kitchen ring", "TN-C-S", "0.57 Ohm", "0.27 Ohm", "0.37 Ohm", "0.47 Ohm", "170 MOhm", "17 ms", "7 ms", "B", "16 A", "0.35 Ohm" }, shown);
             string text = PdfText(pdf);
             Assert.Contains("0.57 Ohm", text);
             Assert.Contains("170 MOhm", text);
