@@ -40,9 +40,9 @@ namespace InterLayer.DdrLoaderAsync.Repositories.Common
 
         public Task<RegionInfo> GetModel(int id)
         {
-            // Only top-level regions are searched here, so a child region's id returns null even
-            // though LoadList includes it.
-            foreach (DataBaseRegion dataBaseRegion in IntLayer.DbRegions)
+            // Top-level regions and their direct child regions are searched, as LoadList includes
+            // both.
+            foreach (DataBaseRegion dataBaseRegion in IntLayer.DbRegions.Union(IntLayer.DbRegions.SelectMany(r => r.ChildRegions)))
             {
                 if (dataBaseRegion.Id == id)
                 {
