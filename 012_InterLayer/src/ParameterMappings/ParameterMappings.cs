@@ -104,8 +104,15 @@ namespace InterLayer.ParameterMappings
             {
                var structure = IntLayer.StructureParameters.GetById(spid);
                var measurement = IntLayer.MeasurementParameters.GetById(mpid);
-               // Unlike the XML loader, parameters not found by GetById are stored as null, not
-               // reported.
+               // As in the XML loader, rows whose parameters are not found by GetById are skipped
+               // and reported.
+               if (structure == null || measurement == null)
+               {
+                  string message = $"Structure Parameter ID::{spid} or Measurement Parameter ID::{mpid} not found in {nameof(ParameterMappings)} => {nameof(LoadFromSqLite)}";
+                  IntLayer.AddToStartUpErrorList(message);
+                  ExceptionHandler.Logger.IonLogger.Warning(message);
+                  continue;
+               }
                mapping = new ParameterMapping(id, name, caption, structure, measurement);
                Add(mapping);
             }
