@@ -336,13 +336,13 @@ namespace Reports.TALVATEC.IEC_HD_60364_6
       WizardParameter wizardParameter32 = wizardParameters.GetById(263);
       WizardParameter wizardParameter33 = wizardParameters.GetById(264);
       // Parameter 70 uses the same "a/b" layout as fillWizardRowDataWithAddParam. When column 264
-      // exists but is empty, the text comes from columns 263 and 264 alone, so 263 = "B16" gives
-      // "B16/". Otherwise the value-20 entries of list2 are added with "263/" or "--/" as the
+      // holds a value, the text comes from columns 263 and 264 alone, so 263 = "B16" and 264 = "X"
+      // gives "B16/X". Otherwise the value-20 entries of list2 are added with "263/" or "--/" as the
       // added text, and the value of 264 is not used. Unlike parameters 68, 69 and 71, the cell is
       // not checked for emptiness first.
       if (row.Table.Columns.Contains(wizardParameter33.Id.ToString()))
       {
-        if (string.IsNullOrEmpty(row[wizardParameter33.Id.ToString()]?.ToString()))
+        if (!string.IsNullOrEmpty(row[wizardParameter33.Id.ToString()]?.ToString()))
         {
           if (row.Table.Columns.Contains(wizardParameter32.Id.ToString()))
           {
