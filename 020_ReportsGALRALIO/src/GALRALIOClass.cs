@@ -277,7 +277,7 @@ namespace Reports.GALRALIO
                                                     if (referenceWizardParameter.DataBaseAttributeId != null)
                                                     {
                                                         SimpleNode simplNode = pv.ParameterDefinition.Values.GetByName(pv.Value.ToString());
-                                                        foreach (ReferenceWizardData f in refWdata.Where(f => f.DataBaseAttributeId.Value == simplNode?.Id))
+                                                        foreach (ReferenceWizardData f in refWdata.Where(f => f.DataBaseAttributeId != null && f.DataBaseAttributeId.Value == simplNode?.Id))
                                                         {
                                                             if (f != null)
                                                             {
