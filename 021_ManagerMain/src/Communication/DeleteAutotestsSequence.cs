@@ -89,8 +89,10 @@ namespace Manager.Main.Communication
 						step.StepState = StepState.FinishedOK;
 					}
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					MLogger.WriteError(ex.Message, writeToStatus: true);
+					step.StepState = StepState.FinishedFailed;
 		        }
 			}
             return step.StepState;
