@@ -187,7 +187,7 @@ namespace Manager.Main.Communication
                 // Subject and body go through Uri.EscapeDataString so that spaces, newlines and
                 // any '&' or '?' in the link survive inside the mailto query. The default mail
                 // client only opens a draft.
-                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo($"mailto:support@instrument-maker.example?subject={Uri.EscapeDataString("Log files from instrument")}&body={Uri.EscapeDataString(mailMsg)}"));
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo($"mailto:support@instrument-maker.example?subject={Uri.EscapeDataString("Log files from instrument")}&body={Uri.EscapeDataString(mailMsg)}") { UseShellExecute = true });
 				step.StepState = StepState.FinishedOK;
             } 
 			else
