@@ -98,11 +98,13 @@ namespace Manager.Main.Communication
                 // full scan below starts immediately.
                 if (ports.Any(x => x.Name == con.Name))
                 {
-                    result = IsInstrumentOnline(con);
+                    result = IsInstrumentOnline(con, cancellationToken);
                 }
 
-                if (result.IsSuccess)
+                if (result.IsSuccess && result.Value == InstrumentState.Online)
                     return result;
+                if (result.IsSuccess && result.Value == InstrumentState.NotCompatible)
+                    return Result.Fail(new Error.InstrumentNotCompatible());
 
                 // Better to sort from highest to lowest, otherwise prolificUSB cable doesn't respond
                 // source http://www.hobbytronics.co.uk/prolific-pl2303-driver-flaw
@@ -115,12 +117,14 @@ namespace Manager.Main.Communication
                     {
                         // The same connection object is mutated on each attempt, so on success it
                         // holds the working port and speed.
+                        if (cancellationToken.IsCancellationRequested)
+                            return Result.Fail(new Error(Messages.DownloadCanceled, -1));
                         con.Speed = speed;
                         con.Name = port.Name;
                         try
                         {
                             MLogger.WriteTrace($"{speed}  {con.Name}");
-                            result = IsInstrumentOnline(con);
+                            result = IsInstrumentOnline(con, cancellationToken);
                             if (result.IsSuccess)
                             {
                                 if (result.Value == InstrumentState.Online)
@@ -226,6 +230,7 @@ namespace Manager.Main.Communication
         {
             var ports = MSerialPorts.GetSerialPortNames();
             var con = LoadConnection() as SerialPhyConnection;
+            con.Speed = speed;
             foreach (var port in ports)
             {
                 con.Name = port;
