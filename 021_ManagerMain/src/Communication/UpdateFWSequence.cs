@@ -131,6 +131,7 @@ namespace Manager.Main.Communication
             }
 
 
+            bool downloadCancelled = false;
             currentDownload = latestUpdate.Download;
             currentDownload.DownloadProgressChange += (sender, e) =>
             {
@@ -139,14 +140,17 @@ namespace Manager.Main.Communication
             currentDownload.DownloadFinished += (sender, e) =>
             {
                 if (e.WasCancelled)
+                {
+                    downloadCancelled = true;
                     step.StepState = StepState.Cancelled;
+                }
                 autoResetEvent.Set();
             };
 
             currentDownload.Start(tempPath);
             autoResetEvent.WaitOne();
 
-            step.StepState = StepState.FinishedOK;
+            step.StepState = downloadCancelled ? StepState.Cancelled : StepState.FinishedOK;
 
             return step.StepState;
         }
