@@ -79,8 +79,8 @@ namespace Manager.Main.Communication
       {
         tempDir = MFile.CreateTemporaryDirectory();
 
-        // An extraction error is logged and not rethrown. Repacking continues with whatever was
-        // written so far.
+        // An extraction error is logged and rethrown, so the step fails and nothing is repacked
+        // or uploaded.
         try
         {
           using (ZipArchive archive = ZipFile.OpenRead(DatasourceTV.FileArchiveInfo.FileInfo.FullName))
@@ -128,6 +128,7 @@ namespace Manager.Main.Communication
         catch (Exception ex)
         {
           MLogger.WriteError("Error while extracting the file " + DatasourceTV.FileArchiveInfo.FileInfo.Name, ex);
+          throw;
         }
 
         // Only top-level folders are examined. Root files and everything under
