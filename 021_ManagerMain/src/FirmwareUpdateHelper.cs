@@ -20,8 +20,8 @@ namespace Manager.Main
         private static string flashMePath;
 
         /// <summary>
-        /// If a folder cannot be made, its path falls back to the temp root, so none of the paths
-        /// is null after this runs.
+        /// If the download or release notes folder cannot be made, its path falls back to the temp
+        /// root; the flash_me path always stays a subfolder, so none of the paths is null after this runs.
         /// </summary>
         static FirmwareUpdateHelper()
         {
@@ -47,7 +47,7 @@ namespace Manager.Main
                 flashMePath = Path.Combine(downloadPath, "flash_me");
                 if (!Directory.Exists(flashMePath)) Directory.CreateDirectory(flashMePath);
             }
-            catch { flashMePath = Path.GetTempPath(); }
+            catch { flashMePath = Path.Combine(downloadPath, "flash_me"); }
         }
         public static bool TryStartingUpdateUpload(IUpdateInfo update)
         {
