@@ -78,7 +78,7 @@ namespace Manager.Main.Rss
 
         public string ToHtml(string value, string attributeValue)
         {
-            if (HasAttribute) return string.Format(StartTag + value + EndTag, attributeValue);
+            if (HasAttribute) return string.Format(StartTag, attributeValue) + value + string.Format(EndTag, attributeValue);
             else return StartTag + value + EndTag;
         }
         /// <summary>
