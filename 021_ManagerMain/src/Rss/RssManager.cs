@@ -85,6 +85,8 @@ namespace Manager.Main.Rss
             //Usage: sync.WaitOne() -- waits for notification from the other thread.
             syncEvent.WaitOne();
 
+            // Released by the news loader while no marketing links are loaded: nothing to read.
+            if (_links == null) return;
             // With no feeds listed, this returns without raising RssParseCompleted.
             if (!_links.RssFeeds.Any()) return;
             RssChannel channel = new RssChannel();
