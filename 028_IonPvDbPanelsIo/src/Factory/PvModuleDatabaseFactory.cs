@@ -7,6 +7,7 @@ public static class PvModuleDatabaseFactory
 {
 	public static readonly Dictionary<string, IPvModuleDatabase> Cache = new Dictionary<string, IPvModuleDatabase>();
 	private static MigrationUtility? _migrationUtility;
+	private static readonly HashSet<string> _migratedFiles = new HashSet<string>();
 
 	public static void ClearCache() => Cache.Clear();
 
@@ -20,10 +21,9 @@ public static class PvModuleDatabaseFactory
 		}
 
 		var db = new UserPvModuleDatabase(filePathName, password, shouldCreateIfNotExisting);
-		// A migration runs only on the first call after start-up, for whichever file comes first;
-		// later user files are not migrated.
+		// A migration runs on the first call after start-up for each user file.
 		var migrationUtility = new MigrationUtility(filePathName, password);
-		if (_migrationUtility == null)
+		if (_migratedFiles.Add(filePathName))
 		{
 			_migrationUtility = new MigrationUtility(filePathName, password);
 			migrationUtility.Migrate();
