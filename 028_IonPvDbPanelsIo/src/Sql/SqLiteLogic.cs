@@ -139,7 +139,8 @@ namespace Ion.PvDb.PanelsIo.Sql
                 var tables = GetDataTable("select NAME from SQLITE_MASTER where type='table' order by NAME;");
                 foreach (DataRow table in tables.Rows)
                 {
-                    ClearTable(table["NAME"].ToString());
+                    if (!ClearTable(table["NAME"].ToString()))
+                        return false;
                 }
                 return true;
             }
