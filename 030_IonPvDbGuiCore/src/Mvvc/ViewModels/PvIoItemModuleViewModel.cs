@@ -367,7 +367,8 @@ public class PvIoItemModuleViewModel : ValidationViewModelBase
                     // rounded to _betaLength, the length of the last typed beta text, and not to a
                     // fixed number of decimal places.
                     _betaRelative = Math.Round(_pvIoModule.VoltageCoefficient.Value.Value * 100 /
-                                               _pvIoModule.Voc.Value.Value, _betaLength);
+                                               _pvIoModule.Voc.Value.Value,
+                                               _betaLength == 0 || _betaLength > precision ? precision : _betaLength);
 
                     if (Math.Abs(_betaRelative.Value) > generalTolerance)
                         AddError(Translation.Validation_RelativeValueAlphaOutOfLimit ?? "", "Beta");
@@ -459,10 +460,11 @@ public class PvIoItemModuleViewModel : ValidationViewModelBase
                     // The current coefficient is stored in A/°C, so 1000 * it / (Isc * 10) is the
                     // same as 100 * it / Isc, a percentage of Isc. For example, 0.0045 A/°C with
                     // Isc 9 A gives 0.05 %/°C.
-                    var alphaRelative = Math.Round(1000 * _pvIoModule.CurrentCoefficient.Value.Value /
-                                                   (_pvIoModule.Isc.Value.Value * 10), _alphaLength);
+                    _alphaRelative = Math.Round(1000 * _pvIoModule.CurrentCoefficient.Value.Value /
+                                                (_pvIoModule.Isc.Value.Value * 10),
+                                                _alphaLength == 0 || _alphaLength > 9 ? 9 : _alphaLength);
 
-                    if (alphaRelative > generalTolerance)
+                    if (_alphaRelative > generalTolerance)
                         AddError(Translation.Validation_RelativeValueAlphaOutOfLimit ?? "", "Alpha");
                     else
                         ClearError(Translation.Validation_RelativeValueAlphaOutOfLimit ?? "", "Alpha");
