@@ -166,10 +166,12 @@ public class PvIoModuleViewModel : ViewModelBase, IDisposable
         if (PvIoItemModuleViewModel is null) return;
 
         var savePvIoModuleEvent = new SavePvIoModuleEvent(PvIoItemModuleViewModel.GetPvIoModule());
+        HasDbErrorSavingError = false;
         _eventHub.Publish(savePvIoModuleEvent);
 
-        // The dirty flag is cleared right after publishing, whatever the save's outcome.
-        PvIoItemModuleViewModel.IsDirty = false;
+        // The dirty flag is cleared only when the save raised no database error.
+        if (!HasDbErrorSavingError)
+            PvIoItemModuleViewModel.IsDirty = false;
     }
 
     /// <summary>
