@@ -29,8 +29,8 @@ namespace Ion.PvDbGui.Core.Mvvc.Views
             abSubscriptor.Subscribe(AlertBox, 3500);
 
             // Added after InitializeComponent, so it runs after Shell_Closing. It publishes
-            // whether or not that handler cancelled the close.
-            Closing += (_, args) => eventHub.Publish(new AppClosingEvent());
+            // only when that handler did not cancel the close.
+            Closing += (_, args) => { if (!args.Cancel) eventHub.Publish(new AppClosingEvent()); };
         }
 
         private void AdjustSizeAndPosition()
@@ -85,7 +85,7 @@ namespace Ion.PvDbGui.Core.Mvvc.Views
                     // read on the next line.
                     ViewModel.PvListOfModulesViewModel.SaveToJsonFile(null);
                     if (ViewModel.PvListOfModulesViewModel.IsSavingCanceled) e.Cancel = true;
-                    ViewModel.OnClose();
+                    else ViewModel.OnClose();
                     break;
                 case Enums.Enums.ButtonSelected.No:
                     ViewModel.OnClose();
