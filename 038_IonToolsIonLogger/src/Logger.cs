@@ -27,6 +27,11 @@ namespace Ion.Tools.IonLogger
         /// dispose a second time.
         /// </summary>
         private bool _disposedValue;
+        /// <summary>
+        /// True only when CreateLogger built LoggerInstance, so Dispose(bool) leaves wrapped and
+        /// derived loggers to their owners.
+        /// </summary>
+        private bool _ownsLoggerInstance;
         #endregion
 
         #region Properties
@@ -139,8 +144,9 @@ namespace Ion.Tools.IonLogger
             // Must be assigned before the Information calls below, because they forward to
             // LoggerInstance.
             LoggerInstance = config.CreateLogger();
-            // The last logger built through this path becomes the global one. The ForContext
-            // methods and FlushAndClose act on whatever is global at call time.
+            _ownsLoggerInstance = true;
+            // The last logger built through this path becomes the global one. FlushAndClose
+            // acts on whatever is global at call time.
             Serilog.Log.Logger = LoggerInstance;
 
             // _loggerConfig may be null. In that case only the folder line is written.
@@ -217,8 +223,7 @@ namespace Ion.Tools.IonLogger
         public void FlushAndClose()
         {
             // Serilog's CloseAndFlush disposes the current global logger and replaces it with a
-            // silent one. This logger is affected only if it is the global one, and later
-            // ForContext calls derive from the silent logger.
+            // silent one. This logger is affected only if it is the global one.
             Serilog.Log.CloseAndFlush();
         }
         /// <summary>
@@ -226,8 +231,8 @@ namespace Ion.Tools.IonLogger
         /// </summary>
         public void DisposeLogger()
         {
-            // Flushes the global logger first, then disposes this instance. Dispose(true) calls
-            // CloseAndFlush again on whatever is global by then.
+            // Flushes the global logger first, then disposes this instance. Dispose(true) only
+            // releases a logger this instance built itself.
             FlushAndClose();
             Dispose();
         }
@@ -242,10 +247,13 @@ namespace Ion.Tools.IonLogger
             {
                 // Managed objects are touched only on an explicit Dispose. On the finalizer path
                 // they may already have been finalized.
-                if (disposing)
+                if (disposing && _ownsLoggerInstance)
                 {
-                    // The global flush runs before this instance's own sinks are disposed.
-                    Serilog.Log.CloseAndFlush();
+                    // The global flush runs only when this instance's own logger is the global one.
+                    if (ReferenceEquals(Serilog.Log.Logger, LoggerInstance))
+                    {
+                        Serilog.Log.CloseAndFlush();
+                    }
                     ((IDisposable)LoggerInstance).Dispose();
                 }
 
@@ -278,9 +286,9 @@ namespace Ion.Tools.IonLogger
         /// <returns></returns>
         public IIonLogger ForContext(ILogEventEnricher enricher)
         {
-            // Derives from the global Serilog.Log.Logger, not from LoggerInstance. The returned
+            // Derives from LoggerInstance, not from the global Serilog.Log.Logger. The returned
             // wrapper does not change the global logger.
-            return new Logger(Serilog.Log.Logger.ForContext(enricher));
+            return new Logger(LoggerInstance.ForContext(enricher));
         }
         /// <summary>
         /// ForContext()
@@ -289,9 +297,8 @@ namespace Ion.Tools.IonLogger
         /// <returns></returns>
         public IIonLogger ForContext(IEnumerable<ILogEventEnricher> enrichers)
         {
-            // Like the single-enricher overload, the result reflects whichever logger is global
-            // when it is called.
-            return new Logger(Serilog.Log.Logger.ForContext(enrichers));
+            // Like the single-enricher overload, the result derives from LoggerInstance.
+            return new Logger(LoggerInstance.ForContext(enrichers));
         }
         /// <summary>
         /// ForContext()
@@ -304,7 +311,7 @@ namespace Ion.Tools.IonLogger
         {
             // With destructureObjects true, Serilog captures the value's structure instead of its
             // ToString text.
-            return new Logger(Serilog.Log.Logger.ForContext(propertyName, value, destructureObjects));
+            return new Logger(LoggerInstance.ForContext(propertyName, value, destructureObjects));
         }
         /// <summary>
         /// ForContext()
@@ -313,8 +320,8 @@ namespace Ion.Tools.IonLogger
         /// <returns></returns>
         public IIonLogger ForContext<TSource>()
         {
-            // Serilog sets SourceContext to the full name of TSource on the derived global logger.
-            return new Logger(Serilog.Log.Logger.ForContext<TSource>());
+            // Serilog sets SourceContext to the full name of TSource on the derived logger.
+            return new Logger(LoggerInstance.ForContext<TSource>());
         }
         /// <summary>
         /// ForContext()
@@ -323,8 +330,8 @@ namespace Ion.Tools.IonLogger
         /// <returns></returns>
         public IIonLogger ForContext(Type source)
         {
-            // Serilog sets SourceContext to the full name of source on the derived global logger.
-            return new Logger(Serilog.Log.Logger.ForContext(source));
+            // Serilog sets SourceContext to the full name of source on the derived logger.
+            return new Logger(LoggerInstance.ForContext(source));
         }
         #endregion
 
