@@ -47,13 +47,15 @@ namespace Ion.Tools.Updates
         {
             if (other == null) return 1;
 
-            // Only the common prefix is compared: "1.2" and "1.2.5" compare equal.
-            int n = Math.Min(this.versions.Length, other.versions.Length);
+            // Missing trailing parts count as zero: "1.2" is older than "1.2.5" and equals "1.2.0".
+            int n = Math.Max(this.versions.Length, other.versions.Length);
 
             for (int i = 0; i < n; i++)
             {
-                if (this.versions[i] > other.versions[i]) return 1;
-                if (this.versions[i] < other.versions[i]) return -1;
+                uint mine = i < this.versions.Length ? this.versions[i] : 0u;
+                uint theirs = i < other.versions.Length ? other.versions[i] : 0u;
+                if (mine > theirs) return 1;
+                if (mine < theirs) return -1;
             }
 
             return 0;

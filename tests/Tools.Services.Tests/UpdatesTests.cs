@@ -94,6 +94,8 @@ public class UpdatesTests
         Assert.True(new VersionNumber("2.0.0").CompareTo(new VersionNumber("10.0")) < 0);
         Assert.True(new VersionNumber("1.2.3").CompareTo(new VersionNumber("1.2.4")) < 0);
         Assert.Equal(0, new VersionNumber("3.4.5").CompareTo(new VersionNumber(new uint[] { 3, 4, 5 })));
+        // A missing trailing part counts as zero, so a release that adds a patch number is newer.
+        Assert.True(new VersionNumber("1.2").CompareTo(new VersionNumber("1.2.5")) < 0);
         Assert.Throws<ArgumentException>(() => new VersionNumber("1..2"));
         Assert.Throws<ArgumentException>(() => new VersionNumber("1.-2"));
     }
