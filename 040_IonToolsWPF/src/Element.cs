@@ -134,14 +134,24 @@ namespace Ion.Tools.WPF
         /// </summary>
         private static void PropertyChangedCallback(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (d is FrameworkElement element && e.NewValue is ICommand command)
+            if (d is FrameworkElement element)
             {
-                // Each assignment adds a handler that keeps the old command, so replacing the
-                // command leaves earlier ones still running.
-                element.Loaded += (_, _) =>
+                // A single handler reads the current command, so replacing the command runs only
+                // the latest one and clearing it stops the handler.
+                element.Loaded -= Element_Loaded;
+
+                if (e.NewValue is ICommand)
                 {
-                    command.Execute(null);
-                };
+                    element.Loaded += Element_Loaded;
+                }
+            }
+        }
+
+        private static void Element_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (sender is DependencyObject element && GetLoadedCommand(element) is ICommand command)
+            {
+                command.Execute(null);
             }
         }
 
