@@ -238,8 +238,7 @@ namespace Ion.Tools.WPF
 					if (listBox.Items.Any() == true)
 					{
 						// With no items yet, setup waits for the first collection change; that
-						// handler is never removed after it runs, so each later change sets up
-						// again.
+						// handler removes itself after it runs.
 						InitializeSelectedChangedForDataSource(listBox.Items);
 					}
 					else
@@ -401,6 +400,7 @@ namespace Ion.Tools.WPF
 		{
 			if (sender is ItemCollection items)
 			{
+				((INotifyCollectionChanged)items).CollectionChanged -= OnBindingAttached;
 				InitializeSelectedChangedForDataSource(items);
 			}
 		}
@@ -743,7 +743,10 @@ namespace Ion.Tools.WPF
 						}
 
 
-						TranslateItem((FrameworkElement)listbox.ItemContainerGenerator.ContainerFromIndex(i), dragItemOffset, DURATION, Orientation.Vertical);
+						if (listbox.ItemContainerGenerator.ContainerFromIndex(i) is FrameworkElement container)
+						{
+							TranslateItem(container, dragItemOffset, DURATION, Orientation.Vertical);
+						}
 					}
 
 					//if we were inserted ahead of our current position, then the insert will appear 1 (height of drag element) off from where we would intuitively expect it to go
@@ -933,6 +936,8 @@ namespace Ion.Tools.WPF
 							//true if no dragging occured
 							bool dragAndDropAborted = DragInsertIndex == DragItemIndex;
 
+							List<UIElement> hiddenElements = GetSelectedFrameworkElements(list);
+
 							//unless the selected items are contiguous in the list
 							//and no dragging occurred
 							if (listOrderChanged == false || dragAndDropAborted == false)
@@ -944,7 +949,13 @@ namespace Ion.Tools.WPF
 								{
 									if (list.IndexOf(item) != DragInsertIndex)
 									{
+										int removedIndex = list.IndexOf(item);
 										list.Remove(item);
+										if (removedIndex < lastInsert)
+										{
+											DragInsertIndex--;
+											lastInsert--;
+										}
 										if (DragInsertIndex >= list.Count)
 										{
 											list.Add(item);
@@ -975,9 +986,9 @@ namespace Ion.Tools.WPF
 								collectionChanging = false;
 							}
 
-							// Shows again the containers hidden when the drag began; after the
-							// move the selection is empty, so this may find none.
-							GetSelectedFrameworkElements(list).ForEach(element =>
+							// Shows again the containers hidden when the drag began, gathered
+							// before the move cleared the selection.
+							hiddenElements.ForEach(element =>
 							{
 								element.Visibility = Visibility.Visible;
 							});
