@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Controls;
+using System.Windows.Media;
 
 namespace Ion.Tools.WPF
 {
@@ -78,14 +79,14 @@ namespace Ion.Tools.WPF
                 (e.Delta <= 0 && control.VerticalOffset >= control.ExtentHeight - control.ViewportHeight))
             {
                 // The preview is marked handled so this viewer does not act on it, and a fresh
-                // MouseWheel event is raised from it so it bubbles to the outer scroll area.
+                // MouseWheel event is raised on its parent so it bubbles to the outer scroll area.
                 e.Handled = true;
                 var eventArg = new MouseWheelEventArgs(e.MouseDevice, e.Timestamp, e.Delta)
                 {
                     RoutedEvent = UIElement.MouseWheelEvent,
                     Source = e.OriginalSource,
                 };
-                control.RaiseEvent(eventArg);
+                (VisualTreeHelper.GetParent(control) as UIElement)?.RaiseEvent(eventArg);
             }
         }
     }
