@@ -12,7 +12,7 @@ namespace Ion.Tools.WPF
     {
         /// <summary>
         /// Enables moving focus to the next control when Enter is pressed; setting it back to false
-        /// leaves the KeyDown handler attached.
+        /// detaches the KeyDown handler.
         /// </summary>
         public static readonly DependencyProperty FocusNextOnEnterProperty =
             DependencyProperty.RegisterAttached
@@ -25,11 +25,14 @@ namespace Ion.Tools.WPF
         private static void OnFocusNextOnEnterChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var textBox = d as System.Windows.Controls.TextBox;
-            if (textBox != null && (bool)e.NewValue)
+            if (textBox != null)
             {
-                // Each change to true adds another handler, so toggling true, false, true makes
-                // one Enter move focus twice.
-                textBox.KeyDown += FocustNextOnEnterChanged_TextBox_KeyDown;
+                // The handler is removed first so it is never attached more than once.
+                textBox.KeyDown -= FocustNextOnEnterChanged_TextBox_KeyDown;
+                if ((bool)e.NewValue)
+                {
+                    textBox.KeyDown += FocustNextOnEnterChanged_TextBox_KeyDown;
+                }
             }
         }
 
@@ -132,9 +135,9 @@ namespace Ion.Tools.WPF
                     return;
                 }
 
-                // Insertion is at the caret; any selected text that typing would replace is left
-                // in place here.
-                var text = textBox.Text.Insert(textBox.CaretIndex, e.Text);
+                // Typed text replaces any selected text, so the selection is removed before
+                // insertion.
+                var text = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.Text);
                 // When all text is selected the typed text replaces it, so only the new input is
                 // checked. An empty box counts as fully selected, so the first character is
                 // checked on its own.
@@ -172,7 +175,7 @@ namespace Ion.Tools.WPF
 
         private static void OnIsFilenamePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            // The value is a bool, so this only skips null; false still goes on to attach the
+            // The value is a bool, so this only skips null; false goes on to detach the
             // filter.
             if (string.IsNullOrEmpty(e.NewValue?.ToString()))
             {
@@ -182,7 +185,11 @@ namespace Ion.Tools.WPF
             var textBox = d as System.Windows.Controls.TextBox;
             if (textBox != null)
             {
-                textBox.PreviewTextInput += TextBox_PreviewTextInput;
+                textBox.PreviewTextInput -= TextBox_PreviewTextInput;
+                if (e.NewValue is true)
+                {
+                    textBox.PreviewTextInput += TextBox_PreviewTextInput;
+                }
             }
         }
 
@@ -252,8 +259,13 @@ namespace Ion.Tools.WPF
             var textBox = d as System.Windows.Controls.TextBox;
             if (textBox != null)
             {
-                textBox.PreviewTextInput += TextBox_IsCloudFilenameProperty_PreviewTextInput;
-                textBox.TextChanged += TextBox_IsCloudFilenameProperty_TextChanged;
+                textBox.PreviewTextInput -= TextBox_IsCloudFilenameProperty_PreviewTextInput;
+                textBox.TextChanged -= TextBox_IsCloudFilenameProperty_TextChanged;
+                if (e.NewValue is true)
+                {
+                    textBox.PreviewTextInput += TextBox_IsCloudFilenameProperty_PreviewTextInput;
+                    textBox.TextChanged += TextBox_IsCloudFilenameProperty_TextChanged;
+                }
             }
         }
 
