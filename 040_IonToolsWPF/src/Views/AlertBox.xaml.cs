@@ -121,10 +121,11 @@ public partial class AlertBox : UserControl, IDisposable
             switch (parameter)
             {
                 case Alert alert:
-                    // The alert must already have a timer entry, because the indexer throws for a
-                    // missing key.
-                    this.timersByAlert[alert].Stop();
-                    _ = this.timersByAlert.TryRemove(alert, out _);
+                    // The alert may not have a timer entry yet if its add handler has not run.
+                    if (this.timersByAlert.TryRemove(alert, out Timer? timer))
+                    {
+                        timer.Stop();
+                    }
                     this.Model.Remove(alert);
                     break;
             }
