@@ -93,6 +93,7 @@ public partial class ExceptionBox : UserControl, IExceptionHandler
             this.IsShowingDetails = false;
             if (this.isShowingException)
             {
+                this.autoCloseTimer.Stop();
                 this.autoCloseTimer.Start();
             }
         }
