@@ -442,12 +442,12 @@ namespace RenleMex
                 File.Copy(filePath, targetFilePath, true);
             }
         }
-        Task<Result> ICacheOperations.IsCloudAvailable()
+        async Task<Result> ICacheOperations.IsCloudAvailable()
         {
             EnsureInitialized();
             // Uses a shorter 5-second timeout, for a quick reachability check.
             using var cts = new CancellationTokenSource(TimeSpan.FromSeconds(5));
-            return _cloudService.IsAvailableAsync(cts.Token);
+            return await _cloudService.IsAvailableAsync(cts.Token);
         }
         async Task<Result<int>> ICacheOperations.GetLastVersionFromCloud(
             ICachedFile file,
