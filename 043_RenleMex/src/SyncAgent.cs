@@ -129,11 +129,15 @@ namespace RenleMex
                 worker.MaxConcurrentDownloads = options.MaxConcurrentDownloads;
                 worker.MaxConcurrentUploads = options.MaxConcurrentUploads;
 
-                // Every start waits the full start delay again.
-                timer.Interval = (double)options.StartDelayInMilliseconds;
-                timer.Start();
+                // Every start outside a run waits the full start delay again. A run in progress
+                // reschedules the timer itself when it ends.
+                if (Status != SyncAgentStatus.Working)
+                {
+                    timer.Interval = (double)options.StartDelayInMilliseconds;
+                    timer.Start();
 
-                Set(SyncAgentStatus.Idle);
+                    Set(SyncAgentStatus.Idle);
+                }
             }
         }
 
@@ -158,16 +162,28 @@ namespace RenleMex
             object sender,
             ElapsedEventArgs e)
         {
-            Set(SyncAgentStatus.Working);
+            CancellationToken token;
+
+            lock (syncObject)
+            {
+                // A stop or dispose that came before this run has already taken effect.
+                if (Status != SyncAgentStatus.Idle)
+                {
+                    return;
+                }
+
+                Set(SyncAgentStatus.Working);
+
+                // Kept in a field so that Stop and Dispose can cancel this run.
+                currentCancellationTokenSource = new CancellationTokenSource();
+                token = currentCancellationTokenSource.Token;
+            }
 
             try
             {
-                // Kept in a field so that Stop and Dispose can cancel this run.
-                currentCancellationTokenSource = new CancellationTokenSource();
-
                 worker.DoWork(
                     cacheOperations,
-                    currentCancellationTokenSource.Token);
+                    token);
             }
             catch (Exception ex)
             {
@@ -177,19 +193,22 @@ namespace RenleMex
             }
             finally
             {
-                Set(pendingStop ? SyncAgentStatus.Stopped : SyncAgentStatus.Idle);
-
-                // The run has already ended, so the source is disposed without cancelling.
-                ClearCancellationTokenSource(cancel: false);
-
-                if (!pendingStop)
+                lock (syncObject)
                 {
-                    timer.Interval = (double)options.ProcessingPeriodInMilliseconds;
-                    timer.Start();
-                }
+                    Set(pendingStop ? SyncAgentStatus.Stopped : SyncAgentStatus.Idle);
 
-                // Cleared after the stop has taken effect, so a later Start is allowed.
-                pendingStop = false;
+                    // The run has already ended, so the source is disposed without cancelling.
+                    ClearCancellationTokenSource(cancel: false);
+
+                    if (!pendingStop)
+                    {
+                        timer.Interval = (double)options.ProcessingPeriodInMilliseconds;
+                        timer.Start();
+                    }
+
+                    // Cleared after the stop has taken effect, so a later Start is allowed.
+                    pendingStop = false;
+                }
             }
         }
 
@@ -238,12 +257,21 @@ namespace RenleMex
         /// </summary>
         public void Dispose()
         {
-            timer.Stop();
-            timer.Dispose();
+            lock (syncObject)
+            {
+                // A run in progress then ends in Stopped and does not restart the timer.
+                if (Status == SyncAgentStatus.Working)
+                {
+                    pendingStop = true;
+                }
 
-            ClearCancellationTokenSource(cancel: true);
+                timer.Stop();
+                timer.Dispose();
 
-            Set(SyncAgentStatus.Stopped);
+                ClearCancellationTokenSource(cancel: true);
+
+                Set(SyncAgentStatus.Stopped);
+            }
         }
 
 
