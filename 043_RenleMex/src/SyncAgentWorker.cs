@@ -175,8 +175,8 @@ namespace RenleMex
 
             void AddPendingUpload(ICachedFile file)
             {
-                // A file whose last upload hit the storage quota is not queued for upload again
-                // until an upload of it ends with a different error.
+                // A file whose last upload hit the storage quota is left out of the next check
+                // only, and is queued for upload again on the check after it.
                 if (WorkerState.ShouldSkip(file))
                 {
                     return;
@@ -219,7 +219,7 @@ namespace RenleMex
                     {
                         var status = FileStatus.PendingUpload;
                         // Status -402 marks a storage quota failure; the file is then skipped on
-                        // later checks. Any other error clears the skip mark.
+                        // the next check. Any other error clears the skip mark.
                         if (result.HasError(error => error.Status == -402))
                         {
                             status = FileStatus.StorageQuotaExceeded;
@@ -391,11 +391,11 @@ namespace RenleMex
             }
 
             /// <summary>
-            /// Get if next upload should be skipped.
+            /// Get if next upload should be skipped; the skip mark is consumed.
             /// </summary>
             public static bool ShouldSkip(ICachedFile file)
             {
-                return filesToSkip.ContainsKey(file.Fullname);
+                return filesToSkip.TryRemove(file.Fullname, out _);
             }
         }
     }
