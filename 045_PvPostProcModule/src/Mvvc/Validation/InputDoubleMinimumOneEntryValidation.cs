@@ -45,7 +45,7 @@ namespace PvPostProcModule.Mvvc.Validation
             }
             else
             {
-                return double.TryParse(input.Replace(",", "."), NumberStyles.Any, CultureInfo.CurrentCulture, out double _) ? ValidationResult.ValidResult : new ValidationResult(false, "Invalid input");
+                return double.TryParse(input.Replace(",", "."), NumberStyles.Any, CultureInfo.InvariantCulture, out double value3) && value3 >= 1 ? ValidationResult.ValidResult : new ValidationResult(false, "Invalid input");
             }
         }
     }
