@@ -216,6 +216,13 @@ public class PvPostProcViewModel : ViewModelBase
         _progressDisptacher?.InvokeShutdown();
     }
 
+    private void RestoreShellAfterFailedOpen()
+    {
+        WindowSettingModel.IsPostProcShellEnabled = true;
+        WindowSettingModel.IsOpenPvDbExplorerButtonEnabled = true;
+        CloseLoadView();
+    }
+
     private async void OpenPvDbExplorer(object obj)
     {
         try
@@ -230,7 +237,7 @@ public class PvPostProcViewModel : ViewModelBase
 
             SetLoadingView();
             // The main shell stays disabled until a pipe message arrives and ClosePvDbExplorer
-            // re-enables it.
+            // re-enables it, or until the open fails.
             WindowSettingModel.IsPostProcShellEnabled = false;
             var pathToExe = _dbSettings.GetPvDbExplorerPath();
             try
@@ -238,6 +245,7 @@ public class PvPostProcViewModel : ViewModelBase
                 var processStarted = _pvDbProcessManager.StartThePvProcess(pathToExe);
                 if (processStarted is null)
                 {
+                    RestoreShellAfterFailedOpen();
                     HelperClass.ShowCustomMessageBox(Translation.MessageBox_ChrossThread, CustomMessageBoxType.Ok);
                     return;
                 }
@@ -248,6 +256,7 @@ public class PvPostProcViewModel : ViewModelBase
                 _namedPipeClient.SetOnReceivedAction(OnPvModuleReceiveFromPipeAction);
                 if (!connected)
                 {
+                    RestoreShellAfterFailedOpen();
                     HelperClass.ShowCustomMessageBox(Translation.MessageBox_ChrossThread, CustomMessageBoxType.Ok);
                     return;
                 }
@@ -257,6 +266,7 @@ public class PvPostProcViewModel : ViewModelBase
                 var dataSended = await _namedPipeClient.SendData(StcViewModel.GetPvModuleFromInputs());
                 if (!dataSended)
                 {
+                    RestoreShellAfterFailedOpen();
                     HelperClass.ShowCustomMessageBox(Translation.MessageBox_DataSendingError, CustomMessageBoxType.Ok);
                     return;
                 }
@@ -265,6 +275,8 @@ public class PvPostProcViewModel : ViewModelBase
             catch (Exception e)
             {
                 _logger.Error($"Pv link pipe exception: {e}");
+                RestoreShellAfterFailedOpen();
+                return;
             }
 
 
