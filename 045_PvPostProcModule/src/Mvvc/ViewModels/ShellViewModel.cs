@@ -652,6 +652,7 @@ public class ShellViewModel : BaseVM
     /// </summary>
     private async void OpenPvDbExplorer()
     {
+        var restoreShell = false;
         try
         {
             if (_pvDbProcessManager.PipeConnectedProcess != null)
@@ -663,9 +664,10 @@ public class ShellViewModel : BaseVM
 
             SetLoadingView();
 
-            // Disabled before the process starts; only ClosePvDbExplorer turns it back on, so the
-            // early returns below leave the shell disabled.
+            // Disabled before the process starts; ClosePvDbExplorer turns it back on, and the
+            // finally block does so when the module was not sent.
             IsPostProcShellEnabled = false;
+            restoreShell = true;
 
             var pvDbExplorerPath = _dbSettings.GetPvDbExplorerPath();
             // Throws when no IU curve was loaded, because InputStcControlViewModel is then null;
@@ -712,6 +714,8 @@ public class ShellViewModel : BaseVM
 
                     return;
                 }
+
+                restoreShell = false;
             }
             catch (Exception exp)
             {
@@ -728,6 +732,12 @@ public class ShellViewModel : BaseVM
         {
             // The loading window is closed on every path, including early returns and exceptions.
             CloseLoadView();
+
+            if (restoreShell)
+            {
+                IsPostProcShellEnabled = true;
+                IsOpenPvDbExplorerButtonEnabled = true;
+            }
         }
     }
 
@@ -846,7 +856,7 @@ public class ShellViewModel : BaseVM
             messageBox.ShowDialog();
             logger.Error("IUCurve Structure Id input is corrupted");
         }
-        else if (startOptions.DoesPanelExists && PanelData.IsStructureIdCorrupted)
+        else if (startOptions.DoesPanelExists && (PanelData == null || PanelData.IsStructureIdCorrupted))
         {
             if (_startOptions != null) _startOptions.DoesPanelExists = false;
 
@@ -864,7 +874,7 @@ public class ShellViewModel : BaseVM
             messageBox.ShowDialog();
             logger.Error("IUCurve Measurement Id input is corrupted");
         }
-        else if (startOptions.DoesPanelExists && PanelData.IsMeasIdCorrupted)
+        else if (startOptions.DoesPanelExists && PanelData is {IsMeasIdCorrupted: true})
         {
             if (_startOptions != null) _startOptions.DoesPanelExists = false;
 
