@@ -511,7 +511,7 @@ namespace PvPostProcModule.Mvvc.ViewModels
                 {
                     if (_alphaState == Enums.UnitState.Absolute)
                     {
-                        if (!double.IsNaN((double)StcData.IuCurveData.PvModule.CurrentCoefficient.Value))
+                        if (StcData.IuCurveData.PvModule.CurrentCoefficient.Value != null && !double.IsNaN((double)StcData.IuCurveData.PvModule.CurrentCoefficient.Value))
                         {
                             // The module's current coefficient is held in A/°C, and the field
                             // shows mA/°C, so the value is multiplied by 1000. For example, 0.005
@@ -523,7 +523,7 @@ namespace PvPostProcModule.Mvvc.ViewModels
                     }
                     else
                     { 
-                        if (!double.IsNaN((double)StcData.IuCurveData.PvModule.CurrentCoefficient.Value))
+                        if (StcData.IuCurveData.PvModule.CurrentCoefficient.Value != null && !double.IsNaN((double)StcData.IuCurveData.PvModule.CurrentCoefficient.Value))
                         {
                             // The default relative alpha uses the module coefficient, which is
                             // held in A/°C, so it is scaled by 1000 to mA/°C before dividing by
@@ -647,7 +647,7 @@ namespace PvPostProcModule.Mvvc.ViewModels
                 {
                     if (_betaState == Enums.UnitState.Absolute)
                     {
-                        if (!double.IsNaN((double)StcData.IuCurveData.PvModule.VoltageCoefficient.Value))
+                        if (StcData.IuCurveData.PvModule.VoltageCoefficient.Value != null && !double.IsNaN((double)StcData.IuCurveData.PvModule.VoltageCoefficient.Value))
                         {
                             value = StcData.IuCurveData.PvModule.VoltageCoefficient.Value.ToElsalixString();
                         }
@@ -656,7 +656,7 @@ namespace PvPostProcModule.Mvvc.ViewModels
                     }
                     else
                     {
-                        if (!double.IsNaN((double)StcData.IuCurveData.PvModule.VoltageCoefficient.Value))
+                        if (StcData.IuCurveData.PvModule.VoltageCoefficient.Value != null && !double.IsNaN((double)StcData.IuCurveData.PvModule.VoltageCoefficient.Value))
                         {
                             // The default relative beta is the module's voltage coefficient, in
                             // V/°C, times 100 divided by Voc.
@@ -771,7 +771,7 @@ namespace PvPostProcModule.Mvvc.ViewModels
                 // An empty entry restores the database power coefficient, or 0.
                 if (value == string.Empty)
                 {
-                    if (!double.IsNaN((double)StcData.IuCurveData.PvModule.PowerCoefficient.Value))
+                    if (StcData.IuCurveData.PvModule.PowerCoefficient.Value != null && !double.IsNaN((double)StcData.IuCurveData.PvModule.PowerCoefficient.Value))
                     {
                         value = StcData.IuCurveData.PvModule.PowerCoefficient.Value.ToElsalixString();
                     }
@@ -851,7 +851,7 @@ namespace PvPostProcModule.Mvvc.ViewModels
                     }
                     else
                     {
-                        if (!double.IsNaN((double)StcData.IuCurveData.PvModule.SerialResistance.Value))
+                        if (StcData.IuCurveData.PvModule.SerialResistance.Value != null && !double.IsNaN((double)StcData.IuCurveData.PvModule.SerialResistance.Value))
                         {
                             value = StcData.IuCurveData.PvModule.SerialResistance.Value.ToElsalixString(2);
                         }
@@ -932,7 +932,7 @@ namespace PvPostProcModule.Mvvc.ViewModels
                 // An empty entry restores the database bifaciality factor, or 0.
                 if (value == string.Empty)
                 {
-                    if (!double.IsNaN((double)StcData.IuCurveData.PvModule.BifacialityFactor.Value!))
+                    if (StcData.IuCurveData.PvModule.BifacialityFactor.Value != null && !double.IsNaN((double)StcData.IuCurveData.PvModule.BifacialityFactor.Value!))
                     {
                         value = StcData.IuCurveData.PvModule.BifacialityFactor.Value.ToElsalixString();
                     }
