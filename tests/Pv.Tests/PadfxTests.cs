@@ -9,7 +9,9 @@ using Ion.Sdk.Idi;
 using Ion.Sdk.Legacy.aPatImport;
 using Ion.Tools.IonLogger;
 using Ion.Tools.IonLogger.Config;
+using Ion.Tools.Results;
 using PvPostProcModule.Models.Core;
+using PvPostProcModule.Models.PadfxDataModels;
 using PvPostProcModule.Models.StcModels;
 using PvPostProcModule.Services.PadfxHandling;
 using PvPostProcModule.Services.ServiceStc;
@@ -24,9 +26,10 @@ namespace Pv.Tests
     {
         /// <summary>
         /// Project → Array 1 → String 1 (written child first) with one IU-curve measurement on String 1: a string of
-        /// 10 SW300 modules, 50 points of I = 7.84·(1 − e^((U − 380)/19)) from 0 V to 380 V.
+        /// 10 SW300 modules, 50 points of I = 7.84·(1 − e^((U − 380)/19)) from 0 V to 380 V, the cell temperature
+        /// correction as given.
         /// </summary>
-        private static string WriteProject()
+        private static string WriteProject(string tCellCorrection = "2 degC")
         {
             var points = new XElement("Points");
             for (var i = 0; i < 50; i++)
@@ -46,7 +49,7 @@ namespace Pv.Tests
                     Entry("MeasurementParameter", 1, "05.03.2024 14:07:09"),
                     new XElement("MeasurementParameter", new XAttribute("Id", 32), module),
                     Entry("MeasurementParameter", 45, "100 W/m2"), Entry("MeasurementParameter", 49, "10"),
-                    Entry("MeasurementParameter", 50, "1"), Entry("MeasurementParameter", 455, "2 degC")),
+                    Entry("MeasurementParameter", 50, "1"), Entry("MeasurementParameter", 455, tCellCorrection)),
                 new XElement("MeasurementResults",
                     Entry("MeasurementResult", 73, "380 V"), Entry("MeasurementResult", 74, "7.84 A"), Entry("MeasurementResult", 75, "310 V"),
                     Entry("MeasurementResult", 76, "7740 mA"), Entry("MeasurementResult", 77, "2.4 kW"), Entry("MeasurementResult", 67, "870 W/m2"),
@@ -93,18 +96,26 @@ namespace Pv.Tests
             Assert.Equal("M-IU", Assert.Single(all[2].AllMeasurements).Guid);
         }
 
-        [Fact]
-        public async Task Loading_path_reads_the_iu_curve_and_the_stc_conversion_computes_from_it()
+        /// <summary>
+        /// The project's IU curve through the post-processing's loading path.
+        /// </summary>
+        private static async Task<Result<PadfxData>> Load(string projectFile)
         {
             // The host's part: the unit prefixes come from the data definitions shipped with 012.
             AppConfigInstance.XmlAppConfig = new XmlAppConfig { BaseStructuresFolder = Path.Combine(AppContext.BaseDirectory, "InterLayerData", "Definitions") };
             IntLayer.LoadFromXml();
             DataProviderAsync.Default = InterLayerDataCacheProviderAsync.Instance;
-            var entry = new EntryData { FileInfo = new FileInfo(WriteProject()), StructureObjectIuCurveId = "SO-3", MeasurementIuCurveId = "M-IU" };
+            var entry = new EntryData { FileInfo = new FileInfo(projectFile), StructureObjectIuCurveId = "SO-3", MeasurementIuCurveId = "M-IU" };
             var handler = new PadfxHandler();
 
             Assert.True(handler.SetCurrentPadfx(entry, Logger.Create(IonLoggerConfig.CreateEmptyConfig("Pv.Tests"))));
-            var padfx = await handler.LoadCurrentPadfxAsync();
+            return await handler.LoadCurrentPadfxAsync();
+        }
+
+        [Fact]
+        public async Task Loading_path_reads_the_iu_curve_and_the_stc_conversion_computes_from_it()
+        {
+            var padfx = await Load(WriteProject());
 
             Assert.True(padfx.IsSuccess);
             var iuCurve = padfx.Value.IuCurve;
@@ -125,6 +136,15 @@ namespace Pv.Tests
                 (used.Irradiance, used.ModuleTemp, used.AlfaAbs, used.BetaAbs, used.Bf, used.Rs, used.NumberOfModules, used.NumberOfStrings));
             Assert.Equal(0.805585392, iuCurve.MeasurementData.Ff, 9);
             Assert.Equal(8.910345, stcData.ChartStc.StcDataList.IList[1], 6);
+        }
+
+        [Fact]
+        public async Task A_cell_temperature_correction_with_decimals_is_read_as_whole_degrees()
+        {
+            var padfx = await Load(WriteProject("2.5 degC"));
+
+            Assert.True(padfx.IsSuccess);
+            Assert.Equal(2, padfx.Value.IuCurve.MeasurementConditions.TCellCorrection);
         }
     }
 }

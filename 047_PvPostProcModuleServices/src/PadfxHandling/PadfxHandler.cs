@@ -138,7 +138,7 @@ public class PadfxHandler : IPadfxHandler
         {
             MeasurementInfo = GetMeasurementInfo(panelSo, panelMo, conditions),
             MeasurementConditions = GetMeasurementConditions(conditions),
-            MeasurementData = GetMeasurementDataPanel(results, modules!)
+            MeasurementData = GetMeasurementDataPanel(results, modules ?? conditions)
         };
     }
 
@@ -410,11 +410,12 @@ public class PadfxHandler : IPadfxHandler
         if (values[0] == "Off")
             return 0;
         // A bare number, or one in degC or gradC, is taken without prefix scaling; a non-integer
-        // text throws and is caught by the caller's handler.
+        // bare number throws and is caught by the caller's handler, a temperature is truncated, so
+        // "2.5 degC" gives 2.
         if (values.Length == 1)
             return Convert.ToInt32(values[0], CultureInfo.InvariantCulture);
         if (values[1] is "degC" or "gradC")
-            return Convert.ToInt32(values[0], CultureInfo.InvariantCulture);
+            return (int)Convert.ToDouble(values[0], CultureInfo.InvariantCulture);
         if (values[0] != "Off")
             return (int)(Convert.ToInt32(values[0], CultureInfo.InvariantCulture)
                          * parameters.SingleOrDefault(p => p.BaseId == id)!.Value.GetUnitPrefixInfo().Factor);
