@@ -104,10 +104,8 @@ public class ProjectFileRepo : IProjectFileRepo
                 _panelData.IsStructureIdCorrupted = true;
         }
 
-        if (_strObjectIuCurve is not null)
-            _meas = _strObjectIuCurve.AllMeasurements.SingleOrDefault(a => a.Guid == _currentFile.MeasurementIuCurveId);
-        if (_strObjectPanel is not null)
-            _measPanel = _strObjectPanel.AllMeasurements.SingleOrDefault(a => a.Guid == _currentFile.MeasurementPanelId);
+        _meas = _strObjectIuCurve?.AllMeasurements.SingleOrDefault(a => a.Guid == _currentFile.MeasurementIuCurveId);
+        _measPanel = _strObjectPanel?.AllMeasurements.SingleOrDefault(a => a.Guid == _currentFile.MeasurementPanelId);
 
         if (_currentFile is not null)
         {
@@ -146,9 +144,9 @@ public class ProjectFileRepo : IProjectFileRepo
                 _instrument = _meas.Instruments.ToList();
 
                 
-                // If there are no results, the results list keeps whatever it held before, and
-                // IuCurveResultsToValue returns NaN only when the list is still null.
-                if (_meas.HasResults) _measurementIuCurveResults = _meas.Results.ToList();
+                // If there are no results, the results list is emptied, and
+                // IuCurveResultsToValue then returns NaN.
+                _measurementIuCurveResults = _meas.HasResults ? _meas.Results.ToList() : new List<MeasurementResult>();
                 _measurementIuCurveParameters = _meas.Parameters.ToList();
                 
                 _measurementGraphs = _meas.Graphs.ToList(); 
@@ -340,10 +338,11 @@ public class ProjectFileRepo : IProjectFileRepo
                     if (!String.IsNullOrEmpty(uMeasString)) u = uMeasString.Split(" ");
                     if (!String.IsNullOrEmpty(iMeasString)) istring = iMeasString.Split(" ");
 
-                    // The unit is taken from the voltage text only, and its factor scales both the
-                    // voltage and the current of the same point.
+                    // The voltage and the current of the same point are each scaled by the factor
+                    // of their own unit.
                     var unit = u?[1];
                     var graphUnitFactor = GetUnitFactor(unit);
+                    var currentUnitFactor = GetUnitFactor(istring is { Length: > 1 } ? istring[1] : null);
 
                     // A point that cannot be parsed is stored as 0 rather than dropped, so the
                     // three lists stay the same length and uMeas[i], iMeas[i] and pCal[i] refer to
@@ -354,7 +353,7 @@ public class ProjectFileRepo : IProjectFileRepo
                         uMeas.Add(0);
 
                     if (istring is not null && Double.TryParse(istring[0], NumberStyles.Any, CultureInfo.InvariantCulture, out var iMe))
-                        iMeas.Add(iMe * graphUnitFactor);
+                        iMeas.Add(iMe * currentUnitFactor);
                     else
                         iMeas.Add(0);
 
@@ -489,7 +488,7 @@ public class ProjectFileRepo : IProjectFileRepo
                              _measurementIuCurveParameters.SingleOrDefault(a => a.BaseId == id)!.Value!.GetUnitPrefixInfo()!.Factor);
         }
 
-        return Convert.ToInt32(value[0], CultureInfo.InvariantCulture);
+        return (int)Convert.ToDouble(value[0], CultureInfo.InvariantCulture);
     }
 
     private double PanelResultsToValue(int id)
@@ -515,7 +514,7 @@ public class ProjectFileRepo : IProjectFileRepo
 
     private double PanelParametersModuleToDblValue(int id)
     {
-        var value = _measurementPanelParametersModule.SingleOrDefault(a => a.BaseId == id)?.Value?.GetText()
+        var value = _measurementPanelParametersModule?.SingleOrDefault(a => a.BaseId == id)?.Value?.GetText()
             .Split(new[] { " " }, StringSplitOptions.None);
 
         if (value is not null)
@@ -551,7 +550,7 @@ public class ProjectFileRepo : IProjectFileRepo
                              _measurementPanelParameters.SingleOrDefault(a => a.BaseId == id)!.Value!.GetUnitPrefixInfo()!.Factor);
         }
 
-        // Unlike the IU curve variant, a temperature value here is parsed as a double and
+        // As in the IU curve variant, a temperature value here is parsed as a double and
         // truncated, so "25.7 degC" gives 25.
         return (int)Convert.ToDouble(value[0], CultureInfo.InvariantCulture);
     }
