@@ -171,7 +171,7 @@ namespace PvPostProcModule.Services.ServicePower
 
             if (uOCAlpha == null) return double.NaN;
 
-            return (double)(uOCAlpha - v1);
+            return (double)(uOCAlpha + v1);
         }
 
 
