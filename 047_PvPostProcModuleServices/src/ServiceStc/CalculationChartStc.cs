@@ -47,7 +47,10 @@ namespace PvPostProcModule.Services.ServiceStc
                     double RsNom = GetRsNom((double)Bnom, Anom);
                     // Min() and Max() in GetInterpolatedMeasData throw if the measured voltage
                     // list is empty.
-                    _stcData.ChartStc.InterpolatedMeasDataList = GetInterpolatedMeasData(_stcData.IuCurveData.MeasurementData.MeasDataList);
+                    if (_stcData.IuCurveData.MeasurementData.MeasDataList.IList.Count > 1)
+                    {
+                        _stcData.ChartStc.InterpolatedMeasDataList = GetInterpolatedMeasData(_stcData.IuCurveData.MeasurementData.MeasDataList);
+                    }
                     _stcData.ChartStc.StcDataList = GetStcData(_stcData.IuCurveData.MeasurementData.MeasDataList.UList, _stcData.IuCurveData.MeasurementData.MeasDataList.IList);
                     // Linear interpolation and the maximum-power lookup need at least two points.
                     // Max() would also throw on an empty list.
