@@ -299,9 +299,9 @@ public static class CalculationStc
     /// <returns>A double.</returns>
     private static double GetB(double roc)
     {
-        var denominator = _stcData.IuCurveData.MeasurementData.UmppMPerModule - _stcData.IuCurveData.MeasurementData.UocMPerModule + _stcData.IuCurveData.MeasurementData.ImppM * roc;
-        var division = _stcData.IuCurveData.MeasurementData.ImppM / _stcData.IuCurveData.MeasurementData.IscMPerString;
-        var linePart = 1 - _stcData.IuCurveData.MeasurementData.ImppM / _stcData.IuCurveData.MeasurementData.IscMPerString;
+        var denominator = _stcData.IuCurveData.MeasurementData.UmppMPerModule - _stcData.IuCurveData.MeasurementData.UocMPerModule + _stcData.IuCurveData.MeasurementData.ImppMPerString * roc;
+        var division = _stcData.IuCurveData.MeasurementData.ImppMPerString / _stcData.IuCurveData.MeasurementData.IscMPerString;
+        var linePart = 1 - _stcData.IuCurveData.MeasurementData.ImppMPerString / _stcData.IuCurveData.MeasurementData.IscMPerString;
 
         // When Impp is at or above Isc per string, the log term is dropped instead of becoming
         // NaN.
