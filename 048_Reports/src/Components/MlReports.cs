@@ -157,9 +157,13 @@ namespace Reports.Components
                         {
                             XElement xReport = new XElement("Report");
                             xReport.SetElementValue("Id", cre.TemplateEnumId);
-                            // A certificate lookup that returns null makes the caption read throw,
-                            // which aborts the whole index rather than skipping the file.
+                            // A template whose id has no matching certificate is skipped, as the
+                            // loader does.
                             var cert = IntLayer.Certificates.GetById(int.Parse(cre.TemplateEnumId));
+                            if (cert == null)
+                            {
+                                continue;
+                            }
                             xReport.SetElementValue("Name", cert.Caption ?? "");
                             xReport.SetElementValue("Culture", cre.TemplateLanguage);
                             xReport.SetElementValue("File", new FileInfo(file).Name);
