@@ -269,7 +269,7 @@ namespace Reports.Helper
 
                             }
                         }
-                        else if (editor.GetType().Equals(typeof(bool)) && content.ToString().Equals(bool.TrueString))
+                        else if (editor is CheckEdit && content.ToString().Equals(bool.TrueString))
                         {
                             gfx.DrawString("P", fontWingdings, XBrushes.Black, new XRect(
                                     (editor.Bounds.Left + rowPanelLocationLeft + alignmentLeft) * printSettings.CorrX,
@@ -788,8 +788,8 @@ namespace Reports.Helper
                                             popUp = memoEdit.Properties;
                                         }
 
-                                        // data is dereferenced here, before the empty check below.
-                                        string textToPrint = ChangeCasing(data.Value, popUp.CharacterCasing);
+                                        // A missing value is treated as empty text here, before the empty check below.
+                                        string textToPrint = ChangeCasing(data?.Value ?? string.Empty, popUp.CharacterCasing);
                                         if (printSettings.IsWizardIdPrint)
                                         {
                                             XTextFormatter textFormatterPdfCreator = new XTextFormatter(gfx);
@@ -1117,11 +1117,11 @@ namespace Reports.Helper
                                                 double linespacing = ((control.Height * printSettings.CorrY) - (noOfLines * fontSize)) / (noOfLines - 1);
                                                 var textFormatterPdfCreator2 = new XTextFormatterEx2(gfx, new XTextFormatterEx2.LayoutOptions()
                                                         { Spacing = Convert.ToSingle(linespacing + (fontSize * printSettings.CorrY)), SpacingMode = XTextFormatterEx2.SpacingMode.Absolute });
-                                                // This rectangle's Y leaves out OffsetY, unlike the
+                                                // This rectangle's Y includes OffsetY, like the
                                                 // other memo rectangles.
                                                 textFormatterPdfCreator2.DrawString(data.Value, new XFont(fontName, fontSize, MFont.ToXFontStyle(control.Font.Style), options), XBrushes.Black, new XRect(
                                                     (control.Left + printSettings.OffsetX) * printSettings.CorrX,
-                                                    (control.Top) * printSettings.CorrY,
+                                                    (control.Top + printSettings.OffsetY) * printSettings.CorrY,
                                                     control.Width * printSettings.CorrX,
                                                     control.Height * printSettings.CorrY));
                                             }
