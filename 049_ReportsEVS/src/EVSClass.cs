@@ -88,6 +88,8 @@ namespace Reports.EVS
 
         private WizardApplianceCollection? applDataSets;
 
+        private int childGroupValue;
+
         public override WizardData CreateWizardData(RecursiveTreeViewdataCollection recursiveColl,
                                                     IEnumerable<ITreeViewData> focusedTVD, string certName)
         {
@@ -136,7 +138,7 @@ namespace Reports.EVS
                         recData = recData.Parent;
                     }
 
-                    if (this.parentIds.Any(pid => this.evseSoIds.Contains(pid)))
+                    if (!this.parentIds.Contains(recData.iTVD.ObjectID))
                     {
                         while (!this.evseSoIds.Contains(recData.iTVD.ObjectID))
                         {
@@ -163,6 +165,11 @@ namespace Reports.EVS
                 // Every measurement row is reassigned to the focused node's id. Only that
                 // appliance row can then match in the loop below, and all others are deleted. With
                 // no measurement rows at all, every appliance row is deleted.
+                if (!this.applDataSets!.Tables["Appliances"]!.Rows.Contains(recData.Id))
+                {
+                    this.applDataSets.Tables["Appliances"]!.Rows.Add(recData.Id);
+                }
+
                 for (var i = 0; i < this.applDataSets!.Tables["Measurements"]!.Rows.Count; i++)
                 {
                     this.applDataSets.Tables["Measurements"]!.Rows[i].SetField("applianceid", recData.Id);
@@ -294,10 +301,13 @@ namespace Reports.EVS
                     // current group value is passed on so numbering continues.
                     if (tvdChild is TVDStructureObject)
                     {
+                        this.childGroupValue = _groupValue;
                         this.FillStructureCollection(itvdChild, pageObject, measID, autotstID, visinpID, false, _groupValue);
+                        _groupValue = this.childGroupValue;
                     }
                 }
 
+                this.childGroupValue = _groupValue;
                 (pageObject.WizardObjectData as WizardObjectDataClassPAT)!.ApplianceList = this.applDataSets;
             }
             catch (Exception ex)
