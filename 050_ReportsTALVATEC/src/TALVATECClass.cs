@@ -256,10 +256,9 @@ namespace Reports.TALVATEC
                                         // Only references whose database attribute id equals the
                                         // id of the value node named by the property's current
                                         // value are filled; when no value node matches, simplNode
-                                        // is null and nothing is written. Every reference in this
-                                        // loop must have an attribute id, because Value is read
-                                        // without a check.
-                                        foreach (ReferenceWizardData refdat in refWizPara.Where(f => f.DataBaseAttributeId.Value == simplNode?.Id))
+                                        // is null and nothing is written. References without an
+                                        // attribute id are skipped in this loop.
+                                        foreach (ReferenceWizardData refdat in refWizPara.Where(f => f.DataBaseAttributeId.HasValue && f.DataBaseAttributeId.Value == simplNode?.Id))
                                         {
                                             if (refdat != null)
                                             {
@@ -397,7 +396,7 @@ namespace Reports.TALVATEC
                                                     // used only when its attribute id equals the id of
                                                     // the value node chosen by name, and a missing node
                                                     // fills nothing.
-                                                    foreach (ReferenceWizardData refdat in refWizPara.Where(f => f.DataBaseAttributeId.Value == simplNode?.Id))
+                                                    foreach (ReferenceWizardData refdat in refWizPara.Where(f => f.DataBaseAttributeId.HasValue && f.DataBaseAttributeId.Value == simplNode?.Id))
                                                     {
                                                         if (refdat != null)
                                                         {
@@ -530,15 +529,15 @@ namespace Reports.TALVATEC
             /* ID 113 = Erweiterung steht für dieses Kriterium */
             int additionParamId = 113;
             
-            // Throws if the item has no Parameters element, if no parameter carries the additional
-            // id, or if that parameter has no Value element; the id attribute must exist on every
-            // parameter or Equals throws on a null attribute.
+            // The addition is null if the item has no Parameters element, if no parameter carries
+            // the additional id, or if that parameter has no Value element; the id attribute must
+            // exist on every parameter or Equals throws on a null attribute.
             var addParam = treeViewData
                 .Element.Element(MStructure.Parameters.StringValue)
-                .Descendants(MStructure.Parameter.StringValue)
+                ?.Descendants(MStructure.Parameter.StringValue)
                 .Where(p => p.Attribute(MStructure.Id.StringValue).Value.Equals(additionParamId.ToString()))
                 .FirstOrDefault()
-                .Element(MStructure.Value.StringValue).Value.ToString();
+                ?.Element(MStructure.Value.StringValue)?.Value.ToString();
 
             // The cell always gets the converted value, a " / " separator and the additional
             // parameter text, so a value "5" with addition "A" is stored as "5 / A".
