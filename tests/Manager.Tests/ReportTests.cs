@@ -108,6 +108,7 @@ namespace Manager.Tests
                 Ratio("r1", 1, "20000 V", "400 V", "28.874", "28.869", "28.881"))), true);
             string pdf = Path.Combine(folder, "report.pdf");
             string shownName = null;
+            int chartPoints = 0;
             UiThread.Run(() =>
             {
                 var pages = ReportMaker.CreatePages(TransformerTemplate(), project, project.Where(x => x.Id == "t1"));
@@ -118,11 +119,14 @@ namespace Manager.Tests
                 {
                     ReportMaker.ExportPdf(pages, stream);
                 }
+                chartPoints = pages[1].Controls.Find("chartControl1", true).OfType<DevExpress.XtraCharts.ChartControl>().Single().Series[0].Points.Count;
                 pages.ForEach(x => x.Dispose());
                 return 0;
             });
 
             Assert.Equal("T1 630 kVA", shownName);
+            // The export fills the charts of page 2 again: each tap position stays one point.
+            Assert.Equal(2, chartPoints);
             string text = PdfText(pdf);
             Assert.Contains("T1 630 kVA", text);
             Assert.Contains("0.512", text);

@@ -159,6 +159,9 @@ namespace Reports.PRIVATRA
 
             var higestValue = Double.MinValue;
             var smallestValue = Double.MaxValue;
+            this.chartControl1.Series[0].Points.Clear();
+            this.chartControl2.Series[0].Points.Clear();
+            this.chartControl3.Series[0].Points.Clear();
 
             Manager.Util.StoredValue vs;
             Manager.Util.StoredValue vs2;
