@@ -597,13 +597,16 @@ namespace Manager.WindowsComponents
 
             prompt.Controls.Add(textLabel);
             prompt.Height += textLabel.Height;
+            prompt.Show();
+            prompt.Refresh();
             System.Threading.ThreadPool.QueueUserWorkItem(delegate
             {
-                prompt.Show();
-                prompt.Refresh();
                 action();
-                prompt.Close();
-                prompt.Dispose();
+                prompt.BeginInvoke((Action)(() =>
+                {
+                    prompt.Close();
+                    prompt.Dispose();
+                }));
             });
         }
 
@@ -705,11 +708,11 @@ namespace Manager.WindowsComponents
                 return;
             }
 
-            // When the result has no reasons, messageText is shown, and it is shown in an error
+            // When the result has no reasons, messageText is shown, and it is shown in an info
             // box. When the result has reasons but did not fail, nothing is shown.
             if (!result.Reasons.Any())
             {
-                ShowMessageBoxError(messageText);
+                ShowMessageBoxInfo(messageText);
                 return;
             }
 
