@@ -11,6 +11,7 @@ namespace WData
         /// One condition picks a table entry by function number, a parameter's id and value, and
         /// the output to return.
         /// </summary>
+        [Serializable]
         public class RowDataCondition
         {
             public int FunctionID { get; set; }
