@@ -215,7 +215,7 @@ namespace Reports.BS7671
                                                         // only references tied to that value's Id are
                                                         // written to the row.
                                                         var simplNode = property.ParameterDefinition.Values.FirstOrDefault(x => x.KeyStringName.Equals(property.Value.ToString()));
-                                                        foreach (var db in reference_node.Where(f => f.DataBaseAttributeId.Value == simplNode?.Id))
+                                                        foreach (var db in reference_node.Where(f => f.DataBaseAttributeId.HasValue && f.DataBaseAttributeId.Value == simplNode?.Id))
                                                         {
                                                             if(db != null)
                                                             fillWizardRowData(db.WizardParameter, row, property.ValueCaption);
