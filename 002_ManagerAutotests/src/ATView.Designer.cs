@@ -96,8 +96,8 @@ namespace Manager.Autotests
                     BaseView commandView = targetGrid.GetDetailView(autotestIndex, 0);
 
                     GridHitInfo hit = commandView?.CalcHitInfo(hitInfo.HitPoint) as GridHitInfo;
-                    if (commandView is GridView)
-                        (commandView as GridView).TopRowIndex = 0;
+                    if (commandView is GridView commandGridView)
+                        commandGridView.TopRowIndex = 0;
                     if (hit != null)
                     switch (e.InsertType)
                     {
