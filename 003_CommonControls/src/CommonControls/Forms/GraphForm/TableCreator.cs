@@ -57,7 +57,8 @@ namespace CommonControls.Forms.GraphForm
             {
                 string colname = GraphCreatorHelper.GetAxisTitle(stream.StreamDefinition.StreamAxes[j], null, true);
                 string caption = colname;
-                // A second column with the same title would make Columns.Add throw, so the name gets a number.
+                // A second column with the same title would make Columns.Add throw, so the name gets a
+                // number.
                 for (int n = 2; this.table.Columns.Contains(colname); n++)
                 {
                     colname = caption + " (" + n + ")";
