@@ -494,15 +494,15 @@ namespace Manager.Autotests
 
         private void gridView2_MouseWheel(object sender, MouseEventArgs e)
         {
-            // The wheel scrolls the outer control; the value is clamped at 0, for example a
-            // position of 60 with a delta of 120 becomes 0.
+            // The wheel scrolls the outer control; the value is clamped at 0 and at the maximum,
+            // for example a position of 60 with a delta of 120 becomes 0.
             if(this.xtraScrollableControl2.VerticalScroll.Value - e.Delta < 0)
             {
                 this.xtraScrollableControl2.VerticalScroll.Value = 0;
             }
             else
             {
-                this.xtraScrollableControl2.VerticalScroll.Value = this.xtraScrollableControl2.VerticalScroll.Value - e.Delta;
+                this.xtraScrollableControl2.VerticalScroll.Value = Math.Min(this.xtraScrollableControl2.VerticalScroll.Value - e.Delta, this.xtraScrollableControl2.VerticalScroll.Maximum);
             }
         }
 

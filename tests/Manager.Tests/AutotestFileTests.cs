@@ -67,6 +67,10 @@ namespace Manager.Tests
                 Assert.Equal(pause.Id, autotest.Steps[1].Commands[0].Id);
                 Assert.Equal(3, autotest.Steps[1].Commands.Count);
 
+                // The wheel over a step's commands scrolls the editor down, at most to its end.
+                var commands = (DataGridView)steps.Controls.OfType<Panel>().Single().Controls[0];
+                Raise(commands, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 5, -120));
+
                 var toolStrip = (ToolStrip)form.Controls.Find("toolStrip", true)[0];
                 toolStrip.Items["bbiUndo"].PerformClick();
                 Assert.Equal(2, autotest.Steps.Count);
