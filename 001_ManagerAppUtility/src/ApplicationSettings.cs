@@ -313,10 +313,10 @@ namespace Manager.AppUtility
                 settings.Element("RecentlyUsedAutotestFiles").Add(new XElement("Files", autotestFile));
             }
 
-            // Entries are distinct by Id only, and the first entry for each Id is kept. Entries of
-            // different types that share an Id are therefore written once. On reading, the first
-            // element per Id is the one kept.
-            IEnumerable<GlobalParameter> globParColl = ApplicationSettingsPoco.GlobalParameterColl.DistinctBy(x => x.Id);
+            // Entries are distinct by Id and type, and the first entry for each is kept. Entries of
+            // different types that share an Id are each written. On reading, the first element per
+            // Id and type is the one kept.
+            IEnumerable<GlobalParameter> globParColl = ApplicationSettingsPoco.GlobalParameterColl.DistinctBy(x => (x.Id, x.Type));
             foreach (GlobalParameter globPar in globParColl)
             {
                 string paramValue = "";
@@ -675,13 +675,14 @@ namespace Manager.AppUtility
                 {
                     try
                     {
-                        // Only entries whose Id is not already in the collection are added, so the
-                        // first element with a given Id wins. An element with a missing or
-                        // non-numeric Id attribute throws here, is logged, and only that element
-                        // is skipped.
-                        if (!ApplicationSettingsPoco.GlobalParameterColl.Any(x => x.Id == int.Parse(xe.Attribute(MStructure.Id.StringValue).Value)))
+                        // Only entries whose Id and type are not already in the collection are
+                        // added, so the first element with a given Id and type wins. An element
+                        // with a missing or non-numeric Id attribute throws here, is logged, and
+                        // only that element is skipped.
+                        GlobalParameter globalParameter = new GlobalParameter(xe);
+                        if (!ApplicationSettingsPoco.GlobalParameterColl.Any(x => x.Id == globalParameter.Id && x.Type == globalParameter.Type))
                         {
-                            ApplicationSettingsPoco.GlobalParameterColl.Add(new GlobalParameter(xe));
+                            ApplicationSettingsPoco.GlobalParameterColl.Add(globalParameter);
                         }
                     }
                     catch

@@ -40,6 +40,8 @@ namespace Manager.Tests
             settings.LastUsedEthernetAddress = "127.0.0.1";
             settings.CloudUserName = "tester";
             settings.CloudPwd = "api-key-0123456789";
+            settings.GlobalParameterColl.Add(new GlobalParameter(GlobalParameterType.StructureParameter, 9001) { Value = "Main building" });
+            settings.GlobalParameterColl.Add(new GlobalParameter(GlobalParameterType.MeasurementParameter, 9001) { Value = "16 A" });
             ApplicationSettings.Serialize();
 
             string file = File.ReadAllText(ApplicationSettings.SerializationFilePath);
@@ -47,6 +49,7 @@ namespace Manager.Tests
             settings.LastUsedComPort = "COM1";
             settings.CloudUserName = "";
             settings.CloudPwd = "";
+            settings.GlobalParameterColl.RemoveAll(x => x.Id == 9001);
             ApplicationSettings.TryDeserialize();
 
             Assert.DoesNotContain("api-key-0123456789", file);
@@ -55,6 +58,9 @@ namespace Manager.Tests
             Assert.Equal("COM7", settings.LastUsedComPort);
             Assert.Equal("tester", settings.CloudUserName);
             Assert.Equal("api-key-0123456789", settings.CloudPwd);
+            // A structure and a measurement parameter that share an Id each keep their value.
+            Assert.Equal(new object[] { "Main building", "16 A" }, settings.GlobalParameterColl.Where(x => x.Id == 9001).Select(x => x.Value));
+            settings.GlobalParameterColl.RemoveAll(x => x.Id == 9001);
         }
     }
 }
