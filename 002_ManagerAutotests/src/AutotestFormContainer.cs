@@ -7,6 +7,7 @@ using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -123,6 +124,7 @@ namespace Manager.Autotests
         private DevExpress.XtraBars.BarButtonItem btnResetLayout;
         private DevExpress.XtraBars.BarButtonItem btnSwitchWindows;
         private DevExpress.XtraBars.PopupMenu pmSwitchWindows;
+        private readonly CompositeDisposable cloudSubscriptions = new CompositeDisposable();
         private DevExpress.XtraBars.BarButtonItem btnCloud;
         private CommonControls.ExtendedControls.SyncErrorAlertControl syncErrorAlertControl1;
         private DevExpress.XtraBars.BarButtonItem barCloudStatus;
@@ -398,18 +400,20 @@ namespace Manager.Autotests
                 // Both cloud events become one stream, so a burst of changes triggers a single
                 // refresh. Throttle waits for 100 ms of quiet, and Delay adds 50 ms more. A run of
                 // events ending at t = 1000 ms therefore refreshes once, at about t = 1150 ms.
-                Observable.Merge(
+                cloudSubscriptions.Add(Observable.Merge(
                     Event.Get<CloudStatusChanged>().Select(_ => true), 
                     Event.Get<SyncAgentStatusChanged>().Select(_ => true))
                     .Throttle(TimeSpan.FromMilliseconds(100))
                     .Delay(TimeSpan.FromMilliseconds(50))
-                    .Subscribe(_ => OnCloudConnectionChanged());
+                    .ObserveOn(this)
+                    .Subscribe(_ => OnCloudConnectionChanged()));
 
                 // Sync errors are delayed too but not throttled, so every error reaches
                 // OnFileSyncError. Only the second element of the payload tuple is passed on.
-                Event.Get<FileSyncError>()
+                cloudSubscriptions.Add(Event.Get<FileSyncError>()
                     .Delay(TimeSpan.FromMilliseconds(50))
-                    .Subscribe(a => OnFileSyncError(a.Payload.Item2));
+                    .ObserveOn(this)
+                    .Subscribe(a => OnFileSyncError(a.Payload.Item2)));
 
                 CloudAgent.ActivityLog.ListChanged += CloudActivityLog_ListChanged;
 
@@ -629,6 +633,7 @@ namespace Manager.Autotests
             Constants.CurrentInstrumentChanged -= Constants_CurrentInstrumentChanged;
             if (logControl != null)
                 CloudAgent.ActivityLog.ListChanged -= CloudActivityLog_ListChanged;
+            cloudSubscriptions.Dispose();
         }
 
         void AutotestFormContainer_FormClosing(object sender, FormClosingEventArgs e)
@@ -1032,8 +1037,8 @@ namespace Manager.Autotests
 
         private void pmSwitchWindows_Popup(object sender, EventArgs e)
         {
-            // The menu is rebuilt from the current documents each time it opens. Wait() blocks the
-            // popup event until the rebuild is done, so the menu never opens half filled.
+            // The menu is rebuilt from the current documents each time it opens. The rebuild runs
+            // on the UI thread before the popup event returns, so the menu never opens half filled.
             Task getDocumentTask = new Task(() =>
             {
                 PopupMenu menu = sender as PopupMenu;
@@ -1054,7 +1059,7 @@ namespace Manager.Autotests
                     menu.AddItem(item);
                 }
             });
-            getDocumentTask.Start();
+            getDocumentTask.RunSynchronously();
             getDocumentTask.Wait();
         }
 
