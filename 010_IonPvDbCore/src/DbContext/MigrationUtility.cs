@@ -20,8 +20,7 @@ namespace Ion.PvDb.Core.DbContext
         public MigrationUtility(string filePathName, string pass)
         {
             _sqlLitePhyInterface = new SqlLitePhyInterface(filePathName, pass, false);
-            // Opens a second connection to the same file; both see each other's committed writes
-            // because no transactions are used here.
+            // Opens a second connection to the same file; both see each other's committed writes.
             _sqlWorker = new DataBaseWorker(filePathName, pass);
         }
 
@@ -44,13 +43,24 @@ namespace Ion.PvDb.Core.DbContext
                 { "BifacialityFactor", "DOUBLE NOT NULL DEFAULT 0" }, 
             };
             // A freshly added GuId column marks a database that has never been migrated, so it
-            // gates the one-time unit conversion and stops it running twice.
-            var updatedColumns = AddColumnsIfNotExists("PvPanels", columnsToAdd);
-            if (updatedColumns.Contains("GuId"))
+            // gates the one-time unit conversion and stops it running twice. Both run in one
+            // transaction, so a failed conversion also takes back the new columns.
+            _sqlLitePhyInterface.ExecuteNonQuery("BEGIN;");
+            try
             {
-                // Divides every coefficient by 1000, for example 0.05 becomes 0.00005; running it
-                // again would shrink the values further.
-                ConvertCurrentCoefficientFrommAtoA();
+                var updatedColumns = AddColumnsIfNotExists("PvPanels", columnsToAdd);
+                if (updatedColumns.Contains("GuId"))
+                {
+                    // Divides every coefficient by 1000, for example 0.05 becomes 0.00005; running it
+                    // again would shrink the values further.
+                    ConvertCurrentCoefficientFrommAtoA();
+                }
+                _sqlLitePhyInterface.ExecuteNonQuery("COMMIT;");
+            }
+            catch
+            {
+                _sqlLitePhyInterface.ExecuteNonQuery("ROLLBACK;");
+                throw;
             }
                 
 
