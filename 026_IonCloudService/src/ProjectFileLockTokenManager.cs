@@ -56,9 +56,8 @@ public class ProjectFileLockTokenManager : LockTokenManager
 
         if (_getLockToken.Status.Code != StatusCode.Ok)
         {
-            // currentToken is overwritten even though the request failed, so a later release acts
-            // on whatever token the failed response carried.
-            currentToken = _getLockToken.Value.Token;
+            // currentToken keeps its previous value, so a later release acts on the token held
+            // before the failed request.
             GetLoggerInstance().Error("Failed getting Lock-Token for path: {Path} => {Status}", filePath, _getLockToken.Status);
             return (Result<string>)Result.Fail(new Error("Failed getting Lock-Token", -1));
         }
