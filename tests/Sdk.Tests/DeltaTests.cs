@@ -62,6 +62,13 @@ namespace Sdk.Tests
             var encoded = Assert.Single(MainParser.EncodedData(group));
             Assert.Equal("Panel", encoded.Name);
             Assert.Equal(Lines, encoded.MeasurementStringLines);
+
+            // A value picked on a measurement selects it there, also after the measurement was copied.
+            var copy = continuity.CreateNew();
+            var other = continuity.Parameters[0].Values.First(v => v != continuity.Parameters[0].SelectedValue);
+            other.SetValue();
+            Assert.Same(other, continuity.Parameters[0].SelectedValue);
+            Assert.Null(copy.Parameters[0].SelectedValue);
         }
 
         [Fact]

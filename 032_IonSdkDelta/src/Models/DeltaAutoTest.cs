@@ -57,12 +57,12 @@ namespace Ion.Sdk.Delta.Models
 
             foreach (var param in Parameters)
             {
-                atm.Parameters.Add(AutoTestMeasParameter.CreateNew(param.Index, param.Name, param.DataDisplayId, param.UseIndexValue, param.Values));
+                atm.Parameters.Add(AutoTestMeasParameter.CreateNew(param.Index, param.Name, param.DataDisplayId, param.UseIndexValue, param.Values.Select(v => AutoTestValue.CreateNew(v.Index, v.Value, v.Unit, v.DisplayValue))));
             }
 
             foreach (var limit in Limits)
             {
-                atm.Limits.Add(AutoTestMeasLimit.CreateNew(limit.Index, limit.Name, limit.DataDisplayId, limit.UseIndexValue, limit.Values));
+                atm.Limits.Add(AutoTestMeasLimit.CreateNew(limit.Index, limit.Name, limit.DataDisplayId, limit.UseIndexValue, limit.Values.Select(v => AutoTestValue.CreateNew(v.Index, v.Value, v.Unit, v.DisplayValue))));
             }
 
             return atm;
