@@ -125,6 +125,7 @@ namespace Pv.Tests
             // "7740 mA" and "2.4 kW" scaled by the prefixes milli and kilo.
             Assert.Equal((380.0, 7.74, 2400.0), (iuCurve.MeasurementData.UocM, iuCurve.MeasurementData.ImppM, iuCurve.MeasurementData.PmppM));
             Assert.Equal(50, iuCurve.MeasurementData.MeasDataList.UList.Count);
+            Assert.Equal(("SW300", "Sun Works", "SW-300"), (iuCurve.PvModule.ShortName.Value, iuCurve.PvModule.Supplier.Value, iuCurve.PvModule.ModuleType.Value));
 
             var stcData = new StcData { IuCurveData = iuCurve };
             CalculationStc.Calculate(stcData);

@@ -255,9 +255,9 @@ public class PadfxHandler : IPadfxHandler
     {
         var module = new PvModule
         {
-            ShortName = { Value = GetStrMeasParameterById(0, moduleParameters) },
-            Supplier = { Value = GetStrMeasParameterById(1, moduleParameters) },
-            ModuleType = { Value = GetStrMeasParameterById(2, moduleParameters) },
+            ShortName = { Value = GetStrMeasParameterById(463, moduleParameters) },
+            Supplier = { Value = GetStrMeasParameterById(498, moduleParameters) },
+            ModuleType = { Value = GetStrMeasParameterById(504, moduleParameters) },
             Noct = { Value = GetDblMeasParameterById(38, moduleParameters) },
 
             Voc = { Value = GetDblMeasParameterById(36, moduleParameters) },
@@ -373,12 +373,13 @@ public class PadfxHandler : IPadfxHandler
 
     private static string GetStrMeasParameterById(int id, List<MeasurementParameter> parameters)
     {
-        // This looks up by list position, not by BaseId, so id must be a valid index into
-        // parameters; an empty or null text yields "#".
-        if (parameters == null || parameters[id].Value?.GetText() == null)
+        // Looks up by BaseId like the numeric readers; a missing parameter, an empty or a null
+        // text yields "#".
+        var parameter = parameters?.SingleOrDefault(p => p.BaseId == id);
+        if (parameter?.Value?.GetText() == null)
             return "#";
 
-        return parameters[id].Value!.GetText() == string.Empty ? "#" : parameters[id].Value!.GetText()!;
+        return parameter.Value!.GetText() == string.Empty ? "#" : parameter.Value!.GetText()!;
     }
 
     private static double GetDblMeasParameterById(int id, List<MeasurementParameter> parameters)
