@@ -69,15 +69,17 @@ namespace Pv.Tests
         }
 
         [Fact]
-        public void A_module_without_a_required_value_fails_the_fill()
+        public void A_fill_without_the_table_fails_and_a_module_without_a_bifaciality_factor_is_filled()
         {
             var module = Modules.Create();
             module.BifacialityFactor.Value = null;
 
             using var worker = new DataBaseWorker(Modules.TempFile("public.db"), null);
-            worker.CreateDataBase();
-
             Assert.True(worker.FillDataBase(new List<PvModule> { module }, "1.0.0", "x").IsFailed);
+
+            worker.CreateDataBase();
+            Assert.True(worker.FillDataBase(new List<PvModule> { module }, "1.0.0", "x").IsSuccess);
+            Assert.Equal(module.GuId, Assert.Single(worker.GetAllModules().Value).GuId);
         }
 
         [Fact]

@@ -152,9 +152,11 @@ namespace Ion.PvDb.Core.DbContext
                         data.Add("MaxSystemVoltageEu", module.MaxSystemVoltageEu.Value.Value.ToStringWithPrecision(12));
 
                     // BifacialityFactor is NOT NULL with no default in a freshly created table, so
-                    // a module without it makes the insert throw and the whole batch fail.
+                    // a module without it is written with 0, the default the migration gives.
                     if (module.BifacialityFactor.Value != null)
                         data.Add("BifacialityFactor", module.BifacialityFactor.Value.Value.ToStringWithPrecision(4));
+                    else
+                        data.Add("BifacialityFactor", "0");
                     
                     if (_isReadOnly)
                     {
